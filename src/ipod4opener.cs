@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class ipod4opener : MonoBehaviour {
+
+	/// <summary>
+	/// Empty.
+	/// </summary>
+	public void Start () {
+	}
+}
