@@ -308,7 +308,7 @@ public class l85a2control : buildmain
         PlayerPrefs.SetString("gunnumber", this.main.gunname);
         // The scene change comes last, so every PlayerPrefs write above is made before the scene
         // is loaded.
-        this.register.ins.loadlevel(2);
+        register.ins.loadlevel(2);
     }
 
     /// <summary>

@@ -11,7 +11,7 @@ using DG.Tweening;
 /// to its variant for the same option. Renderers are only disabled, never deactivated, so the
 /// GameObjects and any other components on them stay active.
 /// </summary>
-public class mp5control : buildmain
+public partial class mp5control : buildmain
 {
 	
     public override void changingpart(int val)

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class mp5control : buildmain
+public partial class mp5control : buildmain
 { 
 
     /// <summary>

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// Subclass of buildmain that applies a camouflage choice to the selected weapon part; piece, camo,
 /// main and the part fields come from the base class.
 /// </summary>
-public class paracontrol : buildmain {
+public partial class paracontrol : buildmain {
 
 	/// <summary>
 	/// i indexes every texture array read in the chosen branch, so it must be below the shortest of

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 
-public class paracontrol : buildmain
+public partial class paracontrol : buildmain
 {
 	public override IEnumerator seperate()
 	{

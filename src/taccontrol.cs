@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using System.Collections;
 using DG.Tweening;
-using AssemblyCSharp;
 
 public class taccontrol : buildmain {
 

@@ -1,0 +1,14 @@
+// Stand-in for UnityEngine.Events: UnityAction and UnityEvent (a list of listeners called in order).
+using System.Collections.Generic;
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+    public class UnityEvent
+    {
+        readonly List<UnityAction> calls = new List<UnityAction>();
+        public void AddListener(UnityAction call) => calls.Add(call);
+        public void RemoveListener(UnityAction call) => calls.Remove(call);
+        public void RemoveAllListeners() => calls.Clear();
+        public void Invoke() { foreach (var c in calls.ToArray()) c(); }
+    }
+}
