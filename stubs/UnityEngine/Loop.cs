@@ -24,6 +24,8 @@ namespace UnityEngine
         public static event Action onUpdate;
         public static event Action onReset; // for other stand-ins' static state
         public static Dictionary<string, object> Prefs => PlayerPrefs.data;
+        // Every scene object, active or not, for the host's console.
+        public static IEnumerable<GameObject> Objects => objects.ToArray();
 
         internal class Invoker { public MonoBehaviour b; public string name; public float at, rate; }
         internal static List<GameObject> objects = new List<GameObject>();

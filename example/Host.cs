@@ -1,0 +1,106 @@
+// The host's part of the engine: the scene table, the objects each scene holds and the prefabs that
+// Resources.Load serves. What a scene fills in the engine's editor and no script sets is filled with
+// blank placeholders (Fill). Every scene kind adds its builders in a file of its own (partial Host).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class Host
+{
+	// Register order: entry i of register.registers, saved id "gun"+i, savegun.gunnames[i].
+	public static readonly string[] guns = { "m4", "vector", "scar", "interv", "para", "g36", "glock", "ak47", "mp5", "mp7",
+		"p90", "shotgun", "ksg", "f2000", "l85a2", "dsr", "bar", "tac", "eagle", "nh", "magnum", "m14", "sig", "svu", "m60",
+		"rpd", "thompson", "barold", "garand", "arx", "acr", "ms", "awp", "aa", "aac" };
+	public static readonly int[] buildscenes = { 1, 9, 10, 11, 15, 18, 19, 24, 27, 28, 29, 47, 48, 68, 69, 83, 84, 85,
+		136, 137, 138, 157, 158, 159, 178, 180, 199, 200, 201, 220, 221, 222, 241, 242, 243 };
+
+	// Builds the scene table and the prefabs, then starts at scene 0 as the engine does.
+	public static void Start()
+	{
+		Engine.Reset();
+		UnityEngine.Random.InitState(1);
+		Engine.Build(Prefabs);
+		Scenes();
+		Engine.LoadScene(0);
+	}
+
+	static Action prefabs, scenes;
+	static void Prefabs() { prefabs?.Invoke(); }
+	static void Scenes() { scenes?.Invoke(); }
+
+	public static Type Script(string name) => typeof(buildmain).Assembly.GetType(name);
+
+	// A scene object: a GameObject under parent (or a root) holding the given components, each filled.
+	public static GameObject Obj(string name, Transform parent = null, params Type[] comps)
+	{
+		GameObject go = new GameObject(name);
+		if (parent != null) go.transform.SetParent(parent, false);
+		foreach (Type t in comps) Fill(go.AddComponent(t));
+		return go;
+	}
+	public static T Add<T>(GameObject go) where T : Component => (T)Fill(go.AddComponent(typeof(T)));
+	public static GameObject Find(string name)
+	{
+		foreach (GameObject g in Engine.Objects) if (g.name == name) return g;
+		return null;
+	}
+
+	// Arrays a scene fills are as long as the highest index the scripts read, 16 at least.
+	static readonly Dictionary<string, int> lengths = new Dictionary<string, int> { { "bottomrailmaterial", 52 },
+		{ "chainbullet", 44 }, { "chambermaterial", 28 }, { "siderailmaterial", 25 }, { "chainparts", 22 },
+		{ "barrelmaterial", 19 }, { "sightsmaterial", 18 }, { "handguardmaterial", 18 } };
+
+	// Fills a script's unset public object fields as the editor's scene would: a blank
+	// asset named after the field, or a child object holding the components scripts fetch from it.
+	public static Component Fill(Component c)
+	{
+		if (!(c is MonoBehaviour) || c.GetType().Assembly != typeof(buildmain).Assembly) return c;
+		if (c.GetComponent<AudioSource>() == null) c.gameObject.AddComponent<AudioSource>();
+		for (Type t = c.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+			foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+			{
+				if (!f.IsPublic) continue;
+				Type ft = f.FieldType;
+				if (typeof(UnityEngine.Object).IsAssignableFrom(ft))
+				{
+					if ((UnityEngine.Object)f.GetValue(c) == null) f.SetValue(c, Blank(ft, f.Name, c.transform));
+				}
+				else if (ft.IsArray && typeof(UnityEngine.Object).IsAssignableFrom(ft.GetElementType()))
+				{
+					Array a = (Array)f.GetValue(c);
+					if (a != null && a.Length > 0) continue;
+					a = Array.CreateInstance(ft.GetElementType(), lengths.TryGetValue(f.Name, out int n) ? n : 16);
+					for (int i = 0; i < a.Length; i++) a.SetValue(Blank(ft.GetElementType(), f.Name + "[" + i + "]", c.transform), i);
+					f.SetValue(c, a);
+				}
+				else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && typeof(UnityEngine.Object).IsAssignableFrom(ft.GetGenericArguments()[0]))
+				{
+					if (f.GetValue(c) is IList l && l.Count > 0) continue;
+					IList list = (IList)Activator.CreateInstance(ft);
+					for (int i = 0; i < 16; i++) list.Add(Blank(ft.GetGenericArguments()[0], f.Name + "[" + i + "]", c.transform));
+					f.SetValue(c, list);
+				}
+			}
+		return c;
+	}
+
+	static UnityEngine.Object Blank(Type t, string name, Transform parent)
+	{
+		if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
+		{
+			GameObject go = new GameObject(name);
+			go.transform.SetParent(parent, false);
+			foreach (Type b in new[] { typeof(Renderer), typeof(AudioSource), typeof(Animation), typeof(ParticleEmitter), typeof(Light) })
+				go.AddComponent(b);
+			if (t == typeof(GameObject)) return go;
+			return go.GetComponent(t) ?? (t.IsAbstract ? null : Fill(go.AddComponent(t)));
+		}
+		UnityEngine.Object o = t == typeof(Texture2D) ? new Texture2D(1, 1) : t == typeof(Material) ? new Material((Shader)null)
+			: t == typeof(Shader) ? Shader.Find(name) : (UnityEngine.Object)Activator.CreateInstance(t, true);
+		o.name = name;
+		return o;
+	}
+}

@@ -1,0 +1,75 @@
+// The console: plays the player's part on the host's scenes. One command a line from standard input;
+// after each, it prints what the engine logged (sounds, animations, errors) and a scene change.
+using System;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public static class Program
+{
+	public static void Main()
+	{
+		Host.Start();
+		Console.WriteLine("scene " + Application.loadedLevel + " " + Application.loadedLevelName);
+		int seen = Engine.Log.Count;
+		string line;
+		while ((line = Console.ReadLine()) != null)
+		{
+			string scene = Application.loadedLevelName;
+			try { Console.Write(Run(line.Trim())); }
+			catch (Exception e) { Console.WriteLine("? " + e.Message); }
+			for (; seen < Engine.Log.Count; seen++) Console.WriteLine("  " + Engine.Log[seen]);
+			if (scene != Application.loadedLevelName) Console.WriteLine("scene " + Application.loadedLevel + " " + Application.loadedLevelName);
+		}
+	}
+
+	static float F(string s) => float.Parse(s, CultureInfo.InvariantCulture);
+
+	public static string Run(string line)
+	{
+		string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		if (w.Length == 0 || w[0].StartsWith("#")) return "";
+		GameObject Obj(int i) => Host.Find(string.Join(" ", w.Skip(i))) ?? throw new Exception("no object " + string.Join(" ", w.Skip(i)));
+		switch (w[0])
+		{
+			case "load":
+				if (int.TryParse(w[1], out int n)) Engine.LoadScene(n); else Engine.LoadScene(string.Join(" ", w.Skip(1)));
+				return "";
+			case "tap": EventSystem.Click(Obj(1)); Engine.Step(); return "";
+			case "press": EventSystem.PointerDown(Obj(1), Vector2.zero); Engine.Step(); return "";
+			case "release": EventSystem.PointerUp(Obj(1), Vector2.zero); Engine.Step(); return "";
+			case "drag": EventSystem.Drag(Obj(3), new Vector2(F(w[1]), F(w[2]))); Engine.Step(); return "";
+			case "send":
+				object arg = w.Length < 4 ? null : int.TryParse(w[3], out int i) ? i : float.TryParse(w[3], NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : (object)w[3];
+				if (arg == null) Host.Find(w[1]).SendMessage(w[2]); else Host.Find(w[1]).SendMessage(w[2], arg);
+				return "";
+			case "key": Input.SetKey(Enum.Parse<KeyCode>(w[1]), w[2] == "down"); return "";
+			case "mouse": Input.SetMouse(new Vector3(F(w[1]), F(w[2]), 0), w[3] == "down"); return "";
+			case "touch":
+				if (w[1] == "off") Input.SetTouches();
+				else Input.SetTouches(new Touch { position = new Vector2(F(w[1]), F(w[2])), deltaPosition = w.Length > 4 ? new Vector2(F(w[3]), F(w[4])) : Vector2.zero, phase = w.Length > 4 ? TouchPhase.Moved : TouchPhase.Began });
+				return "";
+			case "frames": Engine.Step(int.Parse(w[1])); return "";
+			case "seconds": Engine.RunSeconds(F(w[1])); return "";
+			case "print": return Print(Obj(1));
+			case "prefs":
+				return string.Concat(Engine.Prefs.Where(kv => w.Length < 2 || kv.Key.StartsWith(w[1])).OrderBy(kv => kv.Key)
+					.Select(kv => "  " + kv.Key + " = " + Convert.ToString(kv.Value, CultureInfo.InvariantCulture) + "\n"));
+			case "log": return string.Concat(Engine.Log.Select(l => "  " + l + "\n"));
+			default: return "commands: load, tap, press, release, drag dx dy, send obj method [arg], key K down|up, mouse x y down|up, touch x y [dx dy]|off, frames n, seconds s, print, prefs [prefix], log\n";
+		}
+	}
+
+	// One object: active state, position, and what its components show.
+	public static string Print(GameObject g)
+	{
+		string s = g.name + (g.activeInHierarchy ? " active" : " inactive") + " at " + g.transform.position + "\n";
+		foreach (Renderer r in g.GetComponents<Renderer>())
+			s += "  renderer " + (r.enabled ? "on" : "off") + " color " + r.material.color + " texture " + (r.material.mainTexture == null ? "none" : r.material.mainTexture.name) + "\n";
+		foreach (Text t in g.GetComponents<Text>()) s += "  text \"" + t.text + "\"\n";
+		foreach (Image im in g.GetComponents<Image>()) s += "  image " + (im.enabled ? "on" : "off") + " sprite " + (im.sprite == null ? "none" : im.sprite.name) + "\n";
+		return s;
+	}
+}
