@@ -17,6 +17,28 @@ public static partial class Host
 	public static readonly int[] buildscenes = { 1, 9, 10, 11, 15, 18, 19, 24, 27, 28, 29, 47, 48, 68, 69, 83, 84, 85,
 		136, 137, 138, 157, 158, 159, 178, 180, 199, 200, 201, 220, 221, 222, 241, 242, 243 };
 
+	// Scenes the code names; the rest are the example's choice: the knife builds in 13, each gun's
+	// showcase "shootgun<gun>" is 300+i and its range "fpsrange<gun>" 400+i (the knife's 399 and 499).
+	public const int menu = 0, savegunrack = 2, zombierack = 3, loadgunrack = 4, zombiemenu = 5, zombieround = 6,
+		arctic = 7, rackgui = 8, turn = 12, knifebuild = 13, parabag = 16, showcase = 300, range = 400, knife = 35;
+	public static string Gun(int i) => i == knife ? "knife" : guns[i];
+	public static int Showcase(int i) => i == knife ? 399 : showcase + i;
+	public static int Range(int i) => i == knife ? 499 : range + i;
+
+	// Each gun's rack prefab "gunrack<gun>" (savegun.gunnames[i]), its gunname the saved id "gun"+i.
+	static void RackPrefabs()
+	{
+		for (int i = 0; i <= knife; i++)
+		{
+			Type t = Script("gunrack" + Gun(i));
+			if (t == null) continue;
+			GameObject go = new GameObject("gunrack" + Gun(i));
+			gunrackmain rack = (gunrackmain)Fill(go.AddComponent(t));
+			rack.gunname = "gun" + i;
+			Engine.RegisterPrefab(go.name, Engine.MakePrefab(go));
+		}
+	}
+
 	// Builds the scene table and the prefabs, then starts at scene 0 as the engine does.
 	public static void Start()
 	{
@@ -27,9 +49,19 @@ public static partial class Host
 		Engine.LoadScene(0);
 	}
 
-	static Action prefabs, scenes;
-	static void Prefabs() { prefabs?.Invoke(); }
-	static void Scenes() { scenes?.Invoke(); }
+	// Each scene kind registers its scenes and prefabs in its own file.
+	static void Prefabs() { RackPrefabs(); MenuPrefabs(); RangePrefabs(); ZombiePrefabs(); }
+	static void Scenes() { MenuScenes(); BuildScenes(); RackScenes(); ShowcaseScenes(); RangeScenes(); ZombieScenes(); ArcticScenes(); }
+	static partial void MenuPrefabs();
+	static partial void RangePrefabs();
+	static partial void ZombiePrefabs();
+	static partial void MenuScenes();
+	static partial void BuildScenes();
+	static partial void RackScenes();
+	static partial void ShowcaseScenes();
+	static partial void RangeScenes();
+	static partial void ZombieScenes();
+	static partial void ArcticScenes();
 
 	public static Type Script(string name) => typeof(buildmain).Assembly.GetType(name);
 
