@@ -204,9 +204,9 @@ public class Turn : MonoBehaviour
 			{
 				pressedg=false;
 			
-				// A turn has no spring-back, so new gun drags are allowed again at once. A tilt
+				// A turn (or a tap) has no spring-back, so new gun drags are allowed again at once. A tilt
 				// re-enables them only when turnity finishes.
-				if(xmoved)
+				if(!ymoved)
 				{
 					xmoved=false;
 					processdone=true;
@@ -229,7 +229,7 @@ public class Turn : MonoBehaviour
 			{
 				pressedg=false;
 			
-				if(xmoved)
+				if(!ymoved)
 				{
 					xmoved=false;
 					processdone=true;

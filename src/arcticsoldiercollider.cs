@@ -10,11 +10,11 @@ public class arcticsoldiercollider : MonoBehaviour {
 
 			// A headshot sends the x component negated, so the parent receives a negative amount
 			// for head hits and a positive one for body hits.
-			transform.parent.SendMessage("healthreduce",-val.x);
+			transform.parent.SendMessage("healthreduce",(int)-val.x);
 
 		}
 		else {
-			transform.parent.SendMessage("healthreduce",val.x);
+			transform.parent.SendMessage("healthreduce",(int)val.x);
 		}
 	}
 }

@@ -1732,6 +1732,9 @@ public class arxcontrol : buildmain
 			main.bottomrailmaterial[12].GetComponent<Renderer>().enabled = false;
 			main.bottomrailmaterial[13].GetComponent<Renderer>().enabled = false;
 			main.bottomrailmaterial[14].GetComponent<Renderer>().enabled = false;
+			main.bottomrailmaterial[15].GetComponent<Renderer>().enabled = false;
+			main.bottomrailmaterial[16].GetComponent<Renderer>().enabled = false;
+			main.bottomrailmaterial[17].GetComponent<Renderer>().enabled = false;
 		}
 		else if (piece == siderail) 
 		{

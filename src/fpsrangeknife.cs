@@ -141,7 +141,7 @@ public class fpsrangeknife : fpsrangemain {
 		if(Physics.Raycast(transform.position, transform.TransformDirection(Vector3.forward), out hit, 5)) {
 			if(hit.transform.tag == "aims") {
 				makeshot(zombiemode);
-				hit.collider.transform.root.SendMessage("healthreduce", 240f, SendMessageOptions.DontRequireReceiver);
+				hit.collider.transform.root.SendMessage("healthreduce", 240, SendMessageOptions.DontRequireReceiver);
 			}
 		}
 		

@@ -353,7 +353,7 @@ public class fpsrangemain : MonoBehaviour
             if (hit.transform.tag == "aims")
             {
                 onshot(zombiemode);
-                hit.collider.transform.root.SendMessage("healthreduce", 40f, SendMessageOptions.DontRequireReceiver);
+                hit.collider.transform.root.SendMessage("healthreduce", 40, SendMessageOptions.DontRequireReceiver);
             }
         }
         gunnow.transform.parent.DOLocalMove(new Vector3(0f, 0f, 0f), 0.68f);

@@ -407,6 +407,7 @@ public class gunrackrpd : gunrackmain {
 		toprailsave = PlayerPrefs.GetInt(racknumber + "toprailmaterial");
 		muzzlesave = PlayerPrefs.GetInt(racknumber + "muzzlematerial");
 		frontsave = PlayerPrefs.GetInt(racknumber + "frontmaterial");
+		barrelsave = PlayerPrefs.GetInt(racknumber + "barrelmaterial");
 		
 		// Outside scene 180, only the textures for finishes that are actually visible are loaded
 		// from Resources, into the slot that matches the saved index. In scene 180 the arrays are
@@ -1060,8 +1061,6 @@ public class gunrackrpd : gunrackmain {
 		frontmaterial[0].gameObject.GetComponent<Renderer>().material.mainTexture = rpd2textures[frontsave];
 		frontmaterial[1].gameObject.GetComponent<Renderer>().material.mainTexture = rpd2textures[frontsave];
 				
-		// The barrel is indexed by barrelsave, which this method does not read from PlayerPrefs.
-		// It holds whatever value the field already has.
 		barrelmaterial[0].gameObject.GetComponent<Renderer>().material.mainTexture = rpdtextures[barrelsave];
 		barrelmaterial[1].gameObject.GetComponent<Renderer>().material.mainTexture = rpd2textures[barrelsave];
 				

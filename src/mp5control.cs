@@ -230,12 +230,8 @@ public partial class mp5control : buildmain
         // Entries beyond the last listed index stay as they were.
         if (piece == buttstock)
         {
-            // The buttstock has 5 variants, indices 0 to 4.
-            main.buttstockmaterial[0].GetComponent<Renderer>().enabled = false;
-            main.buttstockmaterial[1].GetComponent<Renderer>().enabled = false;
-            main.buttstockmaterial[2].GetComponent<Renderer>().enabled = false;
-            main.buttstockmaterial[3].GetComponent<Renderer>().enabled = false;
-            main.buttstockmaterial[4].GetComponent<Renderer>().enabled = false;
+            // The buttstock has 14 variants, indices 0 to 6 and, with handguard option 1, 7 to 13.
+            for (int i = 0; i < 14; i++) main.buttstockmaterial[i].GetComponent<Renderer>().enabled = false;
         }
         else if (piece == magazine)
         {

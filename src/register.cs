@@ -65,6 +65,11 @@ public class register : MonoBehaviour {
 		Application.LoadLevel(scene);
 	}
 
+	// A scene by name: a gun's showcase or range, picked on the loadgun rack (savegun.pickgun).
+	public void loadlevel (string scene) {
+		Application.LoadLevel(scene);
+	}
+
 	// Back to the build scene of entry index (savegun.goback). offset is 7 times the position of the
 	// saved id in the entry's gunsaveindex, taken as a scene offset; 0 for an entry's first id.
 	public void loadlevel (int index, int offset) {

@@ -168,6 +168,22 @@ public IEnumerator gunloading(){
 	
 }
 
+/// <summary>
+/// The loadgun rack's slot buttons: a filled slot becomes the gun that the showcase and range
+/// scenes build (they read "slotnumbering"), and its showcase or range scene loads by name.
+/// </summary>
+public void pickshowcase(int index){ pickgun(index,"shootgun"); }
+public void pickrange(int index){ pickgun(index,"fpsrange"); }
+void pickgun(int index, string scene){
+	if(!slots[index].GetComponent<Renderer>().enabled){
+		return;
+	}
+	PlayerPrefs.SetInt("slotnumbering",index);
+	gunnumber=PlayerPrefs.GetString(string.Empty+index);
+	// gunnames[n] is "gunrack"+gun, so the gun's scenes are scene+gun.
+	register.ins.loadlevel(scene+gunnames[int.Parse(gunnumber.Substring(3))].Substring(7));
+}
+
 public void assigngun(int index){
 	StartCoroutine (creategun (index));
 }

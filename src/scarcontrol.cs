@@ -321,7 +321,7 @@ public class scarcontrol : buildmain
 	public override void removingpart()
 	{
 		GetComponent<AudioSource>().PlayOneShot(remove);
-		// Buttstock and magazine hide renderers 0 to 4.
+		// Buttstock hides renderers 0 to 5, magazine 0 to 4.
 		if (piece == buttstock)
 		{
 			main.buttstockmaterial[0].GetComponent<Renderer>().enabled = false;
@@ -329,6 +329,7 @@ public class scarcontrol : buildmain
 			main.buttstockmaterial[2].GetComponent<Renderer>().enabled = false;
 			main.buttstockmaterial[3].GetComponent<Renderer>().enabled = false;
 			main.buttstockmaterial[4].GetComponent<Renderer>().enabled = false;
+			main.buttstockmaterial[5].GetComponent<Renderer>().enabled = false;
 		}
 		else if (piece == magazine)
 		{

@@ -19,8 +19,7 @@ public class shootgunmp7 : shootgunmain {
 
 		for (int i = 0; i < guncode.barrelmaterial.Length; i++) { if (barrelnow == null) { if (guncode.barrelmaterial[i].GetComponent<Renderer> ().enabled) { barrelnow = guncode.barrelmaterial [i]; } } }
 		for (int i = 0; i < guncode.toprailmaterial.Length; i++) { if (muzzlenow == null) { if (guncode.toprailmaterial[i].GetComponent<Renderer> ().enabled) { muzzlenow = guncode.toprailmaterial [i]; } } }
-		// topnow takes the first visible bottom rail part.
-		for (int i = 0; i < guncode.bottomrailmaterial.Length; i++) { if (topnow == null) { if (guncode.bottomrailmaterial[i].GetComponent<Renderer> ().enabled) { topnow = guncode.bottomrailmaterial [i]; } } }
+		for (int i = 0; i < guncode.bottomrailmaterial.Length; i++) { if (bottomnow == null) { if (guncode.bottomrailmaterial[i].GetComponent<Renderer> ().enabled) { bottomnow = guncode.bottomrailmaterial [i]; } } }
 		for (int i = 0; i < guncode.siderailmaterial.Length; i++) { if (sidenow == null) { if (guncode.siderailmaterial[i].GetComponent<Renderer> ().enabled) { sidenow = guncode.siderailmaterial [i]; } } }
 
 		// Only the first visible side accessory and the first visible bottom accessory get their

@@ -165,6 +165,7 @@ public override void  gunsave() {
                 PlayerPrefs.SetInt("bottomrailmaterial", main.bottomrailsave);
 
                 PlayerPrefs.SetInt("sightsmaterial", main.sightssave);
+                PlayerPrefs.SetInt("siderailmaterial", main.siderailsave);
 
                 PlayerPrefs.SetInt("barrelmaterial", main.barrelsave);
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using System.Collections.Generic;
 
 // The zombie round's state on "Zombie Menu": zombies alive, gold, house health, wave and kills.
@@ -13,14 +14,22 @@ public class zombiescene : MonoBehaviour {
 	public int kills;
 	// Attack slots (the numbers of the house triggers) held by attacking zombies.
 	public List<int> collisions = new List<int>();
+	// The round's line on the screen.
+	public Text info;
 
 	void Awake () {
 		// Awake, because the range scripts read zombiemode in their Start.
 		FindObjectOfType<fpsrangemain>().zombiemode = true;
+		show();
+	}
+
+	void show () {
+		info.text = "wave " + wave + "  zombies " + zombies.Count + "  kills " + kills + "  gold " + gold + "  house " + househealth;
 	}
 
 	public void zombieadd (Transform z) {
 		zombies.Add(z);
+		show();
 	}
 
 	// Sent once per zombie, after it died.
@@ -29,10 +38,12 @@ public class zombiescene : MonoBehaviour {
 		kills++;
 		register.ins.totalkill++;
 		PlayerPrefs.SetInt("totalkill", register.ins.totalkill);
+		show();
 	}
 
 	public void goldadd (int val) {
 		gold += val;
+		show();
 	}
 
 	public void collided (int slot) {
@@ -45,9 +56,11 @@ public class zombiescene : MonoBehaviour {
 
 	public void househealthadd (int val) {
 		househealth += val;
+		show();
 	}
 
 	public void updatewave (int val) {
 		wave = val;
+		show();
 	}
 }

@@ -27,7 +27,8 @@ namespace UnityEngine.EventSystems
         // A tap at the object's position; the Button's listeners run when it is enabled and active.
         public static void Click(GameObject go)
         {
-            if (go == null) return;
+            // A disabled Image takes no raycast, so the tap reaches nothing there.
+            if (go == null || go.GetComponent<UnityEngine.UI.Image>() is UnityEngine.UI.Image im && !im.enabled) return;
             Vector2 pos = go.transform.position;
             PointerDown(go, pos);
             PointerUp(go, pos);

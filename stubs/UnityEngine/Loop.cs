@@ -78,6 +78,8 @@ namespace UnityEngine
 
         public static void Reset()
         {
+            // As on quitting: live scripts get OnDisable/OnDestroy (they drop their static event handlers).
+            foreach (GameObject g in objects.ToArray()) if (g.transform.parent0 is null) DestroyNow(g);
             foreach (GameObject g in objects) { g.destroyed = true; foreach (Component c in g.comps) c.destroyed = true; }
             objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); invokes.Clear(); prefabs.Clear(); scenes.Clear();
             Resources.blanks.Clear(); PlayerPrefs.data.Clear(); Log.Clear(); Input.Clear();

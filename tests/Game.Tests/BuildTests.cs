@@ -1,0 +1,251 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+// Job 2, building a gun: the builder (<gun>control) works its rack through the build scene's wheel,
+// buttons and drags, and its save opens the rack scene with the build in PlayerPrefs.
+[Collection("engine")]
+public class BuildTests
+{
+	static GameObject F(string name) => Host.Find(name);
+	static gunrackmain rack;
+
+	static buildmain Open(int gun)
+	{
+		Host.Start();
+		Engine.LoadScene(Host.BuildScene(gun));
+		Engine.Step();
+		buildmain b = UnityEngine.Object.FindObjectOfType<buildmain>();
+		rack = b.main;
+		return b;
+	}
+
+	// Turns the wheel from the piece now picked to the named one and lets go.
+	static void Pick(buildmain b, int gun, string part)
+	{
+		string[] parts = Host.BuildOf(gun)[1].Split(' ');
+		float slot = gun == Host.knife ? 40 : 360f / parts.Length;
+		EventSystem.PointerDown(F("Wheel Area"), Vector2.zero);
+		EventSystem.Drag(F("Wheel Area"), new Vector2(-(Array.IndexOf(parts, part) - b.wheelval) * slot / 0.375f, 0));
+		EventSystem.PointerUp(F("Wheel Area"), Vector2.zero);
+		Engine.RunSeconds(0.5f);
+	}
+
+	static void Tap(string name) { EventSystem.Click(F(name)); Engine.Step(); }
+	static void Pinch(float from, float to)
+	{
+		Touch T(float x) => new Touch { position = new Vector2(x, 0), phase = TouchPhase.Moved };
+		Input.SetTouches(T(0), T(from)); Engine.Step();
+		Input.SetTouches(T(0), T(to)); Engine.Step();
+		Input.SetTouches();
+	}
+	static GameObject[] Part(string part) => (GameObject[])typeof(gunrackmain).GetField(part + "material").GetValue(rack);
+	static Renderer R(string part, int i) => Part(part)[i].GetComponent<Renderer>();
+	static string On(string part) => string.Concat(Part(part).Select(g => g.GetComponent<Renderer>().enabled ? "1" : "0"));
+	static bool Logged(string line) => Engine.Log.Contains(line);
+	static void NoException() => Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+	// The colour wheel's pixel under a drag of (30, 60) from its centre.
+	static readonly Color dragged = new Color(150 / 239f, 180 / 239f, 0.5f);
+
+	[Fact]
+	public void M4DragsRotateTheGunAndResetTurnsItBack()
+	{
+		Open(0);
+		EventSystem.PointerDown(F("Gun Area"), Vector2.zero);
+		EventSystem.Drag(F("Gun Area"), new Vector2(40, 0));
+		Assert.Equal(345f, rack.transform.eulerAngles.y, 2);
+		EventSystem.PointerDown(F("Reset"), Vector2.zero);
+		Engine.RunSeconds(0.6f);
+		Assert.Equal(1f, Mathf.Abs(Quaternion.Dot(rack.transform.rotation, Quaternion.Euler(0, 90, 180))), 3);
+	}
+
+	[Fact]
+	public void M4WheelPickShowsThePiecesPartGroupAndRemoveButton()
+	{
+		buildmain b = Open(0);
+		Pick(b, 0, "magazine");
+		Assert.Same(b.magazine, b.piece);
+		Assert.True(F("magazine parts").activeSelf);
+		Assert.False(F("body parts").activeSelf);
+		Assert.Same(F("magazine parts").transform, b.scrollrect.content);
+		Assert.True(F("Remove").GetComponent<Image>().enabled);
+		Vector3 rest = new Vector3(Mathf.Sin(80 * Mathf.Deg2Rad), 0, Mathf.Cos(80 * Mathf.Deg2Rad));
+		Assert.True((b.magazine.transform.localPosition - rest * 1.2f).magnitude < 1e-4f);
+		Assert.True(Logged("sound wheelstick on m4control"));
+		Pick(b, 0, "barrel");
+		Assert.Same(b.barrel, b.piece);
+		Assert.False(F("magazine parts").activeSelf);
+		Assert.False(F("Remove").GetComponent<Image>().enabled);
+		Assert.True((b.magazine.transform.localPosition - rest).magnitude < 1e-4f);
+	}
+
+	[Fact]
+	public void M4PartButtonShowsOneMagazine()
+	{
+		buildmain b = Open(0);
+		Pick(b, 0, "magazine");
+		Tap("magazine1");
+		Assert.StartsWith("0100", On("magazine"));
+		Assert.True(Logged("sound equip2 on m4control"));
+	}
+
+	[Fact]
+	public void M4CamoAndColourGoToThePickedPiece()
+	{
+		buildmain b = Open(0);
+		Pick(b, 0, "magazine");
+		Tap("camo2");
+		EventSystem.PointerDown(F("Color Wheel"), Vector2.zero);
+		EventSystem.Drag(F("Color Wheel"), new Vector2(30, 60));
+		for (int i = 0; i < 4; i++)
+		{
+			Assert.Same(rack.magazinetextures[2], R("magazine", i).material.mainTexture);
+			Assert.Equal(dragged, R("magazine", i).material.color);
+		}
+		Assert.Equal(Color.white, R("body", 0).material.color);
+		Assert.Equal(2, rack.magazinesave);
+	}
+
+	[Fact]
+	public void M4SightsShowTheCrosshairAndTheChoosersPickReticleAndColour()
+	{
+		buildmain b = Open(0);
+		Pick(b, 0, "sights");
+		Tap("sights3");
+		Assert.True(F("crosshairbackgr").activeSelf);
+		EventSystem.Drag(F("Reticle Chooser"), new Vector2(-10, 0));
+		EventSystem.Drag(F("Color Chooser"), new Vector2(-10, 0));
+		Engine.RunSeconds(0.3f);
+		Assert.Equal(2, b.style);
+		Assert.Equal(1, b.colornumber);
+		Assert.True(F("reticle1").activeSelf);
+		Assert.False(F("reticle0").activeSelf);
+	}
+
+	[Fact]
+	public void M4RemoveHidesARemovablePieceOnly()
+	{
+		buildmain b = Open(0);
+		Pick(b, 0, "barrel");
+		Tap("Remove");
+		Assert.StartsWith("1111", On("barrel"));
+		Pick(b, 0, "buttstock");
+		Tap("Remove");
+		Assert.StartsWith("00000", On("buttstock"));
+		Assert.True(Logged("sound remove on m4control"));
+	}
+
+	[Fact]
+	public void M4PinchSeparatesAndJoinsTheGun()
+	{
+		buildmain b = Open(0);
+		Pinch(100, 400);
+		Engine.RunSeconds(1);
+		Assert.True(b.seperated);
+		Assert.False(b.wheelarea.enabled);
+		Assert.Equal(new Vector2(700, 0), b.panelseperator.anchoredPosition);
+		Assert.True(b.magazinesep.transform.localPosition.y <= -0.4f);
+		Pinch(400, 100);
+		Engine.RunSeconds(1);
+		Assert.False(b.seperated);
+		Assert.True(b.wheelarea.enabled);
+		Assert.Equal(Vector2.zero, b.panelseperator.anchoredPosition);
+		Assert.Equal(0f, b.magazinesep.transform.localPosition.y);
+		Assert.True(Logged("sound pinchin on m4control"));
+	}
+
+	[Fact]
+	public void M4SaveWritesTheBuildAndOpensTheRackScene()
+	{
+		buildmain b = Open(0);
+		Pick(b, 0, "magazine");
+		Tap("magazine3");
+		Tap("camo4");
+		Tap("Save");
+		Assert.Equal(Host.savegunrack, Application.loadedLevel);
+		Assert.Equal("gun0", PlayerPrefs.GetString("gunnumber"));
+		Assert.Equal(1, PlayerPrefs.GetInt("construct"));
+		Assert.Equal(4, PlayerPrefs.GetInt("magazinematerial"));
+		Assert.Equal("0001111111111111", PlayerPrefs.GetString("magazinematerialon"));
+		Assert.Equal(1, PlayerPrefs.GetInt("style"));
+	}
+
+	public static IEnumerable<object[]> Builders() =>
+		Enumerable.Range(0, Host.knife + 1).Where(g => Host.BuildOf(g) != null).Select(g => new object[] { g });
+
+	// Every builder's main job: pick a removable part group on the wheel (the knife's grip), remove the
+	// part, show one of it again, give it a camo and a colour on the rack, save: the saved keys hold it.
+	[Theory, MemberData(nameof(Builders))]
+	public void EveryBuilderBuildsItsGunAndSavesItToTheRack(int gun)
+	{
+		buildmain b = Open(gun);
+		string part = gun == Host.knife ? "grip" : Host.BuildOf(gun)[2].Split(' ').First(p => p != "body");
+		Pick(b, gun, part);
+		Assert.Same(b.GetType().GetField(part).GetValue(b), b.piece);
+		Assert.True(F(part + " parts").activeSelf);
+		int shown = On(part).Count(c => c == '1');
+		Tap("Remove");
+		Assert.True(gun == Host.knife || On(part).Count(c => c == '1') < shown);
+		string before = On(part);
+		Tap(part + "0");
+		Assert.NotEqual(before, On(part));
+		Tap("camo2");
+		Assert.Contains(Part(part), g => g.GetComponent<Renderer>().material.mainTexture.name.EndsWith("[2]"));
+		EventSystem.PointerDown(F("Color Wheel"), Vector2.zero);
+		EventSystem.Drag(F("Color Wheel"), new Vector2(30, 60));
+		Assert.Contains(Part(part), g => Near(g.GetComponent<Renderer>().material.color) || g.GetComponent<MeshFilter>() && g.GetComponent<MeshFilter>().mesh.colors.All(Near));
+		string on = On(part);
+		NoException();
+
+		Tap("Save");
+		Assert.Equal(Host.savegunrack, Application.loadedLevel);
+		Assert.Equal("gun" + gun, PlayerPrefs.GetString("gunnumber"));
+		Assert.Equal(1, PlayerPrefs.GetInt("construct"));
+		Assert.Equal(2, PlayerPrefs.GetInt(part + "material"));
+		string saved = PlayerPrefs.GetString(part + "materialon");
+		Assert.True(saved.Length >= Math.Min(on.Length, 16));
+		Assert.StartsWith(saved, on);
+		string colour = new[] { part + "colorr", part + "1colorr" }.FirstOrDefault(PlayerPrefs.HasKey);
+		if (colour != null) Assert.Equal(dragged.r, PlayerPrefs.GetFloat(colour), 3);
+	}
+	static bool Near(Color c) => Mathf.Abs(c.r - dragged.r) + Mathf.Abs(c.g - dragged.g) + Mathf.Abs(c.b - dragged.b) < 1e-3f;
+
+	// shotguncontrol set the side rail's camo but its save never wrote "siderailmaterial", so the
+	// rack restored camo 0.
+	[Fact]
+	public void ShotgunSideRailCamoSurvivesSaveAndRackRestore()
+	{
+		buildmain b = Open(11);
+		Pick(b, 11, "siderail");
+		Tap("camo2");
+		Tap("Save");
+		Assert.Equal(2, PlayerPrefs.GetInt("siderailmaterial"));
+		gunrackmain r = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("gunrackshotgun"))).GetComponent<gunrackmain>();
+		r.Startbuild("");
+		Assert.Equal("sg2_c", r.siderailmaterial[0].GetComponent<Renderer>().material.mainTexture.name);
+	}
+
+	// Remove hid only the first variants: mp5's stocks 5-13 (7-13 go with handguard option 1), scar's
+	// stock 5, arx's M203 and SARX rails (15-17) stayed on the gun. From a gun without the part, what
+	// the buttons show, Remove hides again.
+	[Theory]
+	[InlineData(8, "handguard1 buttstock2")]
+	[InlineData(2, "buttstock5")]
+	[InlineData(29, "bottomrail5")]
+	[InlineData(29, "bottomrail6")]
+	public void RemoveHidesEveryVariantThePartButtonsShow(int gun, string taps)
+	{
+		buildmain b = Open(gun);
+		string[] t = taps.Split(' ');
+		string part = t[^1][..^1];
+		foreach (GameObject g in Part(part)) g.GetComponent<Renderer>().enabled = false;
+		foreach (string tap in t) { Pick(b, gun, tap[..^1]); Tap(tap); }
+		Assert.Contains('1', On(part));
+		Tap("Remove");
+		Assert.DoesNotContain('1', On(part));
+	}
+}

@@ -1,0 +1,198 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The rack scenes: saving a build into a slot (savegun), restoring and moving between racks, back, and
+// picking a saved slot for its showcase or range (loadgun); every gun's rack code restoring a build.
+[Collection("engine")]
+public class RackTests
+{
+	static readonly string[] parts = { "body", "buttstock", "magazine", "barrel", "muzzle", "handguard", "bottomrail", "sights",
+		"siderail", "toprail", "grip", "front", "handle", "top", "chamber", "slide", "topreceiver" };
+	// Guns whose rack code restores saved colours (the knife as vertex colours of its meshes).
+	static readonly string[] tinted = { "m14", "sig", "svu", "m60", "rpd", "thompson", "barold", "garand", "arx", "acr", "ms", "awp", "aa", "aac", "knife" };
+
+	// The keys of a build: unprefixed as a builder leaves them, or under a slot's number as savegun copies
+	// them. Each part's finish, its on/off string (a flag a part of the gun's rack: on at odd indexes
+	// when odd, else at even ones) and its colours.
+	static void Build(string prefix, int gun, int finish, bool odd, Color c)
+	{
+		gunrackmain rack = ((GameObject)Resources.Load("gunrack" + Host.Gun(gun))).GetComponent<gunrackmain>();
+		foreach (string p in parts)
+		{
+			PlayerPrefs.SetInt(prefix + p + "material", finish);
+			GameObject[] a = (GameObject[])typeof(gunrackmain).GetField(p + "material").GetValue(rack);
+			PlayerPrefs.SetString(prefix + p + "materialon", string.Concat(Enumerable.Range(0, a.Length).Select(k => k % 2 == 1 == odd ? '1' : '0')));
+		}
+		foreach (string p in parts.Concat(new[] { "body1", "body2", "body3", "grip1", "grip2", "grip3" }))
+		{
+			PlayerPrefs.SetFloat(prefix + p + "colorr", c.r); PlayerPrefs.SetFloat(prefix + p + "colorg", c.g); PlayerPrefs.SetFloat(prefix + p + "colorb", c.b);
+		}
+	}
+
+	// The textures a gun shows: placeholders "<array>[finish]", or files the rack code loads by name.
+	static string[] Textures(GameObject g) =>
+		g.GetComponentsInChildren<Renderer>(true).Select(r => r.material.mainTexture?.name).Where(n => n != null).Distinct().ToArray();
+	static bool Finish(string[] textures, int finish) => textures.Length > 0 && textures.All(n => !n.EndsWith("]") || n.EndsWith("[" + finish + "]"));
+	static bool Tinted(GameObject g, Color c) => g.GetComponentsInChildren<Renderer>(true).Any(r => r.material.color == c)
+		|| g.GetComponentsInChildren<MeshFilter>(true).Any(m => m.mesh.colors.Length > 0 && m.mesh.colors.All(x => x == c));
+	static void NoException() => Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+
+	[Fact]
+	public void SavingPutsTheBuildInTheSlotUnderItsNumberAndGoesToTheMenu()
+	{
+		Host.Start();
+		Color c = new Color(0.5f, 0.25f, 1f);
+		Build("2", 0, 2, false, Color.white);
+		PlayerPrefs.SetString("2", "gun0");
+		Build("", 21, 1, true, c);
+		PlayerPrefs.SetString("gunnumber", "gun21");
+		Engine.LoadScene(Host.savegunrack);
+		Engine.Step();
+		GameObject old = Host.Find("gunrackm4(Clone)");
+		Program.Run("tap Save 2");
+		Engine.Step();
+		// Slot 2 held an m4: it goes, and the m14 just built hangs there, built from the unprefixed keys.
+		Assert.False(old);
+		Assert.Contains("sound gundelete on Rack", Engine.Log);
+		GameObject gun = Host.Find("gunrackm14(Clone)");
+		Assert.Equal(new Vector3(0, 0, 0), gun.transform.position);
+		Assert.True(Finish(Textures(gun), 1) && Tinted(gun, c));
+		Assert.False(Host.Find("Save 1").activeSelf);
+		Engine.RunSeconds(1);
+		Assert.Equal(Host.menu, Application.loadedLevel);
+		Assert.Equal("gun21", PlayerPrefs.GetString("2"));
+		Assert.Equal(1, PlayerPrefs.GetInt("2sightsmaterial"));
+		Assert.Equal(PlayerPrefs.GetString("sightsmaterialon"), PlayerPrefs.GetString("2sightsmaterialon"));
+		Assert.Equal(c.g, PlayerPrefs.GetFloat("2bodycolorg"));
+		Assert.Equal(1f, PlayerPrefs.GetFloat("bodycolorg"));
+		NoException();
+	}
+
+	[Fact]
+	public void OpeningRestoresTheFirstRackAndMovingRestoresTheNext()
+	{
+		Host.Start();
+		Build("1", 0, 1, true, Color.white);
+		PlayerPrefs.SetString("1", "gun0");
+		Build("5", 7, 2, false, Color.white);
+		PlayerPrefs.SetString("5", "gun7");
+		Engine.LoadScene(Host.savegunrack);
+		Engine.Step();
+		savegun rack = UnityEngine.Object.FindObjectOfType<savegun>();
+		Assert.Equal("gunrackm4(Clone)", rack.guns[1].name);
+		Assert.Equal(rack.placing[1], rack.guns[1].transform.position);
+		Assert.True(Finish(Textures(rack.guns[1]), 1));
+		Assert.True(rack.slots[1].enabled);
+		Assert.False(rack.slots[2].enabled);
+		Assert.True(Host.Find("Save 1").activeSelf);
+		Assert.False(Host.Find("Save 5").activeSelf);
+		// There is no rack below the first.
+		Program.Run("tap Previous Rack");
+		Engine.RunSeconds(3);
+		Assert.Equal(0f, rack.transform.position.y);
+		Program.Run("tap Next Rack");
+		Engine.RunSeconds(3);
+		Assert.Equal(-7.4f, rack.transform.position.y, 3);
+		Assert.False(rack.guns[1]);
+		Assert.Equal("gunrackak47(Clone)", rack.guns[5].name);
+		Assert.True(Finish(Textures(rack.guns[5]), 2));
+		Assert.True(Host.Find("Save 5").activeSelf);
+		Assert.False(Host.Find("Save 1").activeSelf);
+		Assert.Equal(-0.05151547f, rack.door[1].localPosition.z, 4);
+		Assert.Equal(-1.150991f, rack.door[2].localPosition.z, 4);
+		NoException();
+	}
+
+	[Fact]
+	public void WithoutABuildSavingWarnsAndBackGoesToTheMenuElseToTheGunsBuildScene()
+	{
+		Host.Start();
+		Engine.LoadScene(Host.savegunrack);
+		Engine.Step();
+		Program.Run("tap Save 1");
+		Assert.True(Host.Find("Problem Text").activeSelf);
+		Assert.False(PlayerPrefs.HasKey("1"));
+		Program.Run("tap Back");
+		Assert.Equal(Host.menu, Application.loadedLevel);
+		PlayerPrefs.SetString("gunnumber", "gun7");
+		Engine.LoadScene(Host.savegunrack);
+		Engine.Step();
+		Program.Run("tap Back");
+		Assert.Equal(Host.buildscenes[7], Application.loadedLevel);
+	}
+
+	[Fact]
+	public void PickingASavedSlotOnTheLoadRackOpensItsShowcaseOrRangeWithThatBuild()
+	{
+		Host.Start();
+		Build("1", 9, 1, true, Color.white);
+		PlayerPrefs.SetString("1", "gun9");
+		Engine.LoadScene(Host.loadgunrack);
+		Engine.Step();
+		Program.Run("tap Showcase 2");
+		Assert.Equal("loadgun", Application.loadedLevelName);
+		Assert.False(PlayerPrefs.HasKey("slotnumbering"));
+		Program.Run("tap Showcase 1");
+		Assert.Equal("shootgunmp7", Application.loadedLevelName);
+		Assert.Equal(1, PlayerPrefs.GetInt("slotnumbering"));
+		Assert.True(Finish(Textures(Host.Find("gunrackmp7")), 1));
+		Engine.LoadScene(Host.loadgunrack);
+		Engine.Step();
+		Program.Run("tap Range 1");
+		Assert.Equal("fpsrangemp7", Application.loadedLevelName);
+	}
+
+	// Issue "Every gun's scenes open and do their main job", the rack: for every gun, a build saved in
+	// slots 1 and 2 comes back through its Startbuild (on/off flags, finishes, colours where its code
+	// keeps them); in its build scene a gun never built takes its defaults through Startbuild1.
+	[Fact]
+	public void EveryGunsRackRestoresItsSavedBuildsAndANewBuildItsDefaults()
+	{
+		Host.Start();
+		Color c1 = new Color(0.5f, 0.25f, 1f), c2 = new Color(0.25f, 1f, 0.5f);
+		for (int i = 0; i <= Host.knife; i++)
+		{
+			string gun = Host.Gun(i);
+			PlayerPrefs.DeleteAll();
+			Build("1", i, 1, true, c1);
+			Build("2", i, 2, false, c2);
+			PlayerPrefs.SetString("1", "gun" + i);
+			PlayerPrefs.SetString("2", "gun" + i);
+			Engine.LoadScene(Host.savegunrack);
+			Engine.Step();
+			savegun rack = UnityEngine.Object.FindObjectOfType<savegun>();
+			GameObject g1 = rack.guns[1], g2 = rack.guns[2];
+			Assert.True(g1 && g2, gun);
+			// Slot 1 shows the odd parts, slot 2 the even ones: each part the two show differently follows its flag.
+			int differ = 0;
+			foreach (string p in parts)
+			{
+				GameObject[] a1 = (GameObject[])typeof(gunrackmain).GetField(p + "material").GetValue(g1.GetComponent<gunrackmain>());
+				GameObject[] a2 = (GameObject[])typeof(gunrackmain).GetField(p + "material").GetValue(g2.GetComponent<gunrackmain>());
+				for (int k = 0; k < a1.Length; k++)
+				{
+					bool on = a1[k].GetComponent<Renderer>().enabled;
+					if (on == a2[k].GetComponent<Renderer>().enabled) continue;
+					differ++;
+					Assert.True(on == (k % 2 == 1), gun + " " + p + k);
+				}
+			}
+			Assert.True(differ > 0, gun);
+			string[] t1 = Textures(g1), t2 = Textures(g2);
+			Assert.True(Finish(t1, 1) && Finish(t2, 2) && !t1.Intersect(t2).Any(), gun);
+			Assert.True(tinted.Contains(gun) == Tinted(g1, c1) && tinted.Contains(gun) == Tinted(g2, c2), gun);
+			NoException();
+
+			// Only guns with a builder have a build scene, where Start calls Startbuild1 when nothing was built.
+			int scene = i == Host.knife ? Host.knifebuild : Host.buildscenes[i];
+			PlayerPrefs.DeleteAll();
+			Engine.LoadScene(scene);
+			if (Application.loadedLevel != scene) continue;
+			Engine.Step();
+			Assert.True(Textures(Host.Find("gunrack" + gun)).All(n => n.EndsWith("[0]")), gun);
+			NoException();
+		}
+	}
+}
