@@ -45,6 +45,16 @@ public static partial class Host
 		return p;
 	}
 
+	// The rounds' player holds the gun of the picked slot ("gun"+i, else the m4): a body hit takes 34,
+	// a head hit 100.
+	static fpsrangemain RoundRig()
+	{
+		string id = PlayerPrefs.GetString("" + PlayerPrefs.GetInt("slotnumbering"));
+		fpsrangemain range = RangeRig(Gun(id.StartsWith("gun") ? int.Parse(id.Substring(3)) : 0));
+		range.damage = new Vector2(34, 100);
+		return range;
+	}
+
 	static partial void ZombieScenes()
 	{
 		Engine.RegisterScene(zombiemenu, "zombiemenu", () =>
@@ -94,10 +104,7 @@ public static partial class Host
 
 		Engine.RegisterScene(zombieround, "zombie", () =>
 		{
-			// The gun of the picked slot ("gun"+i), else the m4.
-			string id = PlayerPrefs.GetString("" + PlayerPrefs.GetInt("slotnumbering"));
-			fpsrangemain range = RangeRig(Gun(id.StartsWith("gun") ? int.Parse(id.Substring(3)) : 0));
-			range.damage = new Vector2(34, 100);
+			fpsrangemain range = RoundRig();
 			range.zombiebullet = 90;
 			range.grenadecount = 3;
 			Vector3 o = range.transform.position;
@@ -134,8 +141,7 @@ public static partial class Host
 	{
 		Engine.RegisterScene(arctic, "arctic", () =>
 		{
-			fpsrangemain range = RangeRig(Gun(0));
-			range.damage = new Vector2(34, 100);
+			fpsrangemain range = RoundRig();
 			Vector3 o = range.transform.position;
 			o.y = 0;
 			Transform ui = Obj("Arctic Canvas", null, typeof(Canvas)).transform;
@@ -167,7 +173,7 @@ public static partial class Host
 				GameObject t = Obj("Soldier " + i, targets.transform);
 				t.transform.position = o + new Vector3(-10 + 4 * i, 0, 25);
 				t.transform.localEulerAngles = new Vector3(90, 0, 0);
-				Put<arcticmove>(t, x => { x.activate = Resources.Load<AudioClip>("activate"); x.normalshots = Resources.Load<AudioClip>("normalshot"); x.headshots = Resources.Load<AudioClip>("headshot"); });
+				Add<arcticmove>(t);
 				Part<arcticsoldiercollider>("Head " + i, t.transform, 1.7f, new Vector3(0.4f, 0.4f, 0.4f)).GetComponent<arcticsoldiercollider>().headshot = true;
 				Part<arcticsoldiercollider>("Body " + i, t.transform, 1f, new Vector3(0.6f, 1f, 0.4f));
 			}

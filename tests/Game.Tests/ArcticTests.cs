@@ -43,7 +43,7 @@ public class ArcticTests
 		ZombieTests.Shoot(Part(first, "Head"));
 		Assert.Equal(30, a.score);
 		Assert.Equal("+30", Text("Multiplier"));
-		Assert.Contains("sound headshot on " + first.name, Engine.Log);
+		Assert.Contains("sound headshots on " + first.name, Engine.Log);
 		Run("seconds 1");
 		ZombieTests.Shoot(Part(Up(), "Body"));
 		Assert.Equal("50", Text("Score Text"));
