@@ -32,23 +32,14 @@ public static partial class Host
 	static void On(GameObject b, UnityEngine.Events.UnityAction click) => b.GetComponent<Button>().onClick.AddListener(click);
 	static void Load(int scene) => register.ins.loadlevel(scene);
 
-	// Stands in for the menu's sound listener, which is not among the sources (soundbuttons calls
-	// onsoundchanged unchecked): music off (0) stops the menu music, on (1) plays it.
-	static void MenuSound(int v)
-	{
-		AudioSource music = Find("Music")?.GetComponent<AudioSource>();
-		if (music == null || v > 1) return;
-		if (v == 1) music.Play(); else music.Stop();
-	}
-
 	static partial void MenuScenes()
 	{
-		soundbuttons.onsoundchanged -= MenuSound;
-		soundbuttons.onsoundchanged += MenuSound;
 		Engine.RegisterScene(menu, "menu", () =>
 		{
 			UnityEngine.Object.Instantiate(Resources.Load("Registration System"));
-			Put<AudioSource>(new GameObject("Music")).clip = Resources.Load<AudioClip>("menumusic");
+			GameObject musicbox = new GameObject("Music");
+			Put<AudioSource>(musicbox).clip = Resources.Load<AudioClip>("menumusic");
+			musicbox.AddComponent<menumusic>();
 			Transform ui = new GameObject("Menu Canvas").transform;
 			ui.gameObject.AddComponent<Canvas>();
 			Obj("Game Center", ui, typeof(gamecenter));

@@ -39,7 +39,7 @@ public static partial class Host
 		rack.placing = new Vector3[22];
 		rack.slots = new Renderer[22];
 		GameObject buttons = new GameObject("Slot Buttons");
-		buttons.AddComponent<RackButtons>();
+		buttons.AddComponent<rackbuttons>();
 		for (int i = 0; i < 22; i++)
 		{
 			rack.placing[i] = new Vector3(0, 2.5f - 2.5f * ((i + 2) % 3), 0);
@@ -64,18 +64,4 @@ public static partial class Host
 		Obj("Previous Rack", null, typeof(Button)).GetComponent<Button>().onClick.AddListener(rack.gopositionminus);
 		Obj("Back", null, typeof(Button)).GetComponent<Button>().onClick.AddListener(rack.goback);
 	}
-}
-
-// Stands in for the rack scene's UI script (not among the scripts) that answers savegun's events,
-// which throw with no subscriber: the slot buttons of the rack shown are live (onchangepos), and all
-// go off while a save or a rack move runs (onchangedisable). Buttons are named "<what> <slot>".
-public class RackButtons : MonoBehaviour
-{
-	void OnEnable() { savegun.onchangepos += Show; savegun.onchangedisable += Hide; }
-	void OnDisable() { savegun.onchangepos -= Show; savegun.onchangedisable -= Hide; }
-	void Show(int rack)
-	{
-		foreach (Transform b in transform) b.gameObject.SetActive((int.Parse(b.name.Substring(b.name.LastIndexOf(' ') + 1)) + 2) / 3 == rack);
-	}
-	void Hide() { foreach (Transform b in transform) b.gameObject.SetActive(false); }
 }

@@ -80,8 +80,7 @@ public static partial class Host
 			Tap("Play Button", ui, m.loadzombierack);
 		});
 
-		// The zombie rack: the saved guns' wall; a filled slot's button picks that gun for the round, as
-		// the loadgun rack's slot buttons pick it for the range.
+		// The zombie rack: the saved guns' wall; a filled slot's button picks that gun for the round.
 		Engine.RegisterScene(zombierack, "zombierack", () =>
 		{
 			Rack(true);
@@ -93,12 +92,7 @@ public static partial class Host
 				if (b.name.StartsWith("Showcase")) { Object.DestroyImmediate(b.gameObject); continue; }
 				b.name = "Zombie " + slot;
 				button.onClick.RemoveAllListeners();
-				button.onClick.AddListener(() =>
-				{
-					if (!rack.slots[slot].enabled) return;
-					PlayerPrefs.SetInt("slotnumbering", slot);
-					Load(zombieround);
-				});
+				button.onClick.AddListener(() => rack.pickzombie(slot));
 			}
 		});
 

@@ -169,19 +169,20 @@ public IEnumerator gunloading(){
 }
 
 /// <summary>
-/// The loadgun rack's slot buttons: a filled slot becomes the gun that the showcase and range
-/// scenes build (they read "slotnumbering"), and its showcase or range scene loads by name.
+/// The loadgun and zombie racks' slot buttons: a filled slot becomes the gun that the showcase,
+/// range and zombie round build (they read "slotnumbering"), and that scene loads by name.
 /// </summary>
-public void pickshowcase(int index){ pickgun(index,"shootgun"); }
-public void pickrange(int index){ pickgun(index,"fpsrange"); }
-void pickgun(int index, string scene){
+public void pickshowcase(int index){ pickgun(index,"shootgun",true); }
+public void pickrange(int index){ pickgun(index,"fpsrange",true); }
+public void pickzombie(int index){ pickgun(index,"zombie",false); }
+void pickgun(int index, string scene, bool pergun){
 	if(!slots[index].GetComponent<Renderer>().enabled){
 		return;
 	}
 	PlayerPrefs.SetInt("slotnumbering",index);
 	gunnumber=PlayerPrefs.GetString(string.Empty+index);
-	// gunnames[n] is "gunrack"+gun, so the gun's scenes are scene+gun.
-	register.ins.loadlevel(scene+gunnames[int.Parse(gunnumber.Substring(3))].Substring(7));
+	// gunnames[n] is "gunrack"+gun, so a gun's own scenes are scene+gun.
+	register.ins.loadlevel(pergun ? scene+gunnames[int.Parse(gunnumber.Substring(3))].Substring(7) : scene);
 }
 
 public void assigngun(int index){

@@ -47,7 +47,8 @@ namespace UnityEngine.EventSystems
                 foreach (var c in t.GetComponents<Component>())
                     if (c is T h && (!(c is Behaviour b) || b.enabled)) hs.Add(h);
                 if (hs.Count == 0) continue;
-                foreach (var h in hs) call(h);
+                // A handler's exception is logged and the others still run, as in the engine.
+                foreach (var h in hs) try { call(h); } catch (Exception e) { Engine.LogEx(e, h.GetType().Name + " " + typeof(T).Name); }
                 return;
             }
         }
