@@ -35,7 +35,9 @@ public static class Program
 		switch (w[0])
 		{
 			case "load":
+				// As on a device, the scene's first frame runs before the player can tap.
 				if (int.TryParse(w[1], out int n)) Engine.LoadScene(n); else Engine.LoadScene(string.Join(" ", w.Skip(1)));
+				Engine.Step();
 				return "";
 			case "tap": EventSystem.Click(Obj(1)); Engine.Step(); return "";
 			case "press": EventSystem.PointerDown(Obj(1), Vector2.zero); Engine.Step(); return "";

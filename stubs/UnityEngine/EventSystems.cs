@@ -48,7 +48,7 @@ namespace UnityEngine.EventSystems
                     if (c is T h && (!(c is Behaviour b) || b.enabled)) hs.Add(h);
                 if (hs.Count == 0) continue;
                 // A handler's exception is logged and the others still run, as in the engine.
-                foreach (var h in hs) try { call(h); } catch (Exception e) { Engine.LogEx(e, h.GetType().Name + " " + typeof(T).Name); }
+                foreach (var h in hs) try { call(h); } catch (Exception e) { Engine.LogEx(e, h.GetType().Name + " handler"); }
                 return;
             }
         }
