@@ -29,8 +29,9 @@ public static class Program
 
 	public static string Run(string line)
 	{
+		if (line.Contains('#')) line = line.Substring(0, line.IndexOf('#')); // a comment
 		string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-		if (w.Length == 0 || w[0].StartsWith("#")) return "";
+		if (w.Length == 0) return "";
 		GameObject Obj(int i) => Host.Find(string.Join(" ", w.Skip(i))) ?? throw new Exception("no object " + string.Join(" ", w.Skip(i)));
 		switch (w[0])
 		{
