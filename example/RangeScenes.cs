@@ -58,7 +58,8 @@ public static partial class Host
 	}
 
 	// The range: the player, and ahead of them a target on the line of fire (moving: falls after five
-	// hits), a figure 30 degrees right whose pieces scatter (closerangetarget) and the ground.
+	// hits), a figure 30 degrees right whose pieces scatter (closerangetarget), a barrel 30 degrees
+	// left that bursts (barexplode: its lid goes, its stave is left) and the ground.
 	static void RangeScene(string gun)
 	{
 		RangeRig(gun);
@@ -78,6 +79,11 @@ public static partial class Host
 			p.GetComponent<Renderer>().enabled = false;
 			p.GetComponent<Rigidbody>().isKinematic = true;
 		}
+		GameObject barrel = Obj("Barrel", null, typeof(BoxCollider), typeof(barexplode));
+		barrel.tag = "aims";
+		barrel.transform.position = new Vector3(-6, 1.6f, 10.4f);
+		Obj("Barrel Lid", barrel.transform, typeof(waiting));
+		Obj("Barrel Stave", barrel.transform);
 	}
 
 	// The player at eye height 1.6 looking down +z: the camera with the gun's range script, the gun in

@@ -145,6 +145,26 @@ public class RangeTests
 		NoException();
 	}
 
+	// Turned onto the barrel, three hits burst it: a coin, its waiting lid removed, its stave left behind.
+	[Fact]
+	public void ABarrelBurstsOnItsThirdHit()
+	{
+		Open("m4");
+		GameObject look = Host.Find("Look Panel");
+		EventSystem.PointerDown(look, Vector2.zero);
+		EventSystem.Drag(look, new Vector2(-1, 0));
+		EventSystem.Drag(look, new Vector2(-250, 0));
+		Press("Shoot Button");
+		Press("Shoot Button");
+		Assert.Equal(0, PlayerPrefs.GetInt("coins"));
+		Press("Shoot Button");
+		Assert.Equal(1, PlayerPrefs.GetInt("coins"));
+		Assert.Null(Host.Find("Barrel"));
+		Assert.Null(Host.Find("Barrel Lid"));
+		Assert.Null(Host.Find("Barrel Stave").transform.parent);
+		NoException();
+	}
+
 	// Melee reaches the zombie's healthreduce(int): the rifle's butt when empty in zombie mode (40), the knife's swing (240).
 	[Fact]
 	public void MeleeHitsLowerAZombiesHealth()
