@@ -343,6 +343,9 @@ public IEnumerator saveweapon(int index){
 	savecolorwhite("grip");
 	savecolorwhite("handle");
 	savecolorwhite("top");
+	// The build now stands in its slot, so the next gun's build scene starts from its defaults
+	// rather than restoring these unprefixed keys of another gun.
+	PlayerPrefs.SetInt("construct", 0);
 	// The wait lets the save sound and the build finish before level 0 loads.
 	yield return new WaitForSeconds (0.8f);
 	register.ins.loadlevel (0);

@@ -67,6 +67,15 @@ public class RackTests
 		Assert.Equal(PlayerPrefs.GetString("sightsmaterialon"), PlayerPrefs.GetString("2sightsmaterialon"));
 		Assert.Equal(c.g, PlayerPrefs.GetFloat("2bodycolorg"));
 		Assert.Equal(1f, PlayerPrefs.GetFloat("bodycolorg"));
+		// The next gun's build scene starts from its defaults, not from the m14's keys.
+		PlayerPrefs.SetInt("construct", 1);
+		Engine.LoadScene(Host.savegunrack);
+		Engine.Step();
+		Program.Run("tap Save 3");
+		Engine.RunSeconds(1);
+		Engine.LoadScene(Host.buildscenes[7]);
+		Engine.Step(2);
+		Assert.Equal(0, PlayerPrefs.GetInt("construct"));
 		NoException();
 	}
 
