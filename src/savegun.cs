@@ -122,7 +122,7 @@ public void goback(){
 	if(PlayerPrefs.GetString("gunnumber")==string.Empty){
 		register.ins.loadlevel(0);
 	}else{
-
+		gunnumber=PlayerPrefs.GetString("gunnumber");
 		for (int i = 0; i < register.ins.registers.Length; i++) {
 			for (int j = 0; j < register.ins.registers[i].gunsaveindex.Length; j++)
 				if(("gun"+register.ins.registers[i].gunsaveindex[j])==gunnumber){

@@ -125,9 +125,14 @@ public class RackTests
 		Assert.False(PlayerPrefs.HasKey("1"));
 		Program.Run("tap Back");
 		Assert.Equal(Host.menu, Application.loadedLevel);
+		// Moving to rack 2, which holds an m4, leaves Back on the gun just built.
 		PlayerPrefs.SetString("gunnumber", "gun7");
+		Build("4", 0, 1, true, Color.white);
+		PlayerPrefs.SetString("4", "gun0");
 		Engine.LoadScene(Host.savegunrack);
 		Engine.Step();
+		Program.Run("tap Next Rack");
+		Engine.RunSeconds(3);
 		Program.Run("tap Back");
 		Assert.Equal(Host.buildscenes[7], Application.loadedLevel);
 	}
