@@ -128,7 +128,7 @@ public static partial class Host
 		main.tracerline = Resources.Load<GameObject>("tracer").transform;
 		fpsrangeknife kn = main as fpsrangeknife;
 		if (kn) kn.throwknifeobject = Resources.Load<GameObject>("throwknife");
-		Fill(main);
+		Unpicked(Fill(main));
 		if (kn)
 		{
 			// In the scene no knife is out and no knife camera is following.

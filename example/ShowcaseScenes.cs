@@ -13,6 +13,13 @@ public static partial class Host
 	// Guns whose script plays its parts through gunrackmain.gunrackevent: the parts listen for the events.
 	static readonly string[] eventGuns = { "aa", "aac", "acr", "arx", "awp", "ms" };
 
+	// The parts in use are the script's own pick from the fitted ones: left empty in the scene.
+	static void Unpicked(Component main)
+	{
+		foreach (string f in new[] { "sidenow", "topnow", "bottomnow", "muzzlenow", "barrelnow", "magazinenow" })
+			main.GetType().GetField(f)?.SetValue(main, null);
+	}
+
 	static partial void ShowcaseScenes()
 	{
 		for (int i = 0; i <= knife; i++)
@@ -41,10 +48,7 @@ public static partial class Host
 		shootgunmain main = (shootgunmain)stand.AddComponent(script);
 		main.gunnow = rack;
 		main.cube = cube;
-		Fill(main);
-		// The parts in use are the script's own pick from the fitted ones (left empty in the scene).
-		foreach (string f in new[] { "sidenow", "topnow", "bottomnow", "muzzlenow", "barrelnow", "magazinenow" })
-			script.GetField(f)?.SetValue(main, null);
+		Unpicked(Fill(main));
 		if (i == knife) Obj("Knife Pad", ui, typeof(Image), typeof(kniferotator));
 
 		// One screen for all (the reload icon listens to every script's ondisablereload). Shoot, reload

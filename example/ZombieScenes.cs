@@ -8,14 +8,13 @@ using UnityEngine.UI;
 public static partial class Host
 {
 	// zombie1..3 (spawner.zombies): walk, attack and death clips "1".."10", three body meshes, a
-	// head and a body part (zombiecollider, tag "aims"), and at the feet a trigger box on layer 2
-	// ("Ignore Raycast", so shots reach the parts) that meets the house's slots.
+	// head and a body part (zombiecollider, tag "aims"), and at the feet a box on layer 2 ("Ignore
+	// Raycast", so shots reach the parts) that meets the house's slots.
 	static partial void ZombiePrefabs()
 	{
 		for (int t = 1; t <= 3; t++)
 		{
 			GameObject z = new GameObject("zombie" + t) { layer = 2 };
-			z.AddComponent<Rigidbody>().isKinematic = true;
 			z.AddComponent<BoxCollider>().size = new Vector3(0.6f, 0.2f, 0.6f);
 			z.AddComponent<Animation>();
 			z.AddComponent<AudioSource>();
@@ -121,6 +120,8 @@ public static partial class Host
 				slot.transform.position = o + new Vector3(x, 0, 3);
 				BoxCollider c = slot.AddComponent<BoxCollider>();
 				c.isTrigger = true;
+				// A kinematic body, so that the slot's trigger meets the zombies' feet.
+				slot.AddComponent<Rigidbody>().isKinematic = true;
 				c.size = new Vector3(0.7f, 0.6f, 1);
 				Transform p = Obj("Spawn " + i, sp.transform).transform;
 				p.position = o + new Vector3(x, 0, 40);

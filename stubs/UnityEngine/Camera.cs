@@ -5,20 +5,17 @@ namespace UnityEngine
     {
         public float fieldOfView = 60f, nearClipPlane = 0.3f, farClipPlane = 1000f;
 
-        // The first enabled camera tagged "MainCamera", else the first enabled camera.
+        // The first enabled camera tagged "MainCamera", else null.
         public static Camera main
         {
             get
             {
-                Camera first = null;
                 foreach (Object o in FindObjectsOfType(typeof(Camera)))
                 {
                     Camera c = (Camera)o;
-                    if (!c.enabled || !c.gameObject.activeInHierarchy) continue;
-                    if (c.gameObject.tag == "MainCamera") return c;
-                    if (first == null) first = c;
+                    if (c.enabled && c.gameObject.activeInHierarchy && c.gameObject.tag == "MainCamera") return c;
                 }
-                return first;
+                return null;
             }
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine's immediate-mode GUI (GUI, GUISkin, GUIStyle, GUIUtility): draws nothing;
-// GUI.Button answers the frame's click.
+// GUI.Button answers a click: pressed and released over it.
 namespace UnityEngine
 {
     public class GUIStyle { }
@@ -12,19 +12,25 @@ namespace UnityEngine
         public static GUISkin skin { get; set; }
         internal static Vector2 scale, offset; // GUI.matrix as scale then translate
         static int usedFrame;
+        static Rect? hot; // the button the mouse went down on
         static GUI() { Clear(); Engine.onReset += Clear; }
-        static void Clear() { skin = new GUISkin(); scale = Vector2.one; offset = Vector2.zero; usedFrame = -1; }
+        static void Clear() { skin = new GUISkin(); scale = Vector2.one; offset = Vector2.zero; usedFrame = -1; hot = null; }
 
-        // True when the mouse went down this frame inside the rect (screen y flipped, then through the
-        // inverse of the GUI matrix). The first button hit takes the click, as the engine uses the event.
+        // As the engine: the mouse going down over a button makes it hot, and the button answers true when
+        // the mouse goes up over it again (screen y flipped, then through the inverse of the GUI matrix).
+        // The first button under the event takes it.
         public static bool Button(Rect position, string text, GUIStyle style)
         {
-            if (!Input.GetMouseButtonDown(0) || usedFrame == Time.frameCount) return false;
+            bool down = Input.GetMouseButtonDown(0), up = Input.GetMouseButtonUp(0);
+            if (!(down || up) || usedFrame == Time.frameCount) return false;
             Vector3 m = Input.mousePosition;
             var p = new Vector2((m.x - offset.x) / scale.x, (Screen.height - m.y - offset.y) / scale.y);
             if (!position.Contains(p)) return false;
             usedFrame = Time.frameCount;
-            return true;
+            if (down) { hot = position; return false; }
+            bool click = hot is Rect h && h.x == position.x && h.y == position.y && h.width == position.width && h.height == position.height;
+            hot = null;
+            return click;
         }
         public static void Box(Rect position, string text, GUIStyle style) { }
     }

@@ -58,7 +58,8 @@ namespace UnityEngine
         public Vector3 point, normal;
         public float distance;
         public Collider collider;
-        public Transform transform => collider == null ? null : collider.transform;
+        // As in the engine: the transform of the collider's rigidbody, if it has one, else the collider's.
+        public Transform transform => collider == null ? null : collider.Body()?.transform ?? collider.transform;
     }
 
     public static class Physics

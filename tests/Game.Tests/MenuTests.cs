@@ -119,7 +119,7 @@ public class MenuTests
 		Assert.Equal(-5f, cam.position.y, 3);
 		Run("mouse 300 400 down", "frames 1");
 		Assert.Equal(-12.5f, cam.position.y, 3);
-		Run("mouse 300 400 up", "frames 1", "mouse 50 600 down", "frames 1");
+		Run("mouse 300 400 up", "frames 1", "mouse 50 600 down", "frames 1", "mouse 50 600 up", "frames 1");
 		Assert.Equal(Host.menu, Application.loadedLevel);
 	}
 
@@ -134,7 +134,7 @@ public class MenuTests
 		Assert.Equal(new[] { false, true, false, false, false }, t.buttstockmaterial.Take(5).Select(g => g.renderer.enabled));
 		Run("mouse 800 40 down", "frames 1", "mouse 800 40 up", "frames 1"); // third texture
 		Assert.All(t.buttstockmaterial.Take(5), g => Assert.Same(t.buttstocktextures[2], g.renderer.material.mainTexture));
-		Run("mouse 860 140 down", "frames 1"); // hide the stock
+		Run("mouse 860 140 down", "frames 1", "mouse 860 140 up", "frames 1"); // hide the stock
 		Assert.All(t.buttstockmaterial.Take(5), g => Assert.False(g.renderer.enabled));
 		NoExceptions();
 	}
