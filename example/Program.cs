@@ -44,10 +44,6 @@ public static class Program
 			case "press": EventSystem.PointerDown(Obj(1), Vector2.zero); Engine.Step(); return "";
 			case "release": EventSystem.PointerUp(Obj(1), Vector2.zero); Engine.Step(); return "";
 			case "drag": EventSystem.Drag(Obj(3), new Vector2(F(w[1]), F(w[2]))); Engine.Step(); return "";
-			case "send":
-				object arg = w.Length < 4 ? null : int.TryParse(w[3], out int i) ? i : float.TryParse(w[3], NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : (object)w[3];
-				if (arg == null) Host.Find(w[1]).SendMessage(w[2]); else Host.Find(w[1]).SendMessage(w[2], arg);
-				return "";
 			case "key": Input.SetKey(Enum.Parse<KeyCode>(w[1]), w[2] == "down"); return "";
 			case "mouse": Input.SetMouse(new Vector3(F(w[1]), F(w[2]), 0), w[3] == "down"); return "";
 			case "touch":
@@ -61,7 +57,7 @@ public static class Program
 				return string.Concat(Engine.Prefs.Where(kv => w.Length < 2 || kv.Key.StartsWith(w[1])).OrderBy(kv => kv.Key)
 					.Select(kv => "  " + kv.Key + " = " + Convert.ToString(kv.Value, CultureInfo.InvariantCulture) + "\n"));
 			case "log": return string.Concat(Engine.Log.Select(l => "  " + l + "\n"));
-			default: return "commands: load, tap, press, release, drag dx dy, send obj method [arg], key K down|up, mouse x y down|up, touch x y [dx dy]|off, frames n, seconds s, print, prefs [prefix], log\n";
+			default: return "commands: load, tap, press, release, drag dx dy, key K down|up, mouse x y down|up, touch x y [dx dy]|off, frames n, seconds s, print, prefs [prefix], log\n";
 		}
 	}
 

@@ -61,7 +61,6 @@ namespace UnityEngine
         public Component GetComponent(Type type) { foreach (Component c in comps) if (type.IsInstanceOfType(c)) return c; return null; }
         public T GetComponent<T>() { foreach (Component c in comps) if (c is T t) return t; return default; }
         public T[] GetComponents<T>() { var r = new List<T>(); foreach (Component c in comps) if (c is T t) r.Add(t); return r.ToArray(); }
-        public T GetComponentInChildren<T>(bool includeInactive = false) { T[] a = GetComponentsInChildren<T>(includeInactive); return a.Length > 0 ? a[0] : default; }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
             var r = new List<T>();
@@ -97,7 +96,6 @@ namespace UnityEngine
         public Component GetComponent(Type type) => gameObject.GetComponent(type);
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public T[] GetComponents<T>() => gameObject.GetComponents<T>();
-        public T GetComponentInChildren<T>(bool includeInactive = false) => gameObject.GetComponentInChildren<T>(includeInactive);
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
 
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => gameObject.SendMessage(methodName, value, options);
@@ -130,13 +128,8 @@ namespace UnityEngine
         public void StopCoroutine(string methodName) => Engine.StopCo(c => c.owner == this && c.method == methodName);
         public void StopCoroutine(IEnumerator routine) => Engine.StopCo(c => c.owner == this && c.routine == routine);
         public void StopCoroutine(Coroutine routine) => Engine.StopCo(c => c == routine);
-        public void StopAllCoroutines() => Engine.StopCo(c => c.owner == this);
 
-        public void Invoke(string methodName, float time) => Engine.invokes.Add(new Engine.Invoker { b = this, name = methodName, at = Time.time + time });
         public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.invokes.Add(new Engine.Invoker { b = this, name = methodName, at = Time.time + time, rate = repeatRate });
-        public void CancelInvoke() => Engine.invokes.RemoveAll(v => v.b == this);
-        public void CancelInvoke(string methodName) => Engine.invokes.RemoveAll(v => v.b == this && v.name == methodName);
 
-        public static void print(object message) => Debug.Log(message);
     }
 }

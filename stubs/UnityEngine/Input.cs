@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's Input (mouse, touches, keys and axes the host sets for the next frame; Down/Up
+// Stand-in for UnityEngine's Input (mouse, touches, keys the host sets for the next frame; Down/Up
 // against the previous frame), Touch, KeyCode, Screen and Debug (lines go to Engine.Log).
 using System.Collections.Generic;
 namespace UnityEngine
@@ -20,19 +20,16 @@ namespace UnityEngine
         static bool[] held = new bool[3], before = new bool[3];
         static HashSet<KeyCode> keys = new HashSet<KeyCode>(), keysBefore = new HashSet<KeyCode>();
         static Touch[] touchList = new Touch[0];
-        static Dictionary<string, float> axes = new Dictionary<string, float>();
 
         // ---- host setters ----
         public static void SetMouse(Vector3 position, bool leftHeld) { mouse = position; held[0] = leftHeld; }
-        public static void SetMouseButton(int button, bool isHeld) => held[button] = isHeld;
         public static void SetKey(KeyCode key, bool isHeld) { if (isHeld) keys.Add(key); else keys.Remove(key); }
         public static void SetTouches(params Touch[] touches) => touchList = touches;
-        public static void SetAxis(string axisName, float value) => axes[axisName] = value;
         internal static void EndFrame() { held.CopyTo(before, 0); keysBefore = new HashSet<KeyCode>(keys); }
         internal static void Clear()
         {
             mouse = Vector3.zero; held = new bool[3]; before = new bool[3]; keys.Clear(); keysBefore.Clear();
-            touchList = new Touch[0]; axes.Clear();
+            touchList = new Touch[0];
         }
 
         public static Vector3 mousePosition => mouse;
@@ -41,11 +38,10 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int button) => !held[button] && before[button];
         public static int touchCount => touchList.Length;
         public static Touch GetTouch(int index) => touchList[index];
-        public static Touch[] touches => (Touch[])touchList.Clone();
         public static bool GetKey(KeyCode key) => keys.Contains(key);
         public static bool GetKeyDown(KeyCode key) => keys.Contains(key) && !keysBefore.Contains(key);
-        public static bool GetKeyUp(KeyCode key) => !keys.Contains(key) && keysBefore.Contains(key);
-        public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out float v) ? v : 0;
+        // The host moves no axis (the scripts read one only on the editor's keyboard path).
+        public static float GetAxis(string axisName) => 0;
     }
 
     public static class Screen
@@ -59,8 +55,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => Engine.Record(message?.ToString() ?? "Null");
-        public static void LogWarning(object message) => Engine.Record("Warning: " + message);
-        public static void LogError(object message) => Engine.Record("Error: " + message);
         public static void DrawLine(Vector3 start, Vector3 end) { }
     }
 }

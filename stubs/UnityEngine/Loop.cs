@@ -10,9 +10,8 @@ namespace UnityEngine
     {
         public const float step = 0.02f;
         public static float time { get; internal set; }
-        public static float deltaTime { get; internal set; } = step;
-        public static float fixedDeltaTime => step * timeScale;
-        public static float timeScale { get; set; } = 1;
+        public static float deltaTime => step;
+        public static float fixedDeltaTime => step;
         public static int frameCount { get; internal set; }
         public static float timeSinceLevelLoad => time - Engine.levelStart;
     }
@@ -84,7 +83,7 @@ namespace UnityEngine
             objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); invokes.Clear(); prefabs.Clear(); scenes.Clear();
             Resources.blanks.Clear(); PlayerPrefs.data.Clear(); Log.Clear(); Input.Clear();
             pendingScene = null; buildDepth = 0; inFrame = false; levelStart = 0;
-            Time.time = 0; Time.frameCount = 0; Time.deltaTime = Time.step; Time.timeScale = 1;
+            Time.time = 0; Time.frameCount = 0;
             Application.loadedLevel = 0; Application.loadedLevelName = "";
             onReset?.Invoke();
         }
@@ -92,18 +91,15 @@ namespace UnityEngine
         static void Frame()
         {
             inFrame = true;
-            Time.frameCount++; Time.deltaTime = Time.step * Time.timeScale; Time.time += Time.deltaTime;
+            Time.frameCount++; Time.time += Time.deltaTime;
             for (bool again = true; again;)
             {
                 again = false;
                 foreach (MonoBehaviour b in Behaviours()) if (b.live && !b.started) { b.started = true; again = true; Call(b, "Start"); }
             }
-            if (Time.deltaTime > 0)
-            {
-                Each("FixedUpdate");
-                try { Physics.Step(Time.fixedDeltaTime); } catch (Exception e) { LogEx(e, "Physics"); }
-                Resume(1);
-            }
+            Each("FixedUpdate");
+            try { Physics.Step(Time.fixedDeltaTime); } catch (Exception e) { LogEx(e, "Physics"); }
+            Resume(1);
             Each("Update");
             Resume(0);
             foreach (Invoker v in invokes.ToArray())
@@ -117,7 +113,6 @@ namespace UnityEngine
             try { onUpdate?.Invoke(); } catch (Exception e) { LogEx(e, "onUpdate"); }
             Each("LateUpdate");
             Each("OnGUI");
-            Resume(2);
             var q = destroyQueue; destroyQueue = new List<(Object, float)>();
             foreach (var d in q) if (d.at <= Time.time + 1e-4f) DestroyNow(d.obj); else destroyQueue.Add(d);
             Input.EndFrame();
@@ -271,7 +266,6 @@ namespace UnityEngine
             {
                 case WaitForSeconds w: c.until = Time.time + w.seconds; break;
                 case WaitForFixedUpdate _: c.phase = 1; break;
-                case WaitForEndOfFrame _: c.phase = 2; break;
                 case Coroutine k: c.inner = k; if (!k.done) k.waiter = c; break;
                 case IEnumerator e: // nested routine, CustomYieldInstruction, or any enumerator-like wait
                     c.inner = new Coroutine { owner = c.owner, routine = e, waiter = c };
@@ -292,7 +286,7 @@ namespace UnityEngine
             foreach (Coroutine c in coroutines.ToArray())
             {
                 if (c.done || c.phase != phase) continue;
-                if (c.inner != null ? !c.inner.done : (phase != 2 && c.frame >= Time.frameCount) || Time.time + 1e-4f < c.until) continue;
+                if (c.inner != null ? !c.inner.done : c.frame >= Time.frameCount || Time.time + 1e-4f < c.until) continue;
                 Run(c);
             }
         }
@@ -309,14 +303,13 @@ namespace UnityEngine
         internal IEnumerator routine;
         internal string method;
         internal bool done;
-        internal int phase, frame; // phase: 0 after Update, 1 after FixedUpdate, 2 end of frame
+        internal int phase, frame; // phase: 0 after Update, 1 after FixedUpdate
         internal float until;
         internal Coroutine inner, waiter;
     }
     public sealed class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
     public sealed class WaitForFixedUpdate : YieldInstruction { }
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public class AsyncOperation : YieldInstruction { public bool isDone => true; }
+    public class AsyncOperation : YieldInstruction { }
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }

@@ -87,7 +87,7 @@ public static class iTween
                 if (r.args["oncomplete"] is string m)
                 {
                     GameObject to = r.args["oncompletetarget"] as GameObject ?? r.go;
-                    to.SendMessage(m, r.args["oncompleteparams"], SendMessageOptions.DontRequireReceiver);
+                    to.SendMessage(m, SendMessageOptions.DontRequireReceiver);
                 }
             }
         }
