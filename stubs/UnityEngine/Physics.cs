@@ -30,21 +30,18 @@ namespace UnityEngine
 
     public class Rigidbody : Component
     {
-        public Vector3 velocity, angularVelocity;
+        public Vector3 velocity;
         public float mass = 1f;
         public bool isKinematic, useGravity = true;
-        internal Vector3 force, torque;
+        internal Vector3 force;
         // Forces are kept until the next physics step and written to the engine's log.
         public void AddForceAtPosition(Vector3 force, Vector3 position) => Add(force, "force");
         public void AddRelativeForce(Vector3 force) => Add(transform.rotation * force, "force");
-        public void AddRelativeTorque(Vector3 torque) { this.torque += transform.rotation * torque; Engine.Record("torque " + torque + " on " + gameObject.name); }
+        public void AddRelativeTorque(Vector3 torque) => Engine.Record("torque " + torque + " on " + gameObject.name);
         void Add(Vector3 f, string what) { force += f; Engine.Record(what + " " + f + " on " + gameObject.name); }
     }
 
-    public class ConstantForce : Behaviour
-    {
-        public Vector3 force, relativeForce;
-    }
+    public class ConstantForce : Behaviour { }
 
     public class Collision
     {
@@ -97,22 +94,17 @@ namespace UnityEngine
             return found.ToArray();
         }
 
-        // Called by the frame loop after FixedUpdate: integrate bodies, push solid overlaps apart, and send
+        // Called by the frame loop after FixedUpdate: integrate bodies, and send
         // OnTriggerEnter/OnCollisionEnter to both objects when a pair starts to overlap.
         internal static void Step(float dt)
         {
             foreach (Object o in Object.FindObjectsOfType(typeof(Rigidbody)))
             {
                 Rigidbody rb = (Rigidbody)o; Transform t = rb.transform;
-                if (rb.isKinematic || !rb.gameObject.activeInHierarchy) { rb.force = rb.torque = Vector3.zero; continue; }
-                ConstantForce cf = rb.GetComponent<ConstantForce>();
-                if (cf != null && cf.enabled) rb.force += cf.force + t.rotation * cf.relativeForce;
+                if (rb.isKinematic || !rb.gameObject.activeInHierarchy) { rb.force = Vector3.zero; continue; }
                 rb.velocity += (rb.force / rb.mass + (rb.useGravity ? gravity : Vector3.zero)) * dt;
-                rb.angularVelocity += rb.torque / rb.mass * dt;
-                rb.force = rb.torque = Vector3.zero;
+                rb.force = Vector3.zero;
                 t.position += rb.velocity * dt;
-                float w = rb.angularVelocity.magnitude;
-                if (w > 0) t.rotation = Quaternion.AngleAxis(w * dt * Mathf.Rad2Deg, rb.angularVelocity) * t.rotation;
             }
             List<Collider> cols = Colliders();
             HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
@@ -129,7 +121,6 @@ namespace UnityEngine
                     var key = Key(a, b);
                     if (ignored.Contains(key) || !a.bounds.Intersects(b.bounds)) continue;
                     now.Add(key);
-                    if (!trigger) Separate(a.bounds, b.bounds, dynA ? ra : null, dynB ? rb : null);
                     if (!touching.Contains(key)) enter.Add((a, b, trigger));
                 }
             touching = now;
@@ -148,20 +139,6 @@ namespace UnityEngine
             }
         }
 
-        // Pushes the moving body (or both, half each) out along the axis of least overlap and stops it on that axis.
-        static void Separate(Bounds a, Bounds b, Rigidbody ra, Rigidbody rb)
-        {
-            int k = 0; float depth = float.MaxValue;
-            for (int i = 0; i < 3; i++)
-            {
-                float d = System.Math.Min(C(a.max, i), C(b.max, i)) - System.Math.Max(C(a.min, i), C(b.min, i));
-                if (d < depth) { depth = d; k = i; }
-            }
-            float sign = C(a.center, k) < C(b.center, k) ? -1 : 1, share = ra != null && rb != null ? 0.5f : 1f;
-            Vector3 axis = k == 0 ? Vector3.right : k == 1 ? Vector3.up : Vector3.forward;
-            if (ra != null) { ra.transform.position += axis * (sign * depth * share); ra.velocity -= axis * Vector3.Dot(ra.velocity, axis); }
-            if (rb != null) { rb.transform.position -= axis * (sign * depth * share); rb.velocity -= axis * Vector3.Dot(rb.velocity, axis); }
-        }
 
         // Ray against an axis-aligned box; rays starting inside the box do not hit it, as in the engine.
         static bool Slab(Ray r, Bounds b, out float dist, out Vector3 normal)
