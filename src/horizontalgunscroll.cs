@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 
-// Horizontal strip of the picked gun's images in the menu; images without a sprite are hidden.
+// Horizontal strip of the picked gun's images in the menu; the images past the gun's list are hidden.
 public class horizontalgunscroll : MonoBehaviour {
 
 	public Image[] images;

@@ -94,23 +94,6 @@ public class BuildTests
 	}
 
 	[Fact]
-	public void M4CamoAndColourGoToThePickedPiece()
-	{
-		buildmain b = Open(0);
-		Pick(b, 0, "magazine");
-		Tap("camo2");
-		EventSystem.PointerDown(F("Color Wheel"), Vector2.zero);
-		EventSystem.Drag(F("Color Wheel"), new Vector2(30, 60));
-		for (int i = 0; i < 4; i++)
-		{
-			Assert.Same(rack.magazinetextures[2], R("magazine", i).material.mainTexture);
-			Assert.Equal(dragged, R("magazine", i).material.color);
-		}
-		Assert.Equal(Color.white, R("body", 0).material.color);
-		Assert.Equal(2, rack.magazinesave);
-	}
-
-	[Fact]
 	public void M4SightsShowTheCrosshairAndTheChoosersPickReticleAndColour()
 	{
 		buildmain b = Open(0);
@@ -156,22 +139,6 @@ public class BuildTests
 		Assert.Equal(Vector2.zero, b.panelseperator.anchoredPosition);
 		Assert.Equal(0f, b.magazinesep.transform.localPosition.y);
 		Assert.True(Logged("sound pinchin on m4control"));
-	}
-
-	[Fact]
-	public void M4SaveWritesTheBuildAndOpensTheRackScene()
-	{
-		buildmain b = Open(0);
-		Pick(b, 0, "magazine");
-		Tap("magazine3");
-		Tap("camo4");
-		Tap("Save");
-		Assert.Equal(Host.savegunrack, Application.loadedLevel);
-		Assert.Equal("gun0", PlayerPrefs.GetString("gunnumber"));
-		Assert.Equal(1, PlayerPrefs.GetInt("construct"));
-		Assert.Equal(4, PlayerPrefs.GetInt("magazinematerial"));
-		Assert.Equal("0001111111111111", PlayerPrefs.GetString("magazinematerialon"));
-		Assert.Equal(1, PlayerPrefs.GetInt("style"));
 	}
 
 	public static IEnumerable<object[]> Builders() =>

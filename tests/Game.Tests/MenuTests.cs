@@ -67,14 +67,13 @@ public class MenuTests
 	public void ModeButtonsStayLockedUntilEnoughGunsAreBought()
 	{
 		Host.Start();
-		PlayerPrefs.SetInt("previouslyunlockedenv", 1);
 		Run("load 0", "frames 1", "tap Zombie Button");
 		Assert.Equal(Host.menu, Application.loadedLevel);
 		Assert.True(Img("Zombie Lock").enabled);
 
-		Store.SetPaid("gun0"); Store.SetPaid("gun1");
-		Run("tap Pick m4", "tap Buy m4", "tap Pick vector", "tap Buy vector", "load 0", "frames 1");
-		Assert.True(Img("Arctic Lock").enabled); // needs 3 with the key
+		Store.SetPaid("gun0"); Store.SetPaid("gun1"); Store.SetPaid("gun2");
+		Run("tap Pick m4", "tap Buy m4", "tap Pick vector", "tap Buy vector", "tap Pick scar", "tap Buy scar", "load 0", "frames 1");
+		Assert.True(Img("Arctic Lock").enabled); // needs 5
 		Assert.False(Img("Zombie Lock").enabled);
 		Run("tap Zombie Button");
 		Assert.Equal(Host.zombiemenu, Application.loadedLevel);

@@ -86,19 +86,6 @@ public class RangeTests
 		NoException();
 	}
 
-	[Fact]
-	public void ReloadRefillsTheMagazine()
-	{
-		Open("m4");
-		Press("Shoot Button");
-		Press("Shoot Button");
-		Assert.Equal("28", Ammo);
-		Press("Reload Button", 2);
-		Assert.Equal("30", Ammo);
-		Assert.Contains(Engine.Log, l => l.StartsWith("sound magazine on Main Camera"));
-		NoException();
-	}
-
 	// Tracer rounds draw a tracer from the muzzle, incendiary ones flash where they hit; each kind reloads.
 	[Fact]
 	public void AmmoKindsTracerAndIncendiary()

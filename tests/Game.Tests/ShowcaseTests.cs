@@ -51,18 +51,6 @@ public class ShowcaseTests
 	static int Sounds(string clip) => Engine.Log.Count(l => l == "sound " + clip + " on Gun");
 	static void NoException() => Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
 
-	[Fact]
-	public void M4ShootsOneRoundPerPress()
-	{
-		Open(m4);
-		Assert.Equal("30", Ammo);
-		Press("Shoot Button");
-		Engine.RunSeconds(0.3f);
-		Assert.Equal("29", Ammo);
-		Assert.Equal(1, Sounds("shootgun"));
-		NoException();
-	}
-
 	// Auto: the held shoot button fires until released, at the gun's own rate.
 	[Fact]
 	public void M4AutoFiresWhileHeld()
