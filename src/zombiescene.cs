@@ -38,6 +38,15 @@ public class zombiescene : MonoBehaviour {
 		kills++;
 		register.ins.totalkill++;
 		PlayerPrefs.SetInt("totalkill", register.ins.totalkill);
+		// Placeholder amount of experience a kill gives. A full bar (level*50, as zombiemenu
+		// shows it) raises the level, and the rest carries over.
+		register.ins.experience += 10;
+		while (register.ins.experience >= register.ins.level*50) {
+			register.ins.experience -= register.ins.level*50;
+			register.ins.level++;
+		}
+		PlayerPrefs.SetInt("experience", register.ins.experience);
+		PlayerPrefs.SetInt("level", register.ins.level);
 		show();
 	}
 

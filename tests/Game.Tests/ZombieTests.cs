@@ -197,4 +197,21 @@ public class ZombieTests
 		Assert.Equal(220, zs.zombies.Last().GetComponent<zombie>().health);
 		NoException();
 	}
+
+	// Each kill gives 10 experience (placeholder); a full bar of level*50 raises the level, and the menu shows it.
+	[Fact]
+	public void KillsRaiseExperienceAndLevel()
+	{
+		zombiescene zs = Round();
+		while (zs.kills < 5)
+		{
+			foreach (Transform t in zs.zombies.ToArray()) t.SendMessage("healthreduce", 100);
+			Engine.Step();
+		}
+		Assert.Equal(2, PlayerPrefs.GetInt("level"));
+		Assert.Equal(zs.kills * 10 - 50, PlayerPrefs.GetInt("experience"));
+		Run("load 5", "frames 1");
+		Assert.Equal("2", Text("Level Text"));
+		NoException();
+	}
 }
