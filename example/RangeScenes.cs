@@ -30,7 +30,10 @@ public static partial class Host
 		GameObject tracer = Obj("tracer", null, typeof(Renderer), typeof(tracego));
 		tracer.GetComponent<Renderer>().enabled = false;
 		// The thrown knife shows the gun's body and grip meshes (as long as the rack's arrays); its camera follows it.
-		GameObject blade = Obj("throwknife", null, typeof(AudioSource));
+		// Its trigger box on a still body meets what it flies into (the tweens move it).
+		GameObject blade = Obj("throwknife", null, typeof(AudioSource), typeof(Rigidbody), typeof(BoxCollider));
+		blade.GetComponent<Rigidbody>().isKinematic = blade.GetComponent<Collider>().isTrigger = true;
+		blade.GetComponent<BoxCollider>().size = new Vector3(0.1f, 0.1f, 0.3f);
 		Renderer[] Meshes(string part)
 		{
 			Renderer[] r = new Renderer[16];
@@ -131,8 +134,10 @@ public static partial class Host
 		Unpicked(Fill(main));
 		if (kn)
 		{
-			// In the scene no knife is out and no knife camera is following.
+			// In the scene no knife is out and no knife camera is following; knives throw while zombiebullet
+			// is above 0 (the zombie round sets its own count), from the shotgun button.
 			kn.knifes.Clear();
+			kn.zombiebullet = 1;
 			UnityEngine.Object.DestroyImmediate(kn.followcamera.gameObject);
 			kn.followcamera = null;
 		}
@@ -164,7 +169,7 @@ public static partial class Host
 
 		// Shoot, reload, aim and the ammo kinds show from the start; the rest wait for the script's enablethis.
 		for (int b = 0; b < showcaseButtons.Length; b++)
-			if (b != 7 && b != 11) ShowButton(showcaseButtons[b], ui, (button.buttontype)b, b == 0 || b == 10);
+			if (b != 7 && b != 11) ShowButton(showcaseButtons[b], ui, (button.buttontype)b, b == 0 || b == 10 || b == 8 && kn);
 		ShowButton("Grenade Button", ui, button.buttontype.bomb, false);
 		ShowButton("Aim Button", ui, button.buttontype.aim, true);
 		ShowButton("Normal Ammo", ui, button.buttontype.normalshot, true);

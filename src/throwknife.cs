@@ -36,10 +36,11 @@ public class throwknife : MonoBehaviour
         }
     }
 
-    public void crashed(Collider hit)
+    public void OnTriggerEnter(Collider hit)
     {
-        // Restores the angle chosen at launch so the knife sticks at a set pose instead of its
-        // spin angle.
+        // Stops the flight and restores the angle chosen at launch so the knife sticks at a set
+        // pose instead of its spin angle.
+        transform.DOKill();
         transform.eulerAngles = angle;
         GetComponent<AudioSource>().Play();
         if ((hit.transform.tag == "aims"))

@@ -48,7 +48,10 @@ namespace UnityEngine
             var r = new List<Object>();
             foreach (GameObject g in Engine.objects.ToArray())
                 if (g.activeInHierarchy) foreach (Component c in g.comps) if (type.IsInstanceOfType(c)) r.Add(c);
-            return r.ToArray();
+            // As in the engine, the array holds the type asked for, so "as T[]" gives it back.
+            Object[] a = (Object[])Array.CreateInstance(type, r.Count);
+            r.CopyTo(a);
+            return a;
         }
 
         // Instantiate: GameObjects and components clone the whole hierarchy; other assets are copied shallowly.

@@ -204,4 +204,20 @@ public class RangeTests
 		}
 		Assert.Empty(faults);
 	}
+
+	// The knife's throw (its shotgun button) flies to the target: the hit reaches its gotshot and the
+	// knife sticks there, past the time a knife still flying is removed.
+	[Fact]
+	public void AThrownKnifeHitsTheTarget()
+	{
+		Open("knife");
+		Press("Shotgun Button", 1);
+		Assert.Equal(4, Health);
+		GameObject knife = Host.Find("throwknife(Clone)");
+		Vector3 at = knife.transform.position;
+		Assert.Equal(10, at.z, 0);
+		Engine.RunSeconds(8);
+		Assert.Equal(at, Host.Find("throwknife(Clone)").transform.position);
+		NoException();
+	}
 }
