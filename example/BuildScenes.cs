@@ -112,7 +112,8 @@ public static partial class Host
 			sw.AddComponent<camochooserswitcher>().camochoosers = new[] { camos, gripcamos };
 		}
 
-		// Colour: the wheel (drag picks the pixel under the pointer) and three sliders for multi-colour camos.
+		// Colour: the wheel (drag picks the pixel under the pointer), its brightness slider (at full), and
+		// three sliders "multicolor<k>" for the three colours of a multi-colour camo (camo 4).
 		Sprite palette = BuildPalette();
 		GameObject wheel = BuildUI("Color Wheel", panel, typeof(Image));
 		wheel.GetComponent<Image>().sprite = palette;
@@ -120,12 +121,16 @@ public static partial class Host
 		colorchange cc = wheel.AddComponent<colorchange>();
 		cc.img = wheel.GetComponent<Image>(); cc.trf = (RectTransform)wheel.transform;
 		cc.circle = (RectTransform)BuildUI("Color Marker", wheel.transform).transform;
+		Slider bright = BuildUI("Brightness Slider", panel).AddComponent<Slider>();
+		bright.value = 1;
+		bright.onValueChanged.AddListener(cc.slidervalue);
 		for (int k = 0; k < 3; k++)
 		{
 			GameObject s = BuildUI("multicolor" + k, panel, typeof(Image));
 			s.GetComponent<Image>().sprite = palette;
 			multicolorchange m = s.AddComponent<multicolorchange>();
 			m.img = s.GetComponent<Image>(); m.order = k;
+			s.AddComponent<Slider>().onValueChanged.AddListener(m.slidervalue);
 		}
 
 		// Reticles: the crosshair shown for some sights, its five reticles, and the two choosers.

@@ -41,6 +41,7 @@ public static class Program
 				Engine.Step();
 				return "";
 			case "tap": EventSystem.Click(Obj(1)); Engine.Step(); return "";
+			case "slide": (Obj(2).GetComponent<Slider>() ?? throw new Exception("no slider")).value = F(w[1]); Engine.Step(); return "";
 			case "press": EventSystem.PointerDown(Obj(1), Vector2.zero); Engine.Step(); return "";
 			case "release": EventSystem.PointerUp(Obj(1), Vector2.zero); Engine.Step(); return "";
 			case "drag": EventSystem.Drag(Obj(3), new Vector2(F(w[1]), F(w[2]))); Engine.Step(); return "";
@@ -48,7 +49,7 @@ public static class Program
 			case "mouse": Input.SetMouse(new Vector3(F(w[1]), F(w[2]), 0), w[3] == "down"); return "";
 			case "touch":
 				if (w[1] == "off") Input.SetTouches();
-				else Input.SetTouches(new Touch { position = new Vector2(F(w[1]), F(w[2])), deltaPosition = w.Length > 4 ? new Vector2(F(w[3]), F(w[4])) : Vector2.zero, phase = w.Length > 4 ? TouchPhase.Moved : TouchPhase.Began });
+				else Input.SetTouches(string.Join(" ", w.Skip(1)).Split(" and ").Select(Finger).ToArray());
 				return "";
 			case "frames": Engine.Step(int.Parse(w[1])); return "";
 			case "seconds": Engine.RunSeconds(F(w[1])); return "";
@@ -57,14 +58,21 @@ public static class Program
 				return string.Concat(Engine.Prefs.Where(kv => w.Length < 2 || kv.Key.StartsWith(w[1])).OrderBy(kv => kv.Key)
 					.Select(kv => "  " + kv.Key + " = " + Convert.ToString(kv.Value, CultureInfo.InvariantCulture) + "\n"));
 			case "log": return string.Concat(Engine.Log.Select(l => "  " + l + "\n"));
-			default: return "commands: load, tap, press, release, drag dx dy, key K down|up, mouse x y down|up, touch x y [dx dy]|off, frames n, seconds s, print, prefs [prefix], log\n";
+			default: return "commands: load, tap, press, release, drag dx dy, key K down|up, mouse x y down|up, slide v, touch x y [dx dy] [and x y [dx dy]]|off, frames n, seconds s, print, prefs [prefix], log\n";
 		}
 	}
 
-	// One object: active state, position, and what its components show.
+	// Finger id of a touch: "x y" (just down) or "x y dx dy" (moved by dx dy this frame).
+	static Touch Finger(string f, int id)
+	{
+		string[] v = f.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		return new Touch { fingerId = id, position = new Vector2(F(v[0]), F(v[1])), deltaPosition = v.Length > 3 ? new Vector2(F(v[2]), F(v[3])) : Vector2.zero, phase = v.Length > 3 ? TouchPhase.Moved : TouchPhase.Began };
+	}
+
+	// One object: active state, position, rotation (euler angles), and what its components show.
 	public static string Print(GameObject g)
 	{
-		string s = g.name + (g.activeInHierarchy ? " active" : " inactive") + " at " + g.transform.position + "\n";
+		string s = g.name + (g.activeInHierarchy ? " active" : " inactive") + " at " + g.transform.position + " rotation " + g.transform.eulerAngles + "\n";
 		foreach (Renderer r in g.GetComponents<Renderer>())
 			s += "  renderer " + (r.enabled ? "on" : "off") + " color " + r.material.color + " texture " + (r.material.mainTexture == null ? "none" : r.material.mainTexture.name) + "\n";
 		foreach (Text t in g.GetComponents<Text>()) s += "  text \"" + t.text + "\"\n";

@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.UI (Graphic, Image, RawImage, Text, Button, ScrollRect) and UnityEngine's Canvas:
-// components that only hold the state the scripts set and read.
+// Stand-in for UnityEngine.UI (Graphic, Image, RawImage, Text, Button, Slider, ScrollRect) and UnityEngine's
+// Canvas: components that only hold the state the scripts set and read.
 using UnityEngine.Events;
 namespace UnityEngine { public class Canvas : Behaviour { } }
 namespace UnityEngine.UI
@@ -30,6 +30,14 @@ namespace UnityEngine.UI
         public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
         // The engine's targetGraphic is the Image beside the button in these scenes.
         public Image image => GetComponent<Image>();
+    }
+    public class Slider : MonoBehaviour
+    {
+        public class SliderEvent : UnityEvent<float> { }
+        public SliderEvent onValueChanged { get; set; } = new SliderEvent();
+        float v;
+        // As the engine's: the value stays in 0..1, and a change calls the listeners.
+        public float value { get => v; set { value = Mathf.Clamp01(value); if (value != v) onValueChanged.Invoke(v = value); } }
     }
     public class ScrollRect : MonoBehaviour
     {

@@ -181,6 +181,27 @@ public class BuildTests
 	}
 	static bool Near(Color c) => Mathf.Abs(c.r - dragged.r) + Mathf.Abs(c.g - dragged.g) + Mathf.Abs(c.b - dragged.b) < 1e-3f;
 
+	// The knife's camo 4 takes its three colours from the three colour sliders (column 27 of their
+	// gradient, the row at the value), and the rack restores them as the body's vertex colours, laid
+	// along x from the third colour to the first.
+	[Fact]
+	public void KnifeCamo4TakesItsThreeColoursFromTheSlidersAndTheRackRestoresThem()
+	{
+		buildmain b = Open(Host.knife);
+		Pick(b, Host.knife, "body");
+		Tap("camo4");
+		for (int k = 0; k < 3; k++) F("multicolor" + k).GetComponent<Slider>().value = 0.25f * (k + 1);
+		Tap("Save");
+		Program.Run("tap Save 1");
+		Engine.RunSeconds(2);
+		Engine.LoadScene(Host.savegunrack);
+		Engine.Step();
+		gunrackmain knife = UnityEngine.Object.FindObjectOfType<savegun>().guns[1].GetComponent<gunrackmain>();
+		Color C(int row) => new Color(27 / 239f, row / 239f, 0.5f);
+		Assert.Equal(new[] { C(178), C(119), C(59) }.Select(c => c.ToString()), knife.bodymaterial[0].GetComponent<MeshFilter>().mesh.colors.Select(c => c.ToString()));
+		Assert.Equal("knife1textures[4]", knife.bodymaterial[0].GetComponent<Renderer>().material.mainTexture.name);
+	}
+
 	// shotguncontrol set the side rail's camo but its save never wrote "siderailmaterial", so the
 	// rack restored camo 0.
 	[Fact]
