@@ -58,8 +58,9 @@ public static partial class Host
 	}
 
 	// The range: the player, and ahead of them a target on the line of fire (moving: falls after five
-	// hits), a figure 30 degrees right whose pieces scatter (closerangetarget), a barrel 30 degrees
-	// left that bursts (barexplode: its lid goes, its stave is left) and the ground.
+	// hits), a figure 30 degrees right whose pieces scatter (closerangetarget) with a shatter effect
+	// and sound (emit), a barrel 30 degrees left that bursts (barexplode: its lid goes, its stave is
+	// left), the ground and the targets of RangeTargets.
 	static void RangeScene(string gun)
 	{
 		RangeRig(gun);
@@ -68,7 +69,7 @@ public static partial class Host
 		GameObject target = Obj("Target", null, typeof(BoxCollider), typeof(moving));
 		target.transform.position = new Vector3(0, 1.6f, 10);
 		target.transform.localScale = new Vector3(1, 1.6f, 0.1f);
-		GameObject figure = Obj("Figure", null, typeof(Renderer));
+		GameObject figure = Obj("Figure", null, typeof(Renderer), typeof(emit));
 		figure.transform.position = new Vector3(6, 0, 10.4f);
 		foreach (var (part, y, size) in new[] { ("Body", 1.3f, new Vector3(0.6f, 1.2f, 0.3f)), ("Head", 2.1f, new Vector3(0.3f, 0.3f, 0.3f)) })
 		{
@@ -84,6 +85,61 @@ public static partial class Host
 		barrel.transform.position = new Vector3(-6, 1.6f, 10.4f);
 		Obj("Barrel Lid", barrel.transform, typeof(waiting));
 		Obj("Barrel Stave", barrel.transform);
+		RangeTargets();
+	}
+
+	// A table 45 degrees right (top at 0.9) holding two of four bottles (enablebottle shows them), a
+	// melon that bursts into its halves (its stalk goes) and a can (jumping); shots knock the bottles
+	// and the can onto the ground, where they shrink away. Up on the bank ahead, out of the other lines
+	// of fire, a course of targets "1" to "9" lying down (moving2): "1" rises first.
+	static void RangeTargets()
+	{
+		GameObject table = Obj("Table", null, typeof(BoxCollider));
+		table.transform.position = new Vector3(8, 0.45f, 8);
+		table.transform.localScale = new Vector3(3, 0.9f, 1);
+		// A light body standing on the table top (0.01 into it, so touching): its box is its collider's size, its scale stays 1.
+		GameObject Standing(string name, Transform parent, float x, float z, Vector3 size, float mass, Type script)
+		{
+			GameObject go = Obj(name, parent, typeof(BoxCollider), typeof(Rigidbody), script);
+			go.tag = "aims";
+			go.transform.position = new Vector3(x, 0.89f + size.y / 2, z);
+			go.GetComponent<BoxCollider>().size = size;
+			go.GetComponent<Rigidbody>().mass = mass;
+			return go;
+		}
+		GameObject bottles = Obj("Bottles");
+		GameObject[] each = new GameObject[4];
+		for (int i = 0; i < 4; i++)
+		{
+			each[i] = Standing("Bottle " + (i + 1), bottles.transform, 6.8f + 0.3f * i, 8.4f, new Vector3(0.1f, 0.3f, 0.1f), 0.01f, typeof(bottle));
+			each[i].SetActive(false);
+		}
+		Put<enablebottle>(bottles, x => x.bottles = each);
+		GameObject melon = Obj("Melon", null, typeof(Renderer), typeof(BoxCollider), typeof(Rigidbody), typeof(melon));
+		melon.tag = "aims";
+		melon.transform.position = new Vector3(8.4f, 1.04f, 8.3f);
+		melon.transform.localScale = new Vector3(0.3f, 0.3f, 0.3f);
+		melon.GetComponent<Rigidbody>().isKinematic = true;
+		foreach (int side in new[] { -1, 1 })
+		{
+			GameObject half = Obj(side < 0 ? "Melon Left" : "Melon Right", melon.transform, typeof(Renderer), typeof(BoxCollider), typeof(Rigidbody));
+			half.transform.localPosition = new Vector3(0.25f * side, 0, 0);
+			half.transform.localScale = new Vector3(0.5f, 1, 1);
+			half.GetComponent<Renderer>().enabled = half.GetComponent<Collider>().enabled = false;
+			half.GetComponent<Rigidbody>().isKinematic = true;
+		}
+		Obj("Melon Stalk", melon.transform, typeof(waiting));
+		Standing("Can", null, 9.2f, 8.35f, new Vector3(0.2f, 0.3f, 0.2f), 0.05f, typeof(jumping)).GetComponent<jumping>().dest = true;
+		Transform course = Obj("Course").transform;
+		course.position = new Vector3(0, 5, 20);
+		for (int i = 1; i <= 9; i++)
+		{
+			GameObject t = Obj("" + i, course, typeof(BoxCollider), typeof(moving2));
+			t.tag = "aims";
+			t.transform.localPosition = new Vector3(2 * i - 10, 0, 0);
+			t.transform.localScale = new Vector3(1, 1.6f, 0.1f);
+			t.transform.eulerAngles = new Vector3(357, 0, 180);
+		}
 	}
 
 	// The player at eye height 1.6 looking down +z: the camera with the gun's range script, the gun in
@@ -156,6 +212,9 @@ public static partial class Host
 		Overlay("thermal", typeof(RawImage), typeof(thermal));
 		Overlay("laser", typeof(Image), typeof(laser));
 		Overlay("anpeq", typeof(Image), typeof(anpeq));
+		// The grip light's dot (on the light's call); the rig's back camera zooms with the main one.
+		Overlay("grip light", typeof(Image), typeof(griplightanpeq));
+		Put<Camera>(Obj("Back Camera", cam.transform), x => x.fieldOfView = 60).gameObject.AddComponent<backcam>();
 		Overlay("hit", typeof(Image), typeof(hit));
 		Overlay("Reload Image", typeof(Image), typeof(disablereload));
 		// The telescope's scroll zoom, switched on by the scripts for that sight.

@@ -64,7 +64,8 @@ namespace UnityEngine
         public static Vector3 gravity = new Vector3(0, -9.81f, 0);
         static readonly HashSet<(Collider, Collider)> ignored = new HashSet<(Collider, Collider)>();
         static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
-        static Physics() => Engine.onReset += () => { ignored.Clear(); touching.Clear(); gravity = new Vector3(0, -9.81f, 0); };
+        static HashSet<Rigidbody> standing = new HashSet<Rigidbody>();
+        static Physics() => Engine.onReset += () => { ignored.Clear(); touching.Clear(); standing.Clear(); gravity = new Vector3(0, -9.81f, 0); };
 
         public static void IgnoreCollision(Collider a, Collider b) => ignored.Add(Key(a, b));
 
@@ -94,8 +95,8 @@ namespace UnityEngine
             return found.ToArray();
         }
 
-        // Called by the frame loop after FixedUpdate: integrate bodies, and send
-        // OnTriggerEnter/OnCollisionEnter to both objects when a pair starts to overlap.
+        // Called by the frame loop after FixedUpdate: integrate bodies (one standing on a still collider
+        // does not fall), and send OnTriggerEnter/OnCollisionEnter to both objects when a pair starts to overlap.
         internal static void Step(float dt)
         {
             foreach (Object o in Object.FindObjectsOfType(typeof(Rigidbody)))
@@ -104,11 +105,13 @@ namespace UnityEngine
                 if (rb.isKinematic || !rb.gameObject.activeInHierarchy) { rb.force = Vector3.zero; continue; }
                 rb.velocity += (rb.force / rb.mass + (rb.useGravity ? gravity : Vector3.zero)) * dt;
                 rb.force = Vector3.zero;
+                if (standing.Contains(rb) && rb.velocity.y < 0) rb.velocity.y = 0;
                 t.position += rb.velocity * dt;
             }
             List<Collider> cols = Colliders();
             HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
             List<(Collider, Collider, bool)> enter = new List<(Collider, Collider, bool)>();
+            standing = new HashSet<Rigidbody>();
             for (int i = 0; i < cols.Count; i++)
                 for (int j = i + 1; j < cols.Count; j++)
                 {
@@ -121,6 +124,7 @@ namespace UnityEngine
                     var key = Key(a, b);
                     if (ignored.Contains(key) || !a.bounds.Intersects(b.bounds)) continue;
                     now.Add(key);
+                    if (!trigger && dynA != dynB && (dynA ? a : b).bounds.center.y > (dynA ? b : a).bounds.center.y) standing.Add(dynA ? ra : rb);
                     if (!touching.Contains(key)) enter.Add((a, b, trigger));
                 }
             touching = now;

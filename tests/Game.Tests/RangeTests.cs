@@ -204,4 +204,57 @@ public class RangeTests
 		}
 		Assert.Empty(faults);
 	}
+	// The light (side rail 1) shows the grip light's dot, sized by the distance to the target ahead
+	// (about 10: 32.5 - 19.9); the scope hides it, and the back camera zooms with the main one (60 * 10 / 35).
+	[Fact]
+	public void TheGripLightsDotAndTheBackCameraFollowTheScope()
+	{
+		Open("m4", 0, ("siderail", 1));
+		Press("SideFlash Button");
+		Assert.True(Img("grip light").enabled);
+		Assert.Equal(12.6f, Host.Find("grip light").GetComponent<RectTransform>().sizeDelta.x, 1);
+		Press("Aim Button");
+		Assert.False(Img("grip light").enabled);
+		Assert.Equal(60 * 10 / 35f, Host.Find("Back Camera").GetComponent<Camera>().fieldOfView, 2);
+		NoException();
+	}
+
+	// Each kind of target beside the line of fire answers its shot: the figure shatters (emit), a shown
+	// bottle and the can are knocked off the table and shrink away on the ground, the melon bursts into
+	// its halves for a coin, and a fallen course target pays a coin and raises another.
+	[Fact]
+	public void EachTargetKindAnswersItsShot()
+	{
+		Open("m4");
+		ZombieTests.Shoot(Host.Find("Body").transform);
+		Assert.Contains("particles on effects", Engine.Log);
+		Assert.Contains("sound bottlesx on Figure", Engine.Log);
+		GameObject[] shown = Host.Find("Bottles").GetComponentsInChildren<bottle>().Select(b => b.gameObject).ToArray();
+		Assert.Equal(2, shown.Length);
+		GameObject bottle = shown[0], can = Host.Find("Can");
+		ZombieTests.Shoot(bottle.transform);
+		ZombieTests.Shoot(can.transform);
+		Assert.Contains(Engine.Log, l => l.StartsWith("force") && l.EndsWith("on " + bottle.name));
+		Engine.RunSeconds(2);
+		Assert.True(bottle.transform.position.y < 0.3f && can.transform.position.y < 0.3f);
+		Engine.RunSeconds(5.5f);
+		Assert.True(can.transform.localScale.x < 1);
+		Assert.Null(Host.Find(bottle.name));
+		Engine.RunSeconds(3);
+		Assert.False(can.activeSelf);
+		ZombieTests.Shoot(Host.Find("Melon").transform);
+		Assert.False(Host.Find("Melon").GetComponent<Renderer>().enabled);
+		Assert.True(Host.Find("Melon Left").GetComponent<Renderer>().enabled);
+		Assert.Null(Host.Find("Melon Right").transform.parent);
+		Assert.Null(Host.Find("Melon Stalk"));
+		Assert.Equal(2, PlayerPrefs.GetInt("coins"));
+		moving2[] course = Host.Find("Course").GetComponentsInChildren<moving2>();
+		Assert.Equal(new[] { "1" }, course.Where(t => !t.dead).Select(t => t.name));
+		for (int i = 0; i < 5; i++) ZombieTests.Shoot(course[0].transform);
+		Assert.Equal(3, PlayerPrefs.GetInt("coins"));
+		Engine.RunSeconds(1);
+		Assert.Equal(357, course[0].transform.eulerAngles.x, 1);
+		Assert.Single(course, t => !t.dead);
+		NoException();
+	}
 }
