@@ -103,7 +103,7 @@ public static partial class Host
 		{
 			rack = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("gunrack" + gun), holder);
 			rack.name = "gunrack" + gun;
-			FitRack(rack);
+			FitRack(rack, true);
 		}
 		rack.transform.localPosition = new Vector3(0.1f, -0.15f, 0.4f);
 		// The knife model plays its swing and draw clips.

@@ -1,6 +1,8 @@
 // The showcase scenes "shootgun<gun>" (Host.Showcase(i)): the gun saved in slot "slotnumbering" on its
 // stand, fired by its shootgun<gun> script through the on-screen buttons, the stick and the knife pad.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -12,6 +14,11 @@ public static partial class Host
 		"Reload Button", "Reset Button", "BottomAnpeq Button", "BottomLaser Button", "BottomFlash Button" };
 	// Guns whose script plays its parts through gunrackmain.gunrackevent: the parts listen for the events.
 	static readonly string[] eventGuns = { "aa", "aac", "acr", "arx", "awp", "ms" };
+	// Their M203: the bottom-rail part the builder fits as one (arx's names its option 5 so; aa's and aac's wheels
+	// hold the same kit, aac's once per handguard bank). No builder of theirs fits a stun gun or an underbarrel shotgun.
+	static readonly Dictionary<string, int[]> launchers = new Dictionary<string, int[]> { { "aa", new[] { 11 } }, { "aac", new[] { 11, 25, 39 } }, { "arx", new[] { 15 } } };
+	// Those whose scripts cycle the bolt by event (boltback1 each shot, boltback2 too on reload); the others eject on bulletthrow.
+	static readonly string[] boltGuns = { "acr", "arx", "ms" };
 
 	// The parts in use are the script's own pick from the fitted ones: left empty in the scene.
 	static void Unpicked(Component main)
@@ -41,7 +48,7 @@ public static partial class Host
 		GameObject cube = Obj("Cube", stand.transform);
 		GameObject rack = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("gunrack" + gun), cube.transform);
 		rack.name = "gunrack" + gun;
-		FitRack(rack);
+		FitRack(rack, false);
 		// Parts the scripts find by name.
 		foreach (string part in gun == "scar" ? new[] { "scar_magazine" } : gun == "interv" ? new[] { "Magazine", "Shotgunbullet" }
 			: gun == "para" ? new[] { "m249_magazine" } : new string[0]) Obj(part, rack.transform, typeof(Renderer));
@@ -80,10 +87,11 @@ public static partial class Host
 	// What the gun's parts carry in the prefab: each rail part its light or laser beam (toggled by endis)
 	// and the stun-gun spark (stungun); on the event-driven guns the parts listen for the rack's events
 	// and the fitted side and top parts show their button. Rail parts are hidden until the build shows them.
-	static void FitRack(GameObject rack)
+	static void FitRack(GameObject rack, bool range)
 	{
 		gunrackmain code = rack.GetComponent<gunrackmain>();
-		bool events = Array.IndexOf(eventGuns, code.GetType().Name.Substring(7)) >= 0;
+		string gun = code.GetType().Name.Substring(7);
+		bool events = Array.IndexOf(eventGuns, gun) >= 0;
 		foreach ((GameObject[] parts, string ev) in new[] { (code.siderailmaterial, "siderailactivate"), (code.toprailmaterial, "toprailactivate"),
 			(code.bottomrailmaterial, "bottomrailrailactivate"), (code.handguardmaterial, null) })
 			foreach (GameObject part in parts)
@@ -99,5 +107,37 @@ public static partial class Host
 		if (!events) return;
 		triggers pull = Add<triggers>(Obj("trigger", rack.transform, typeof(Renderer)));
 		pull.value = "gunshoot"; pull.value2 = "guntriggerup"; pull.rotationbased = true; pull.rotationval = new Vector3(20, 0, 0);
+		// The gun kicks on gunbackfire; on gunshoot each muzzle part flashes and sounds the shot (these scripts play
+		// none), each barrel while no muzzle part shows.
+		Put<gunmovetriggers>(rack, x => { x.value = "gunbackfire"; x.positionval = new Vector3(0, 0, -0.1f); });
+		Put<gunrotatetriggers>(rack, x => { x.value = "gunbackfire"; x.positionval = new Vector3(-3, 0, 0); });
+		foreach (GameObject part in code.muzzlematerial.Concat(code.barrelmaterial))
+		{
+			Put<muzzlefire>(part, x => { x.value = "gunshoot"; x.barrel = Array.IndexOf(code.barrelmaterial, part) >= 0; });
+			GameObject flash = Obj("flash", part.transform, typeof(Renderer), typeof(muzzleenabler));
+			flash.GetComponent<Renderer>().enabled = false;
+			flash.GetComponent<AudioSource>().clip = Resources.Load<AudioClip>("shootgun");
+		}
+		// The port ejects a case (its hidden template); on the bolt guns the bolt carrier and the charging handle snap back.
+		bool bolt = Array.IndexOf(boltGuns, gun) >= 0;
+		GameObject port = Obj("port", rack.transform, typeof(Renderer));
+		GameObject shell = Obj("case", port.transform, typeof(Renderer), typeof(bulletmove));
+		shell.GetComponent<Renderer>().enabled = false;
+		Put<bulletfiring>(port, x => { x.value = bolt ? "boltback1" : "bulletthrow"; x.bullet = shell; });
+		foreach (var (name, value) in bolt ? new[] { ("bolt carrier", "boltback1"), ("charging handle", "boltback2") } : new (string, string)[0])
+			Put<bolttriggers>(Obj(name, rack.transform, typeof(Renderer)), x => { x.value = value; x.positionval = new Vector3(-0.5f, 0, 0); });
+		// The M203 shows the bomb button, slides on bottomrailreload and on bombthrow fires its round: in the
+		// showcase the round moves out, in the range it launches the range's grenade.
+		if (launchers.TryGetValue(gun, out int[] m203))
+			foreach (int i in m203)
+			{
+				GameObject part = code.bottomrailmaterial[i];
+				Transform round = Obj("round", part.transform, typeof(Renderer)).transform;
+				round.GetComponent<Renderer>().enabled = false;
+				Add<buttonactivator>(part).enablename = "Bomb Button";
+				Put<reloadtriggers>(part, x => { x.value = "bottomrailreload"; x.positionval = new Vector3(0, 0, 0.04f); x.waittime = 0.5f; });
+				if (range) Put<grenadefirefps>(part, x => { x.value = "bombthrow"; x.grenade = round; x.positiondown = new Vector3(0, -0.1f, 0); x.bomb = Resources.Load<GameObject>("grenade"); });
+				else Put<grenadefire>(part, x => { x.value = "bombthrow"; x.grenade = round; x.positionforward = new Vector3(0, 0, 2); x.positiondown = new Vector3(0, -0.1f, 0); });
+			}
 	}
 }

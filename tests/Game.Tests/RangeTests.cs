@@ -204,4 +204,18 @@ public class RangeTests
 		}
 		Assert.Empty(faults);
 	}
+
+	// The aa's M203 (bottom rail 11, its builder's option 5) shows the bomb button; on bombthrow it launches the
+	// range's grenade round, which brings the target down.
+	[Fact]
+	public void AaM203LaunchesARoundThatBringsTheTargetDown()
+	{
+		Open("aa", 0, ("bottomrail", 11));
+		Engine.RunSeconds(0.2f);
+		Assert.True(Img("Bomb Button").enabled);
+		Press("Bomb Button", 1);
+		Assert.NotNull(Host.Find("explosion(Clone)"));
+		Assert.True(Host.Find("Target").GetComponent<moving>().dead);
+		NoException();
+	}
 }
