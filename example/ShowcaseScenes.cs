@@ -85,7 +85,8 @@ public static partial class Host
 	}
 
 	// What the gun's parts carry in the prefab: each rail part its light or laser beam (toggled by endis)
-	// and the stun-gun spark (stungun); on the event-driven guns the parts listen for the rack's events
+	// and the stun-gun spark (stungun); on the event-driven guns the parts listen for the rack's events (the
+	// bottom rail ones under the name their gun's script sends)
 	// and the fitted side and top parts show their button. Rail parts are hidden until the build shows them.
 	static void FitRack(GameObject rack, bool range)
 	{
@@ -93,7 +94,7 @@ public static partial class Host
 		string gun = code.GetType().Name.Substring(7);
 		bool events = Array.IndexOf(eventGuns, gun) >= 0;
 		foreach ((GameObject[] parts, string ev) in new[] { (code.siderailmaterial, "siderailactivate"), (code.toprailmaterial, "toprailactivate"),
-			(code.bottomrailmaterial, "bottomrailrailactivate"), (code.handguardmaterial, null) })
+			(code.bottomrailmaterial, gun == "aac" ? "bottomrailactivate" : "bottomrailrailactivate"), (code.handguardmaterial, null) })
 			foreach (GameObject part in parts)
 			{
 				GameObject beam = Obj("beam", part.transform, typeof(enabledisable));
@@ -102,6 +103,12 @@ public static partial class Host
 				if (parts == code.bottomrailmaterial) Add<stungun>(part);
 				if (!events || ev == null) continue;
 				Add<sidetriggers>(part).value = ev;
+				// A bottom rail part other than the M203 sparks as a stun gun while its trigger is down.
+				if (parts == code.bottomrailmaterial && !(launchers.TryGetValue(gun, out int[] l) && Array.IndexOf(l, Array.IndexOf(parts, part)) >= 0))
+				{
+					Put<stungunfiring>(part, x => { x.value = "bottomrailtriggerdown"; x.value2 = "bottomrailtriggerup"; });
+					Obj("spark", part.transform, typeof(Renderer), typeof(stunguntrigger)).GetComponent<Renderer>().enabled = false;
+				}
 				if (parts != code.bottomrailmaterial) Add<buttonactivator>(part).enablename = parts == code.siderailmaterial ? "SideLaser Button" : "TopLaser Button";
 			}
 		if (!events) return;
