@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -35,8 +36,42 @@ public static partial class Host
 			GameObject go = new GameObject("gunrack" + Gun(i));
 			gunrackmain rack = (gunrackmain)Fill(go.AddComponent(t));
 			rack.gunname = "gun" + i;
+			FitEffects(rack);
 			Engine.RegisterPrefab(go.name, Engine.MakePrefab(go));
 		}
+	}
+
+	// The effects the rack's parts carry. The parts the scripts send Startbuild, startemit and stopemit to
+	// (over all guns; null: every entry) smoke from startemit to stopemit (emitornot), and on Startbuild
+	// their "flash" child shows its mesh and light for one step (enableit, enablelight) and sparks for
+	// 0.3 s (enableit2); the part itself stays as the build left it.
+	static readonly (string parts, int[] at)[] flashed = { ("muzzle", null), ("barrel", null), ("handle", null), ("toprail", null),
+		("slide", new[] { 1, 3, 5, 7 }), ("body", new[] { 0 }), ("bottomrail", new[] { 5, 6, 7, 8, 9, 13, 16, 18, 19, 20, 22, 25, 30, 33, 36, 42, 46 }) };
+	// Entries that are a flash themselves (the scripts send Startbuild to the entry: hidden until a shot
+	// shows it for a step), and the magnum's chambers, which drop back and slide in on falldown.
+	static readonly (string gun, string parts, Type script, int[] at)[] partScripts = {
+		("m4", "barrel", typeof(enableit), new[] { 4, 6, 8, 10 }), ("m4", "bottomrail", typeof(enableit), new[] { 23, 36 }),
+		("para", "barrel", typeof(enableit), new[] { 3, 4, 5 }), ("magnum", "chamber", typeof(bulletfalldown), new[] { 0, 7, 14, 21 }) };
+	static void FitEffects(gunrackmain rack)
+	{
+		GameObject[] Parts(string f) => (GameObject[])typeof(gunrackmain).GetField(f + "material").GetValue(rack);
+		foreach (var (f, at) in flashed)
+			foreach (int i in at ?? Enumerable.Range(0, Parts(f).Length))
+			{
+				GameObject part = Parts(f)[i];
+				part.AddComponent<emitornot>();
+				part.GetComponent<ParticleEmitter>().emit = false;
+				GameObject flash = Obj("flash", part.transform, typeof(Renderer), typeof(Light), typeof(ParticleEmitter), typeof(enableit), typeof(enablelight), typeof(enableit2));
+				flash.GetComponent<Renderer>().enabled = flash.GetComponent<Light>().enabled = flash.GetComponent<ParticleEmitter>().emit = false;
+				flash.GetComponent<enableit2>().device = 1;
+			}
+		foreach (var (gun, f, script, at) in partScripts)
+			if (rack.GetType().Name == "gunrack" + gun)
+				foreach (int i in at)
+				{
+					Parts(f)[i].AddComponent(script);
+					if (script == typeof(enableit)) Parts(f)[i].GetComponent<Renderer>().enabled = false;
+				}
 	}
 
 	// Builds the scene table and the prefabs, then starts at scene 0 as the engine does.

@@ -12,8 +12,8 @@ public static partial class Host
 	public static int Range(string gun) =>
 		gun == "knife" ? Range(knife) : Array.IndexOf(guns, gun) is int i && i >= 0 ? Range(i) : 436 + Array.IndexOf(unlisted, gun);
 
-	// The fields the range scripts fire: a grenade round (bomb), its blast, the bullet hole, the tracer,
-	// the incendiary flash and the throwing knife.
+	// The fields the range scripts fire: a grenade round (bomb), its blast (facing the camera, it fades
+	// away), the bullet hole, the tracer, the incendiary flash and the throwing knife.
 	static partial void RangePrefabs()
 	{
 		// Launched by bombthrow: collider, body and push stay off until then; mass sets its speed (28 a second).
@@ -25,7 +25,7 @@ public static partial class Host
 		body.isKinematic = true;
 		body.useGravity = false;
 		body.mass = 10;
-		GameObject blast = Obj("explosion", null, typeof(ParticleEmitter), typeof(AudioSource));
+		GameObject blast = Obj("explosion", null, typeof(ParticleEmitter), typeof(AudioSource), typeof(Renderer), typeof(lookat), typeof(fading));
 		Put<bomb>(round, x => x.exp = blast);
 		GameObject tracer = Obj("tracer", null, typeof(Renderer), typeof(tracego));
 		tracer.GetComponent<Renderer>().enabled = false;
@@ -98,7 +98,12 @@ public static partial class Host
 		cam.GetComponent<Camera>().fieldOfView = 35;
 		Transform holder = Obj("Gun Holder", cam.transform).transform;
 		GameObject rack;
-		if (Script("gunrack" + gun) == null) rack = Obj("gunrack" + gun, holder, typeof(gunrackmain));
+		if (Script("gunrack" + gun) == null)
+		{
+			// No rack prefab: a plain rack whose parts carry their effects.
+			rack = Obj("gunrack" + gun, holder, typeof(gunrackmain));
+			FitEffects(rack.GetComponent<gunrackmain>());
+		}
 		else
 		{
 			rack = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("gunrack" + gun), holder);

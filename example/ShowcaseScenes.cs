@@ -42,6 +42,8 @@ public static partial class Host
 		GameObject rack = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("gunrack" + gun), cube.transform);
 		rack.name = "gunrack" + gun;
 		FitRack(rack);
+		// Here the buttons switch the rail beams on (endis): they flicker as lasers do.
+		foreach (enabledisable beam in rack.GetComponentsInChildren<enabledisable>()) beam.gameObject.AddComponent<laserflick>();
 		// Parts the scripts find by name.
 		foreach (string part in gun == "scar" ? new[] { "scar_magazine" } : gun == "interv" ? new[] { "Magazine", "Shotgunbullet" }
 			: gun == "para" ? new[] { "m249_magazine" } : new string[0]) Obj(part, rack.transform, typeof(Renderer));

@@ -9,7 +9,7 @@ public static partial class Host
 {
 	// zombie1..3 (spawner.zombies): walk, attack and death clips "1".."10", three body meshes, a
 	// head and a body part (zombiecollider, tag "aims"), and at the feet a box on layer 2 ("Ignore
-	// Raycast", so shots reach the parts) that meets the house's slots.
+	// Raycast", so shots reach the parts) that meets the house's slots and ignores the parts (colignore).
 	static partial void ZombiePrefabs()
 	{
 		for (int t = 1; t <= 3; t++)
@@ -18,6 +18,7 @@ public static partial class Host
 			z.AddComponent<BoxCollider>().size = new Vector3(0.6f, 0.2f, 0.6f);
 			z.AddComponent<Animation>();
 			z.AddComponent<AudioSource>();
+			z.AddComponent<colignore>();
 			zombie c = z.AddComponent<zombie>();
 			c.colliders = new[] { Part<zombiecollider>("Head", z.transform, 1.7f, new Vector3(0.4f, 0.4f, 0.4f)).GetComponent<Collider>(),
 				Part<zombiecollider>("Body", z.transform, 1f, new Vector3(0.5f, 1f, 0.3f)).GetComponent<Collider>() };

@@ -204,4 +204,17 @@ public class RangeTests
 		}
 		Assert.Empty(faults);
 	}
+
+	// A shot shows the m4's muzzle flash (barrel part 4, which the script sends Startbuild) for one step.
+	[Fact]
+	public void M4ShotFlashesTheMuzzleForAStep()
+	{
+		Renderer flash = Open("m4").guncode.barrelmaterial[4].GetComponent<Renderer>();
+		Assert.False(flash.enabled);
+		EventSystem.PointerDown(Host.Find("Shoot Button"), Vector2.zero);
+		Assert.True(flash.enabled);
+		Engine.Step();
+		Assert.False(flash.enabled);
+		Assert.DoesNotContain(Engine.Log, l => l.Contains("Startbuild has no receiver"));
+	}
 }
