@@ -88,13 +88,14 @@ public static partial class Host
 
 	// What the gun's parts carry in the prefab: each rail part its light or laser beam (toggled by endis)
 	// and the stun-gun spark (stungun); on the event-driven guns the parts listen for the rack's events (the
-	// bottom rail ones under the name their gun's script sends)
-	// and the fitted side and top parts show their button. Rail parts are hidden until the build shows them.
+	// bottom rail ones under the name their gun's script sends) and the fitted side and top parts show their
+	// button. Rail parts are hidden until the build shows them.
 	static void FitRack(GameObject rack, bool range)
 	{
 		gunrackmain code = rack.GetComponent<gunrackmain>();
 		string gun = code.GetType().Name.Substring(7);
 		bool events = Array.IndexOf(eventGuns, gun) >= 0;
+		int[] m203 = launchers.GetValueOrDefault(gun, new int[0]);
 		foreach ((GameObject[] parts, string ev) in new[] { (code.siderailmaterial, "siderailactivate"), (code.toprailmaterial, "toprailactivate"),
 			(code.bottomrailmaterial, gun == "aac" ? "bottomrailactivate" : "bottomrailrailactivate"), (code.handguardmaterial, null) })
 			foreach (GameObject part in parts)
@@ -106,7 +107,7 @@ public static partial class Host
 				if (!events || ev == null) continue;
 				Add<sidetriggers>(part).value = ev;
 				// A bottom rail part other than the M203 sparks as a stun gun while its trigger is down.
-				if (parts == code.bottomrailmaterial && !(launchers.TryGetValue(gun, out int[] l) && Array.IndexOf(l, Array.IndexOf(parts, part)) >= 0))
+				if (parts == code.bottomrailmaterial && Array.IndexOf(m203, Array.IndexOf(parts, part)) < 0)
 				{
 					Put<stungunfiring>(part, x => { x.value = "bottomrailtriggerdown"; x.value2 = "bottomrailtriggerup"; });
 					Obj("spark", part.transform, typeof(Renderer), typeof(stunguntrigger)).GetComponent<Renderer>().enabled = false;
@@ -117,14 +118,14 @@ public static partial class Host
 		triggers pull = Add<triggers>(Obj("trigger", rack.transform, typeof(Renderer)));
 		pull.value = "gunshoot"; pull.value2 = "guntriggerup"; pull.rotationbased = true; pull.rotationval = new Vector3(20, 0, 0);
 		// The gun kicks on gunbackfire; on gunshoot each muzzle part flashes and sounds the shot (these scripts play
-		// none), each barrel while no muzzle part shows.
+		// none), each barrel while no muzzle part shows: through the hidden "flash" child of the prefab (FitEffects).
 		Put<gunmovetriggers>(rack, x => { x.value = "gunbackfire"; x.positionval = new Vector3(0, 0, -0.1f); });
 		Put<gunrotatetriggers>(rack, x => { x.value = "gunbackfire"; x.positionval = new Vector3(-3, 0, 0); });
 		foreach (GameObject part in code.muzzlematerial.Concat(code.barrelmaterial))
 		{
 			Put<muzzlefire>(part, x => { x.value = "gunshoot"; x.barrel = Array.IndexOf(code.barrelmaterial, part) >= 0; });
-			GameObject flash = Obj("flash", part.transform, typeof(Renderer), typeof(muzzleenabler));
-			flash.GetComponent<Renderer>().enabled = false;
+			GameObject flash = part.transform.Find("flash").gameObject;
+			Add<muzzleenabler>(flash);
 			flash.GetComponent<AudioSource>().clip = Resources.Load<AudioClip>("shootgun");
 		}
 		// The port ejects a case (its hidden template); on the bolt guns the bolt carrier and the charging handle snap back.
@@ -137,16 +138,15 @@ public static partial class Host
 			Put<bolttriggers>(Obj(name, rack.transform, typeof(Renderer)), x => { x.value = value; x.positionval = new Vector3(-0.5f, 0, 0); });
 		// The M203 shows the bomb button, slides on bottomrailreload and on bombthrow fires its round: in the
 		// showcase the round moves out, in the range it launches the range's grenade.
-		if (launchers.TryGetValue(gun, out int[] m203))
-			foreach (int i in m203)
-			{
-				GameObject part = code.bottomrailmaterial[i];
-				Transform round = Obj("round", part.transform, typeof(Renderer)).transform;
-				round.GetComponent<Renderer>().enabled = false;
-				Add<buttonactivator>(part).enablename = "Bomb Button";
-				Put<reloadtriggers>(part, x => { x.value = "bottomrailreload"; x.positionval = new Vector3(0, 0, 0.04f); x.waittime = 0.5f; });
-				if (range) Put<grenadefirefps>(part, x => { x.value = "bombthrow"; x.grenade = round; x.positiondown = new Vector3(0, -0.1f, 0); x.bomb = Resources.Load<GameObject>("grenade"); });
-				else Put<grenadefire>(part, x => { x.value = "bombthrow"; x.grenade = round; x.positionforward = new Vector3(0, 0, 2); x.positiondown = new Vector3(0, -0.1f, 0); });
-			}
+		foreach (int i in m203)
+		{
+			GameObject part = code.bottomrailmaterial[i];
+			Transform round = Obj("round", part.transform, typeof(Renderer)).transform;
+			round.GetComponent<Renderer>().enabled = false;
+			Add<buttonactivator>(part).enablename = "Bomb Button";
+			Put<reloadtriggers>(part, x => { x.value = "bottomrailreload"; x.positionval = new Vector3(0, 0, 0.04f); x.waittime = 0.5f; });
+			if (range) Put<grenadefirefps>(part, x => { x.value = "bombthrow"; x.grenade = round; x.positiondown = new Vector3(0, -0.1f, 0); x.bomb = Resources.Load<GameObject>("grenade"); });
+			else Put<grenadefire>(part, x => { x.value = "bombthrow"; x.grenade = round; x.positionforward = new Vector3(0, 0, 2); x.positiondown = new Vector3(0, -0.1f, 0); });
+		}
 	}
 }
