@@ -27,6 +27,7 @@ public static partial class Host
 	public static int Range(int i) => i == knife ? 499 : range + i;
 
 	// Each gun's rack prefab "gunrack<gun>" (savegun.gunnames[i]), its gunname the saved id "gun"+i.
+	// As the model, it shows one part a group: entry 0 of each <part>material array, the rest hidden.
 	static void RackPrefabs()
 	{
 		for (int i = 0; i <= knife; i++)
@@ -36,6 +37,9 @@ public static partial class Host
 			GameObject go = new GameObject("gunrack" + Gun(i));
 			gunrackmain rack = (gunrackmain)Fill(go.AddComponent(t));
 			rack.gunname = "gun" + i;
+			foreach (FieldInfo f in typeof(gunrackmain).GetFields())
+				if (f.Name.EndsWith("material") && f.GetValue(rack) is GameObject[] parts)
+					for (int k = 0; k < parts.Length; k++) parts[k].GetComponent<Renderer>().enabled = k == 0;
 			FitEffects(rack);
 			Engine.RegisterPrefab(go.name, Engine.MakePrefab(go));
 		}

@@ -94,7 +94,8 @@ public static partial class Host
 	// A table 45 degrees right (top at 0.9) holding two of four bottles (enablebottle shows them), a
 	// melon that bursts into its halves (its stalk goes) and a can (jumping); shots knock the bottles
 	// and the can onto the ground, where they shrink away. Up on the bank ahead, out of the other lines
-	// of fire, a course of targets "1" to "9" lying down (moving2): "1" rises first.
+	// of fire, a course of targets "1" to "9" lying down (moving2): "1" rises first; the even ones slide
+	// 1 to the right and back while up.
 	static void RangeTargets()
 	{
 		GameObject table = Obj("Table", null, typeof(BoxCollider));
@@ -142,6 +143,7 @@ public static partial class Host
 			t.transform.localPosition = new Vector3(2 * i - 10, 0, 0);
 			t.transform.localScale = new Vector3(1, 1.6f, 0.1f);
 			t.transform.eulerAngles = new Vector3(357, 0, 180);
+			if (i % 2 == 0) Put<moving2>(t, m => { m.moving = true; m.limitx = 2 * i - 10; m.uplimitx = 1; });
 		}
 	}
 

@@ -114,8 +114,9 @@ public class BuildTests
 	{
 		buildmain b = Open(0);
 		Pick(b, 0, "barrel");
+		string barrel = On("barrel");
 		Tap("Remove");
-		Assert.StartsWith("1111", On("barrel"));
+		Assert.Equal(barrel, On("barrel"));
 		Pick(b, 0, "buttstock");
 		Tap("Remove");
 		Assert.StartsWith("00000", On("buttstock"));
@@ -158,7 +159,7 @@ public class BuildTests
 		Tap("Remove");
 		Assert.True(gun == Host.knife || On(part).Count(c => c == '1') < shown);
 		string before = On(part);
-		Tap(part + "0");
+		Tap(part + (gun == Host.knife ? "1" : "0")); // the knife removes nothing: its grip 0 still shows
 		Assert.NotEqual(before, On(part));
 		Tap("camo2");
 		Assert.Contains(Part(part), g => g.GetComponent<Renderer>().material.mainTexture.name.EndsWith("[2]"));

@@ -148,6 +148,18 @@ public class ShowcaseTests
 		NoException();
 	}
 
+	// An event gun saved untouched from its build shows one muzzle: a shot sounds once, from its flash, the barrel's muted.
+	[Fact]
+	public void UntouchedAaShotSoundsOnce()
+	{
+		Host.Start();
+		foreach (string l in new[] { "load 242", "tap Save", "tap Save 1", "seconds 2", "load 4", "tap Showcase 1", "frames 3" }) Program.Run(l);
+		Engine.Log.Clear();
+		Hold("Shoot Button", 0.1f);
+		Assert.Single(Engine.Log, l => l.StartsWith("sound shootgun"));
+		NoException();
+	}
+
 	// Stun gun: a zap pushes the prong and lights the sparks for 0.25 s, then puts them back.
 	[Fact]
 	public void M4StungunZaps()
