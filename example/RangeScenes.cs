@@ -143,7 +143,7 @@ public static partial class Host
 			t.transform.localPosition = new Vector3(2 * i - 10, 0, 0);
 			t.transform.localScale = new Vector3(1, 1.6f, 0.1f);
 			t.transform.eulerAngles = new Vector3(357, 0, 180);
-			if (i % 2 == 0) Put<moving2>(t, m => { m.moving = true; m.limitx = 2 * i - 10; m.uplimitx = 1; });
+			if (i % 2 == 0) Put<moving2>(t, m => { m.moving = true; m.limitx = t.transform.localPosition.x; m.uplimitx = 1; });
 		}
 	}
 
