@@ -331,6 +331,7 @@ public class Turn : MonoBehaviour
 		// circle. For example, y = 130 gives (130 − 15) / 40 = 2.875, which rounds to 3, so the
 		// stop is 3·40 + 15 = 135.
 		tempstop=(int)((Mathf.Round((mainwheel.transform.eulerAngles.y-15)/40)*40)+15);
+		tempstop=tempstop%360;
 	
 		// The angle is rounded to a whole degree first, so the integer comparison in the loop
 		// below can become equal.
