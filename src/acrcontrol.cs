@@ -1165,19 +1165,18 @@ public class acrcontrol : buildmain
                     main.bottomrailmaterial[2].GetComponent<Renderer>().enabled = false;
                 }
                 // This matches the bottomrail branch: with handguard 3, the 4/5/6 and 7/8/9 trios
-                // use index 6 and index 9. This block moves them to 4 and 7 instead, so it does
-                // not match that branch.
-                if (main.bottomrailmaterial[5].GetComponent<Renderer>().enabled || main.bottomrailmaterial[6].GetComponent<Renderer>().enabled)
+                // use index 6 and index 9.
+                if (main.bottomrailmaterial[4].GetComponent<Renderer>().enabled || main.bottomrailmaterial[5].GetComponent<Renderer>().enabled)
                 {
-                    main.bottomrailmaterial[4].GetComponent<Renderer>().enabled = true;
+                    main.bottomrailmaterial[6].GetComponent<Renderer>().enabled = true;
+                    main.bottomrailmaterial[4].GetComponent<Renderer>().enabled = false;
                     main.bottomrailmaterial[5].GetComponent<Renderer>().enabled = false;
-                    main.bottomrailmaterial[6].GetComponent<Renderer>().enabled = false;
                 }
-                if (main.bottomrailmaterial[8].GetComponent<Renderer>().enabled || main.bottomrailmaterial[9].GetComponent<Renderer>().enabled)
+                if (main.bottomrailmaterial[7].GetComponent<Renderer>().enabled || main.bottomrailmaterial[8].GetComponent<Renderer>().enabled)
                 {
-                    main.bottomrailmaterial[7].GetComponent<Renderer>().enabled = true;
+                    main.bottomrailmaterial[9].GetComponent<Renderer>().enabled = true;
+                    main.bottomrailmaterial[7].GetComponent<Renderer>().enabled = false;
                     main.bottomrailmaterial[8].GetComponent<Renderer>().enabled = false;
-                    main.bottomrailmaterial[9].GetComponent<Renderer>().enabled = false;
                 }
                 if (main.bottomrailmaterial[13].GetComponent<Renderer>().enabled)
                 {
