@@ -10,6 +10,10 @@ public class aim : MonoBehaviour
     private void Awake()
     {
         img = GetComponent<Image>();
+    }
+    
+    private void OnEnable()
+    {
         fpsrangemain.onaimed += zoomed;
     }
     
