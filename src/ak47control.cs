@@ -1211,17 +1211,17 @@ public class ak47control : buildmain
                 main.handguardmaterial[3].GetComponent<Renderer>().enabled = false;
                 main.handguardmaterial[4].GetComponent<Renderer>().enabled = false;
                 main.handguardmaterial[5].GetComponent<Renderer>().enabled = false;
-                // Bottom rail for handguard 2: slot 0 becomes 1, slot 3 becomes 4, and the pair
+                // Bottom rail for handguard 2: slot 1 becomes 0, slot 4 becomes 3, and the pair
                 // 5/6 becomes 7/8.
-                if (main.bottomrailmaterial[0].GetComponent<Renderer>().enabled)
+                if (main.bottomrailmaterial[1].GetComponent<Renderer>().enabled)
                 {
-                    main.bottomrailmaterial[0].GetComponent<Renderer>().enabled = false;
-                    main.bottomrailmaterial[1].GetComponent<Renderer>().enabled = true;
+                    main.bottomrailmaterial[1].GetComponent<Renderer>().enabled = false;
+                    main.bottomrailmaterial[0].GetComponent<Renderer>().enabled = true;
                 }
-                else if (main.bottomrailmaterial[3].GetComponent<Renderer>().enabled)
+                else if (main.bottomrailmaterial[4].GetComponent<Renderer>().enabled)
                 {
-                    main.bottomrailmaterial[3].GetComponent<Renderer>().enabled = false;
-                    main.bottomrailmaterial[4].GetComponent<Renderer>().enabled = true;
+                    main.bottomrailmaterial[4].GetComponent<Renderer>().enabled = false;
+                    main.bottomrailmaterial[3].GetComponent<Renderer>().enabled = true;
                 }
                 else if (main.bottomrailmaterial[5].GetComponent<Renderer>().enabled)
                 {
