@@ -103,6 +103,7 @@ public class arcticmove : MonoBehaviour {
 			// A stop arriving during the rise snaps the target back to its lowered pitch.
 			if(stop)
 			{
+				dead=true;
 				transform.localEulerAngles=new Vector3(degreetemp,transform.localEulerAngles.y,transform.localEulerAngles.z);
 			}
 		}
