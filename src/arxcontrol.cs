@@ -1150,6 +1150,11 @@ public class arxcontrol : buildmain
 					main.bottomrailmaterial[3].GetComponent<Renderer>().enabled = false;
 					main.bottomrailmaterial[5].GetComponent<Renderer>().enabled = false;
 				} 
+				if (main.bottomrailmaterial[17].GetComponent<Renderer>().enabled ==true) 
+				{
+					main.bottomrailmaterial[16].GetComponent<Renderer>().enabled = true;
+					main.bottomrailmaterial[17].GetComponent<Renderer>().enabled = false;
+				}
 				//Sight Rail
 				if (main.sightsmaterial[2].GetComponent<Renderer>().enabled ==true || main.sightsmaterial[0].GetComponent<Renderer>().enabled ==true) 
 				{
