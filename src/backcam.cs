@@ -8,6 +8,7 @@ using System.Collections;
 public class backcam : MonoBehaviour {
 	public float mainstart=35;
 	public float camstart=60;
+	private bool ratioready=false;
 	
 	// Use this for initialization
 	public IEnumerator Start () {
@@ -15,10 +16,12 @@ public class backcam : MonoBehaviour {
 		yield return new WaitForSeconds(0.2f);
 		mainstart=Camera.main.fieldOfView;
 		camstart=gameObject.GetComponent<Camera>().fieldOfView;
+		ratioready=true;
 	}
 	
 	// Update is called once per frame
 	public void Update () {
+		if(!ratioready) return;
 		gameObject.GetComponent<Camera>().fieldOfView=Camera.main.fieldOfView*camstart/mainstart;
 	}
 }
