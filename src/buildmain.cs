@@ -253,10 +253,12 @@ public class buildmain : MonoBehaviour {
         activatingpart(wheelval);
 		// Snaps to the nearest slot boundary. With 10 pieces, 100° becomes 3 × 36 = 108°.
 		float stoppoint = Mathf.Round(mainwheel.transform.localEulerAngles.y / (360f / piececount)) * (360f / piececount);
-		yield return mainwheel.transform.DOLocalRotate(new Vector3 (0, stoppoint, 0), 0.2f).SetEase(Ease.OutSine).WaitForCompletion();
+		wheeltween = mainwheel.transform.DOLocalRotate(new Vector3 (0, stoppoint, 0), 0.2f).SetEase(Ease.OutSine);
+		yield return wheeltween.WaitForCompletion();
 		// Pushes the chosen piece outward to 1.2 times its local offset. Without the reset in
 		// wheelon, repeated releases would keep pushing it further out.
-		yield return wheelpieces[wheelval].DOLocalMove(wheelpieces[wheelval].localPosition * 1.2f, 0.2f).SetEase(Ease.OutSine).WaitForCompletion();
+		wheeltween = wheelpieces[wheelval].DOLocalMove(wheelpieces[wheelval].localPosition * 1.2f, 0.2f).SetEase(Ease.OutSine);
+		yield return wheeltween.WaitForCompletion();
 		GetComponent<AudioSource>().PlayOneShot(wheelstick);
 	}
 	#endregion gunturn
