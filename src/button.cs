@@ -45,7 +45,7 @@ public class button : MonoBehaviour, IPointerUpHandler, IPointerDownHandler {
 		burstautobutton.onauto += autodata;
 	}
 
-	void OnDisable()
+	void OnDestroy()
 	{
 		burstautobutton.onauto -= autodata;
 	}
