@@ -1102,9 +1102,9 @@ public class dsrcontrol : buildmain {
 			main.sightsmaterial[1].GetComponent<Renderer> ().material.mainTexture = main.doublezoomtextures [i];
 			main.sightsmaterial[2].GetComponent<Renderer> ().material.mainTexture = main.intsightstextures[i];
 			main.sightsmaterial[3].GetComponent<Renderer> ().material.mainTexture = main.intsightstextures [i];
-			main.sightsmaterial[3].GetComponent<Renderer> ().material.mainTexture = main.intsightstextures [i];
-			main.sightsmaterial[3].GetComponent<Renderer> ().material.mainTexture = main.sightstextures [i];
-			main.sightsmaterial[4].GetComponent<Renderer> ().material.mainTexture = main.thermaltextures [i];
+			main.sightsmaterial[4].GetComponent<Renderer> ().material.mainTexture = main.intsightstextures [i];
+			main.sightsmaterial[5].GetComponent<Renderer> ().material.mainTexture = main.sightstextures [i];
+			main.sightsmaterial[6].GetComponent<Renderer> ().material.mainTexture = main.thermaltextures [i];
 			main.sightssave = i;
 		}else if(piece == magazine){
 			GetComponent<AudioSource> ().PlayOneShot (camo);
