@@ -412,6 +412,23 @@ public class f2000control : buildmain {
 				main.bottomrailmaterial [11].GetComponent<Renderer>().enabled = true;
 				main.bottomrailmaterial [12].GetComponent<Renderer>().enabled = true;
 			}
+
+			// Options 2 to 7 hide bottom-rail renderer 6, so any side rail in the upper row is
+			// moved back down to the lower row, as in the val 0 case.
+			if (val >= 2 && val <= 7 && touchable) {
+				if (main.siderailmaterial [3].GetComponent<Renderer>().enabled) {
+					main.siderailmaterial [3].GetComponent<Renderer>().enabled=false;
+					main.siderailmaterial [0].GetComponent<Renderer>().enabled=true;
+				}
+				else if (main.siderailmaterial [4].GetComponent<Renderer>().enabled) {
+					main.siderailmaterial [4].GetComponent<Renderer>().enabled=false;
+					main.siderailmaterial [1].GetComponent<Renderer>().enabled=true;
+				}
+				else if (main.siderailmaterial [5].GetComponent<Renderer>().enabled) {
+					main.siderailmaterial [5].GetComponent<Renderer>().enabled=false;
+					main.siderailmaterial [2].GetComponent<Renderer>().enabled=true;
+				}
+			}
 		}
 		if (piece == magazine) {
 			
