@@ -4,7 +4,7 @@ public class flash : MonoBehaviour {
 
 	bool open;
 
-	void Awake () {
+	void OnEnable () {
 	
 		fpsrangemain.onflashed += new fpsrangemain.flashed(flashed);
         fpsrangemain.onzoomed += new fpsrangemain.zoomed(zoomed);
