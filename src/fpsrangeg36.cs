@@ -341,7 +341,7 @@ public class fpsrangeg36 : fpsrangemain
         {
             Camera.main.fieldOfView = 10;
         }
-        if (guncode.sightsnumber == 8 && handlenumber == 1)
+        if (guncode.sightsnumber == 10 && handlenumber == 1)
         {
             Camera.main.fieldOfView = 10;
         }
