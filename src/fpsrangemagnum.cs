@@ -374,6 +374,14 @@ guncode.bodymaterial[2].transform.localEulerAngles=euler38;
 Vector3 euler39=gunnow.transform.localEulerAngles;
 euler39.x-=2.4f;
 gunnow.transform.localEulerAngles=euler39;
+yield return new WaitForSeconds(0.02f);
+Vector3 euler41=gunnow.transform.localEulerAngles;
+euler41.y+=2.5f;
+euler41.x-=2.4f;
+gunnow.transform.localEulerAngles=euler41;
+Vector3 euler42=guncode.bodymaterial[2].transform.localEulerAngles;
+euler42.z-=9;
+guncode.bodymaterial[2].transform.localEulerAngles=euler42;
 Vector3 euler40=guncode.bodymaterial[1].transform.localEulerAngles;
 // Set the hammer absolutely to -45, the cocked angle, so a reload from an empty gun leaves it
 // ready to fire.
