@@ -153,6 +153,16 @@ public class fpsrangemain : MonoBehaviour
     }
 
 
+    private void OnEnable()
+    {
+        fpsrotator.onfpsrotate -= fpsrotatedata;
+        button.onpressed -= buttondata;
+        burstautobutton.onauto -= autodata;
+        fpsrotator.onfpsrotate += fpsrotatedata;
+        button.onpressed += buttondata;
+        burstautobutton.onauto += autodata;
+    }
+
     private void OnDisable()
     {
         fpsrotator.onfpsrotate -= fpsrotatedata;
