@@ -155,13 +155,13 @@ public class fpsrangemp7 : fpsrangemain {
 			guncode.toprailmaterial [7].BroadcastMessage ("Startbuild", "1");
 		} else if (guncode.barrelmaterial [0].GetComponent<Renderer> ().enabled == true) {
 			GetComponent<AudioSource> ().PlayOneShot (shootgun);
-			guncode.toprailmaterial [0].BroadcastMessage ("Startbuild", "1");
+			guncode.barrelmaterial [0].BroadcastMessage ("Startbuild", "1");
 		} else if (guncode.barrelmaterial [1].GetComponent<Renderer> ().enabled == true) {
 			GetComponent<AudioSource> ().PlayOneShot (shootgun);
-			guncode.toprailmaterial [1].BroadcastMessage ("Startbuild", "1");
+			guncode.barrelmaterial [1].BroadcastMessage ("Startbuild", "1");
 		} else if (guncode.barrelmaterial [2].GetComponent<Renderer> ().enabled == true) {
 			GetComponent<AudioSource> ().PlayOneShot (shootgun);
-			guncode.toprailmaterial [2].BroadcastMessage ("Startbuild", "1");
+			guncode.barrelmaterial [2].BroadcastMessage ("Startbuild", "1");
 		} 
 
 	}
