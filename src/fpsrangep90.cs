@@ -182,12 +182,12 @@ public class fpsrangep90 : fpsrangemain
 		else if(guncode.barrelmaterial[0].GetComponent<Renderer>().enabled)			//stock
 		{
 			GetComponent<AudioSource>().PlayOneShot(shootgun);
-			guncode.toprailmaterial[0].BroadcastMessage("Startbuild","1");
+			guncode.barrelmaterial[0].BroadcastMessage("Startbuild","1");
 		}
 		else if(guncode.barrelmaterial[1].GetComponent<Renderer>().enabled)		//suppressed
 		{
 			GetComponent<AudioSource>().PlayOneShot(shootgun);
-			guncode.toprailmaterial[1].BroadcastMessage("Startbuild","1");
+			guncode.barrelmaterial[1].BroadcastMessage("Startbuild","1");
 		}
 	}
 	
