@@ -23,7 +23,7 @@ public class fpsrangescar : fpsrangemain
 
         if (guncode.bottomrailmaterial[17].GetComponent<Renderer>().enabled)
         {
-            GameObject.Find("Bomb Button").SendMessage("enablethis");
+            GameObject.Find("Grenade Button").SendMessage("enablethis");
             m203 = true;
         }
         else if (guncode.bottomrailmaterial[17].GetComponent<Renderer>().enabled) { GameObject.Find("Grenade Button").SendMessage("enablethis"); m203 = true; }
