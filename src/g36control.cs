@@ -502,8 +502,9 @@ public class g36control : buildmain
 		crosshairobj.SetActive(false);
 		// The front has two slots, and sights 0–3 and 4–7 are the same four sights in two
 		// positions, one bank per front slot. Changing the front moves whichever of sights 0–7 is
-		// shown to the same position in the other bank, four slots up or down. Only the first
-		// shown slot found by the chain is moved.
+		// shown to the same position in the other bank, four slots up or down, and the thermal
+		// sight between its two slots, 8 and 9. Only the first shown slot found by the chain is
+		// moved.
 		if (this.piece==front)
 		{
 			if (val==0&&touchable)
@@ -531,6 +532,11 @@ public class g36control : buildmain
 				{
 					this.main.sightsmaterial[7].GetComponent<Renderer>().enabled=false;
 					this.main.sightsmaterial[3].GetComponent<Renderer>().enabled=true;
+				}
+				else if (this.main.sightsmaterial[9].GetComponent<Renderer>().enabled)
+				{
+					this.main.sightsmaterial[9].GetComponent<Renderer>().enabled=false;
+					this.main.sightsmaterial[8].GetComponent<Renderer>().enabled=true;
 				}
 				
 				
@@ -561,6 +567,11 @@ public class g36control : buildmain
 				{
 					this.main.sightsmaterial[3].GetComponent<Renderer>().enabled=false;
 					this.main.sightsmaterial[7].GetComponent<Renderer>().enabled=true;
+				}
+				else if (this.main.sightsmaterial[8].GetComponent<Renderer>().enabled)
+				{
+					this.main.sightsmaterial[8].GetComponent<Renderer>().enabled=false;
+					this.main.sightsmaterial[9].GetComponent<Renderer>().enabled=true;
 				}
 				
 			}
