@@ -15,6 +15,10 @@ public class griplightanpeq : MonoBehaviour
         anpeqopen = false;
         rect = GetComponent<RectTransform>();
         img = GetComponent<Image>();
+    }
+
+    private void OnEnable()
+    {
         fpsrangemain.onflashed += anpeqed;
         fpsrangemain.onzoomed += zoomed;
     }
