@@ -37,6 +37,11 @@ public class gunrackak47 : gunrackmain
 				}
 		}
 
+		private static bool Flagon (string flags, int i)
+		{
+				return i < flags.Length && flags [i] == '1';
+		}
+
 		/// <summary>
 		/// Sets every part to scheme 0 of its texture family and leaves renderer visibility
 		/// untouched. The index-to-family mapping here must match the one at the end of Startbuild,
@@ -317,11 +322,9 @@ public class gunrackak47 : gunrackmain
 				for (int i=0; i<36; i++) {
 						if (i < handlematerial.Length && handlematerial [i] != null) {
 								// Character i of the saved string is '1' to show entry i, and any
-								// other character hides it. The string must be at least as long as
-								// the array, because Substring(i, 1) throws when i is past its
-								// end. A missing key returns an empty string, so any array with an
-								// entry fails on index 0.
-								if (PlayerPrefs.GetString (racknumber + "frontmaterialon").Substring (i, 1) == "1") {
+								// other character hides it. A missing key or a string shorter than
+								// the array hides the entries past its end.
+								if (Flagon (PlayerPrefs.GetString (racknumber + "frontmaterialon"), i)) {
 										handlematerial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										handlematerial [i].GetComponent<Renderer> ().enabled = false;
@@ -329,35 +332,35 @@ public class gunrackak47 : gunrackmain
 						}
 						
 						if (i < buttstockmaterial.Length && buttstockmaterial [i] != null) {
-								if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").Substring (i, 1) == "1") {
+								if (Flagon (PlayerPrefs.GetString (racknumber + "buttstockmaterialon"), i)) {
 										buttstockmaterial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										buttstockmaterial [i].GetComponent<Renderer> ().enabled = false;
 								}
 						}
 						if (i < handguardmaterial.Length && handguardmaterial [i] != null) {
-								if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").Substring (i, 1) == "1") {
+								if (Flagon (PlayerPrefs.GetString (racknumber + "handguardmaterialon"), i)) {
 										handguardmaterial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										handguardmaterial [i].GetComponent<Renderer> ().enabled = false;
 								}
 						}
 						if (i < magazinematerial.Length && magazinematerial [i] != null) {
-								if (PlayerPrefs.GetString (racknumber + "magazinematerialon").Substring (i, 1) == "1") {
+								if (Flagon (PlayerPrefs.GetString (racknumber + "magazinematerialon"), i)) {
 										magazinematerial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										magazinematerial [i].GetComponent<Renderer> ().enabled = false;
 								}
 						}
 						if (i < bottomrailmaterial.Length && bottomrailmaterial [i] != null) {
-								if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").Substring (i, 1) == "1") {
+								if (Flagon (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon"), i)) {
 										bottomrailmaterial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										bottomrailmaterial [i].GetComponent<Renderer> ().enabled = false;
 								}
 						}
 						if (i < sightsmaterial.Length && sightsmaterial [i] != null) {
-								if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").Substring (i, 1) == "1") {
+								if (Flagon (PlayerPrefs.GetString (racknumber + "sightsmaterialon"), i)) {
 										sightsmaterial [i].GetComponent<Renderer> ().enabled = true;
 										// sightsnumber is overwritten on each visible sight, so it
 										// ends as the highest visible index. If none is visible,
@@ -368,21 +371,21 @@ public class gunrackak47 : gunrackmain
 								}
 						}
 						if (i < siderailmaterial.Length && siderailmaterial [i] != null) {
-								if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").Substring (i, 1) == "1") {
+								if (Flagon (PlayerPrefs.GetString (racknumber + "siderailmaterialon"), i)) {
 										siderailmaterial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										siderailmaterial [i].GetComponent<Renderer> ().enabled = false;
 								}
 						}
 						if (i < toprailmaterial.Length && toprailmaterial [i] != null) {
-								if (PlayerPrefs.GetString (racknumber + "toprailmaterialon").Substring (i, 1) == "1") {
+								if (Flagon (PlayerPrefs.GetString (racknumber + "toprailmaterialon"), i)) {
 										toprailmaterial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										toprailmaterial [i].GetComponent<Renderer> ().enabled = false;
 								}
 						}
 						if (i < barrelmaterial.Length && barrelmaterial [i] != null) {
-								if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").Substring (i, 1) == "1") {
+								if (Flagon (PlayerPrefs.GetString (racknumber + "barrelmaterialon"), i)) {
 										barrelmaterial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										barrelmaterial [i].GetComponent<Renderer> ().enabled = false;
