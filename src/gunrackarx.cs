@@ -271,38 +271,38 @@ public class gunrackarx : gunrackmain {
 		// here, but the fixed-index code further down does not skip them.
 		for(int i =0; i <36; i++){
 			if(i <buttstockmaterial.Length && null != buttstockmaterial[i]){
-				// Each flag string must be at least as long as the group array. A missing key
-				// reads as an empty string, and Substring then throws ArgumentOutOfRangeException.
+				// A missing key reads as an empty string; a flag string shorter than the group
+				// array is padded with "0", so the entries past its end are hidden.
 				// Only the character '1' turns a renderer on; any other character turns it off.
-				if(PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1"){
 					buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
 				}else{
 					buttstockmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if(i <handguardmaterial.Length && null != handguardmaterial[i]){
-				if(PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1"){
 					handguardmaterial[i].GetComponent<Renderer>().enabled = true;
 				}else{
 					handguardmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if(i <magazinematerial.Length && null != magazinematerial[i]){
-				if(PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i,1) == "1"){
 					magazinematerial[i].GetComponent<Renderer>().enabled = true;
 				}else{
 					magazinematerial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if(i <bottomrailmaterial.Length && null != bottomrailmaterial[i]){
-				if(PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1"){
 					bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}else{
 					bottomrailmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if(i <sightsmaterial.Length && null != sightsmaterial[i]){
-				if(PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1"){
 					sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					// Because the loop goes upward, sightsnumber ends as the highest enabled
 					// sights index. If no sight is enabled, it keeps whatever value it had before.
@@ -312,35 +312,35 @@ public class gunrackarx : gunrackmain {
 				}
 			}
 			if(i <siderailmaterial.Length && null != siderailmaterial[i]){
-				if(PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1"){
 					siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}else{
 					siderailmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if(i <toprailmaterial.Length && null != toprailmaterial[i]){
-				if(PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(i,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1"){
 					toprailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}else{
 					toprailmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if(i <barrelmaterial.Length && null != barrelmaterial[i]){
-				if(PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1"){
 					barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 				}else{
 					barrelmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if(i <bodymaterial.Length && null != bodymaterial[i]){
-				if(PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i,1) == "1"){
 					bodymaterial[i].GetComponent<Renderer>().enabled = true;
 				}else{
 					bodymaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if(i <muzzlematerial.Length && null != muzzlematerial[i]){
-				if(PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(i,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i,1) == "1"){
 					muzzlematerial[i].GetComponent<Renderer>().enabled = true;
 				}else{
 					muzzlematerial[i].GetComponent<Renderer>().enabled = false;
@@ -450,10 +450,8 @@ public class gunrackarx : gunrackmain {
 					arx1textures[4] = (Texture2D)Resources.Load("arx1_e");
 				}
 			}
-			// This check covers muzzle entries 1 to 3 and 6 to 8 only. When the only enabled
-			// muzzle entries are among 11 to 13, nothing here loads, and those entries still read
-			// muzzletextures at the saved slot.
-			if(muzzlematerial[1].GetComponent<Renderer>().enabled || muzzlematerial[2].GetComponent<Renderer>().enabled || muzzlematerial[3].GetComponent<Renderer>().enabled || muzzlematerial[6].GetComponent<Renderer>().enabled || muzzlematerial[7].GetComponent<Renderer>().enabled || muzzlematerial[8].GetComponent<Renderer>().enabled){
+			// This check covers muzzle entries 1 to 3, 6 to 8 and 11 to 13.
+			if(muzzlematerial[1].GetComponent<Renderer>().enabled || muzzlematerial[2].GetComponent<Renderer>().enabled || muzzlematerial[3].GetComponent<Renderer>().enabled || muzzlematerial[6].GetComponent<Renderer>().enabled || muzzlematerial[7].GetComponent<Renderer>().enabled || muzzlematerial[8].GetComponent<Renderer>().enabled || muzzlematerial[11].GetComponent<Renderer>().enabled || muzzlematerial[12].GetComponent<Renderer>().enabled || muzzlematerial[13].GetComponent<Renderer>().enabled){
 				if(muzzlesave == 0){
 					// Slot 0 loads a resource with a different name pattern from slots 1 to 4. A
 					// cast of a resource that Resources.Load does not find leaves the slot null.
@@ -562,9 +560,9 @@ public class gunrackarx : gunrackmain {
 			}else if(barrelsave == 4){
 				arx1textures[4] = (Texture2D)Resources.Load("arx1_e");
 			}
-			// Only the first matching branch loads. When the handgrip at entry 15 is enabled,
-			// neither the second body texture for entries 6 to 8 nor the rail texture is loaded by
-			// the bottom-rail save, even if those entries are enabled too.
+			// Each texture used by the bottom rail is loaded when any entry that uses it is
+			// enabled: the handgrip at entry 15, the second body texture for entries 6 to 8, and
+			// the rail texture for the rest.
 			if(bottomrailmaterial[15].GetComponent<Renderer>().enabled){
 				if(bottomrailsave == 0){
 					handgriptextures[0] = (Texture2D)Resources.Load("mm_handgrip_a");
@@ -577,7 +575,8 @@ public class gunrackarx : gunrackmain {
 				}else if(bottomrailsave == 4){
 					handgriptextures[4] = (Texture2D)Resources.Load("arx_handgrip_e");
 				}
-			}else if(bottomrailmaterial[6].GetComponent<Renderer>().enabled||bottomrailmaterial[7].GetComponent<Renderer>().enabled||bottomrailmaterial[8].GetComponent<Renderer>().enabled){
+			}
+			if(bottomrailmaterial[6].GetComponent<Renderer>().enabled||bottomrailmaterial[7].GetComponent<Renderer>().enabled||bottomrailmaterial[8].GetComponent<Renderer>().enabled){
 				if(bottomrailsave == 0){
 					arx2textures[0] = (Texture2D)Resources.Load("arx2_a");
 				}else if(bottomrailsave == 1){
@@ -589,7 +588,8 @@ public class gunrackarx : gunrackmain {
 				}else if(bottomrailsave == 4){
 					arx2textures[4] = (Texture2D)Resources.Load("arx2_e");
 				}
-			}else if(bottomrailmaterial[0].GetComponent<Renderer>().enabled||bottomrailmaterial[1].GetComponent<Renderer>().enabled||bottomrailmaterial[2].GetComponent<Renderer>().enabled||bottomrailmaterial[3].GetComponent<Renderer>().enabled||bottomrailmaterial[4].GetComponent<Renderer>().enabled||bottomrailmaterial[5].GetComponent<Renderer>().enabled||bottomrailmaterial[9].GetComponent<Renderer>().enabled||bottomrailmaterial[10].GetComponent<Renderer>().enabled||bottomrailmaterial[11].GetComponent<Renderer>().enabled||bottomrailmaterial[12].GetComponent<Renderer>().enabled||bottomrailmaterial[13].GetComponent<Renderer>().enabled||bottomrailmaterial[14].GetComponent<Renderer>().enabled||bottomrailmaterial[17].GetComponent<Renderer>().enabled||bottomrailmaterial[16].GetComponent<Renderer>().enabled){
+			}
+			if(bottomrailmaterial[0].GetComponent<Renderer>().enabled||bottomrailmaterial[1].GetComponent<Renderer>().enabled||bottomrailmaterial[2].GetComponent<Renderer>().enabled||bottomrailmaterial[3].GetComponent<Renderer>().enabled||bottomrailmaterial[4].GetComponent<Renderer>().enabled||bottomrailmaterial[5].GetComponent<Renderer>().enabled||bottomrailmaterial[9].GetComponent<Renderer>().enabled||bottomrailmaterial[10].GetComponent<Renderer>().enabled||bottomrailmaterial[11].GetComponent<Renderer>().enabled||bottomrailmaterial[12].GetComponent<Renderer>().enabled||bottomrailmaterial[13].GetComponent<Renderer>().enabled||bottomrailmaterial[14].GetComponent<Renderer>().enabled||bottomrailmaterial[17].GetComponent<Renderer>().enabled||bottomrailmaterial[16].GetComponent<Renderer>().enabled){
 				if(bottomrailsave == 0){
 					bottomrailtextures[0] = (Texture2D)Resources.Load("mm_bottomrail_a");
 				}else if(bottomrailsave == 1){
@@ -630,8 +630,8 @@ public class gunrackarx : gunrackmain {
 					topsiderailtextures[4] = (Texture2D)Resources.Load("arx_side_top_rail_e");
 				}
 			}
-			// As with the bottom rail, entry 0 takes precedence. When it is enabled, the second
-			// body texture for entries 1 and 2 is not loaded by this save.
+			// As with the bottom rail, entry 0 and entries 1 and 2 are checked separately, so
+			// both textures load when both are visible.
 			if(handguardmaterial[0].GetComponent<Renderer>().enabled){
 				if(handguardsave == 0){
 					arx1textures[0] = (Texture2D)Resources.Load("arx1_a");
@@ -644,7 +644,8 @@ public class gunrackarx : gunrackmain {
 				}else if(handguardsave == 4){
 					arx1textures[4] = (Texture2D)Resources.Load("arx1_e");
 				}
-			}else if(handguardmaterial[2].GetComponent<Renderer>().enabled || handguardmaterial[1].GetComponent<Renderer>().enabled){
+			}
+			if(handguardmaterial[2].GetComponent<Renderer>().enabled || handguardmaterial[1].GetComponent<Renderer>().enabled){
 				if(handguardsave == 0){
 					arx2textures[0] = (Texture2D)Resources.Load("arx2_a");
 				}else if(handguardsave == 1){
