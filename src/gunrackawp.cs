@@ -282,33 +282,33 @@ public class gunrackawp : gunrackmain
 		// The loop runs from 0 to 35. Each array is bounded by its own Length, and null slots are
 		// skipped, so arrays with fewer than 36 entries are fine.
 		for (int i = 0; i < 36; i++) {
-			// For each slot that exists, the saved "...materialon" string must be longer than i.
-			// Substring(i, 1) throws an ArgumentOutOfRangeException when the string is too short.
+			// For each slot that exists, a saved "...materialon" string not longer than i is
+			// padded with "0", so that slot is hidden.
 			// Character i must be "1" for the mesh to show; any other character hides it. For
 			// example, "0110" shows slots 1 and 2 and hides slots 0 and 3.
 			if (i < buttstockmaterial.Length && null != buttstockmaterial [i]) {
-				if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").Substring (i, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 					buttstockmaterial [i].GetComponent<Renderer> ().enabled = true;
 				} else {
 					buttstockmaterial [i].GetComponent<Renderer> ().enabled = false; 
 				}
 			}
 			if (i < handguardmaterial.Length && null != handguardmaterial [i]) {
-				if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").Substring (i, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 					handguardmaterial [i].GetComponent<Renderer> ().enabled = true;
 				} else {
 					handguardmaterial [i].GetComponent<Renderer> ().enabled = false; 
 				}
 			}
 			if (i < magazinematerial.Length && null != magazinematerial [i]) {
-				if (PlayerPrefs.GetString (racknumber + "magazinematerialon").Substring (i, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "magazinematerialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 					magazinematerial [i].GetComponent<Renderer> ().enabled = true;
 				} else {
 					magazinematerial [i].GetComponent<Renderer> ().enabled = false; 
 				}
 			}
 			if (i < bottomrailmaterial.Length && null != bottomrailmaterial [i]) {
-				if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").Substring (i, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 					bottomrailmaterial [i].GetComponent<Renderer> ().enabled = true;
 				} else {
 					bottomrailmaterial [i].GetComponent<Renderer> ().enabled = false; 
@@ -317,7 +317,7 @@ public class gunrackawp : gunrackmain
 			if (i < sightsmaterial.Length && null != sightsmaterial [i]) {
 				// When several sights flags are set, sightsnumber ends up as the highest visible
 				// index, because later slots overwrite it.
-				if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").Substring (i, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 					sightsmaterial [i].GetComponent<Renderer> ().enabled = true;
 					sightsnumber = i; 
 				} else {
@@ -325,35 +325,35 @@ public class gunrackawp : gunrackmain
 				}
 			}
 			if (i < siderailmaterial.Length && null != siderailmaterial [i]) {
-				if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").Substring (i, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 					siderailmaterial [i].GetComponent<Renderer> ().enabled = true;
 				} else {
 					siderailmaterial [i].GetComponent<Renderer> ().enabled = false; 
 				}
 			}
 			if (i < frontmaterial.Length && null != frontmaterial [i]) {
-				if (PlayerPrefs.GetString (racknumber + "frontmaterialon").Substring (i, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "frontmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 					frontmaterial [i].GetComponent<Renderer> ().enabled = true;
 				} else {
 					frontmaterial [i].GetComponent<Renderer> ().enabled = false; 
 				}
 			}
 			if (i < barrelmaterial.Length && null != barrelmaterial [i]) {
-				if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").Substring (i, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 					barrelmaterial [i].GetComponent<Renderer> ().enabled = true;
 				} else {
 					barrelmaterial [i].GetComponent<Renderer> ().enabled = false; 
 				}
 			}
 			if (i < bodymaterial.Length && null != bodymaterial [i]) {
-				if (PlayerPrefs.GetString (racknumber + "bodymaterialon").Substring (i, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "bodymaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 					bodymaterial [i].GetComponent<Renderer> ().enabled = true;
 				} else {
 					bodymaterial [i].GetComponent<Renderer> ().enabled = false; 
 				}
 			}  
 			if (i < muzzlematerial.Length && null != muzzlematerial [i]) {
-				if (PlayerPrefs.GetString (racknumber + "muzzlematerialon").Substring (i, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "muzzlematerialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 					muzzlematerial [i].GetComponent<Renderer> ().enabled = true;
 				} else {
 					muzzlematerial [i].GetComponent<Renderer> ().enabled = false; 
@@ -570,8 +570,8 @@ public class gunrackawp : gunrackmain
 			else if (barrelsave == 4) { awp2textures[4] = (Texture2D)Resources.Load("2awp_e"); }
 		}
 
-		// This is an else-if. When slot 0 is visible, only the handgrip skin is loaded and the
-		// bottom rail skins are not.
+		// Slot 0 needs the handgrip skin and slots 1 to 10 need the bottom rail skins. Each skin
+		// is loaded when any of its slots is visible.
 		if (bottomrailmaterial[0].GetComponent<Renderer>().enabled)
 		{
 			if (bottomrailsave == 0) { handgriptextures[0] = (Texture2D)Resources.Load("mm_handgrip_a"); }
@@ -580,7 +580,7 @@ public class gunrackawp : gunrackmain
 			else if (bottomrailsave == 3) { handgriptextures[3] = (Texture2D)Resources.Load("awp_handgrip_d"); }
 			else if (bottomrailsave == 4) { handgriptextures[4] = (Texture2D)Resources.Load("awp_handgrip_e"); }
 			}
-		else if (bottomrailmaterial[1].GetComponent<Renderer>().enabled || bottomrailmaterial[2].GetComponent<Renderer>().enabled || bottomrailmaterial[3].GetComponent<Renderer>().enabled ||
+		if (bottomrailmaterial[1].GetComponent<Renderer>().enabled || bottomrailmaterial[2].GetComponent<Renderer>().enabled || bottomrailmaterial[3].GetComponent<Renderer>().enabled ||
 					bottomrailmaterial[4].GetComponent<Renderer>().enabled || bottomrailmaterial[5].GetComponent<Renderer>().enabled || bottomrailmaterial[6].GetComponent<Renderer>().enabled ||
 					bottomrailmaterial[7].GetComponent<Renderer>().enabled || bottomrailmaterial[8].GetComponent<Renderer>().enabled || bottomrailmaterial[9].GetComponent<Renderer>().enabled ||
 					bottomrailmaterial[10].GetComponent<Renderer>().enabled)
@@ -611,8 +611,8 @@ public class gunrackawp : gunrackmain
 			else if (frontsave == 4) { awp1textures[4] = (Texture2D)Resources.Load("1awp_e"); }
 		}
 
-		// This is an else-if too. When handguard slot 0 is visible, only the first-sheet skin is
-		// loaded, even if slot 2 is also on.
+		// The first-sheet skin is loaded when handguard slot 0 is visible, and the second-sheet
+		// skin when slot 2 is visible.
 		if (handguardmaterial[0].GetComponent<Renderer>().enabled)
 		{
 			if (handguardsave == 0) { awp1textures[0] = (Texture2D)Resources.Load("1awp_a"); }
@@ -621,7 +621,7 @@ public class gunrackawp : gunrackmain
 			else if (handguardsave == 3) { awp1textures[3] = (Texture2D)Resources.Load("1awp_d"); }
 			else if (handguardsave == 4) { awp1textures[4] = (Texture2D)Resources.Load("1awp_e"); }
 		}
-		else if (handguardmaterial[2].GetComponent<Renderer>().enabled)
+		if (handguardmaterial[2].GetComponent<Renderer>().enabled)
 		{
 			if (handguardsave == 0) { awp2textures[0] = (Texture2D)Resources.Load("2awp_a"); }
 			else if (handguardsave == 1) { awp2textures[1] = (Texture2D)Resources.Load("2awp_b"); }
