@@ -119,48 +119,53 @@ public class gunrackdsr : gunrackmain
 	/// </summary>
 	public override void Startbuild (string racknumber) 
 	{
+		// This pads the saved sights string with "0" up to the length of the sights array, so
+		// sights added after the save start hidden and the loop below can read every position.
+		if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").Length < sightsmaterial.Length) 
+		{
+			PlayerPrefs.SetString (racknumber + "sightsmaterialon", PlayerPrefs.GetString (racknumber + "sightsmaterialon").PadRight (sightsmaterial.Length, '0'));
+		}
+
 		// The loop runs to 36 so one pass covers the longest part array. The Length and null
-		// checks let shorter arrays and empty inspector slots drop out. Each saved "...materialon"
-		// string must hold at least as many characters as its array has non-null entries.
-		// Otherwise Substring throws partway through, and later parts keep whatever visibility
-		// they had.
+		// checks let shorter arrays and empty inspector slots drop out. A saved "...materialon"
+		// string shorter than its array is padded with "0", so the entries past its end are hidden.
 		for (int i = 0; i < 36; i++) 
 		{
 			if (i < frontmaterial.Length && null != frontmaterial [i]) 
 			{
 				// A character of "1" at position i shows attachment i. Any other character,
 				// including "0", hides it.
-				if (PlayerPrefs.GetString (racknumber + "frontmaterialon").Substring (i, 1) == "1") frontmaterial [i].GetComponent<Renderer> ().enabled = true;
+				if (PlayerPrefs.GetString (racknumber + "frontmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") frontmaterial [i].GetComponent<Renderer> ().enabled = true;
 				else frontmaterial [i].GetComponent<Renderer> ().enabled = false;
 			}
 
 			if (i < buttstockmaterial.Length && null != buttstockmaterial [i]) 
 			{
-				if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").Substring (i, 1) == "1") buttstockmaterial [i].GetComponent<Renderer> ().enabled = true;
+				if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") buttstockmaterial [i].GetComponent<Renderer> ().enabled = true;
 				else buttstockmaterial [i].GetComponent<Renderer> ().enabled = false;
 			}
 
 			if (i < handguardmaterial.Length && null != handguardmaterial [i]) 
 			{
-				if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").Substring (i, 1) == "1") handguardmaterial [i].GetComponent<Renderer> ().enabled = true;
+				if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") handguardmaterial [i].GetComponent<Renderer> ().enabled = true;
 				else handguardmaterial [i].GetComponent<Renderer> ().enabled = false;
 			}
 
 			if (i < magazinematerial.Length && null != magazinematerial [i]) 
 			{
-				if (PlayerPrefs.GetString (racknumber + "magazinematerialon").Substring (i, 1) == "1") magazinematerial [i].GetComponent<Renderer> ().enabled = true;
+				if (PlayerPrefs.GetString (racknumber + "magazinematerialon").PadRight (i + 1, '0').Substring (i, 1) == "1") magazinematerial [i].GetComponent<Renderer> ().enabled = true;
 				else magazinematerial [i].GetComponent<Renderer> ().enabled = false;
 			}
 
 			if (i < bottomrailmaterial.Length && null != bottomrailmaterial [i]) 
 			{
-				if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").Substring (i, 1) == "1") bottomrailmaterial [i].GetComponent<Renderer> ().enabled = true;
+				if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") bottomrailmaterial [i].GetComponent<Renderer> ().enabled = true;
 				else bottomrailmaterial [i].GetComponent<Renderer> ().enabled = false;
 			}
 
 			if (i < sightsmaterial.Length && null != sightsmaterial [i]) 
 			{
-				if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").Substring (i, 1) == "1") 
+				if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") 
 				{
 					sightsmaterial [i].GetComponent<Renderer> ().enabled = true;
 					// Several sights can be marked "1". The loop runs upward, so sightsnumber ends
@@ -172,19 +177,19 @@ public class gunrackdsr : gunrackmain
 
 			if (i < siderailmaterial.Length && null != siderailmaterial [i]) 
 			{
-				if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").Substring (i, 1) == "1") siderailmaterial [i].GetComponent<Renderer> ().enabled = true;
+				if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") siderailmaterial [i].GetComponent<Renderer> ().enabled = true;
 				else siderailmaterial [i].GetComponent<Renderer> ().enabled = false;
 			}
 
 			if (i < toprailmaterial.Length && null != toprailmaterial [i]) 
 			{
-				if (PlayerPrefs.GetString (racknumber + "toprailmaterialon").Substring (i, 1) == "1") toprailmaterial [i].GetComponent<Renderer> ().enabled = true;
+				if (PlayerPrefs.GetString (racknumber + "toprailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") toprailmaterial [i].GetComponent<Renderer> ().enabled = true;
 				else toprailmaterial [i].GetComponent<Renderer> ().enabled = false;
 			}
 
 			if (i < barrelmaterial.Length && null != barrelmaterial [i]) 
 			{
-				if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").Substring (i, 1) == "1") barrelmaterial [i].GetComponent<Renderer> ().enabled = true;
+				if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") barrelmaterial [i].GetComponent<Renderer> ().enabled = true;
 				else barrelmaterial [i].GetComponent<Renderer> ().enabled = false;
 			}
 		}
@@ -201,16 +206,6 @@ public class gunrackdsr : gunrackmain
 		toprailsave = PlayerPrefs.GetInt (racknumber + "toprailmaterial");
 		barrelsave = PlayerPrefs.GetInt (racknumber + "barrelmaterial");
 		frontsave = PlayerPrefs.GetInt (racknumber + "frontmaterial");
-
-		// This appends a single "0" per call, and only when the saved sights string is shorter
-		// than the sights array. The loop above has already read the string, so the padding only
-		// helps later reads. A string two or more characters short takes that many calls to reach
-		// full length. For example, with 7 sights and a 5-character string, one call leaves 6
-		// characters.
-		if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").Length < sightsmaterial.Length) 
-		{
-			PlayerPrefs.SetString (racknumber + "sightsmaterialon", "" + PlayerPrefs.GetString (racknumber + "sightsmaterialon") + "0");
-		}
 
 		// Level 83 is the builder scene. There the texture arrays are used as they already stand,
 		// with nothing loaded from Resources. In every other scene the saved skin slot of each
