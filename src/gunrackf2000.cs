@@ -103,14 +103,13 @@ public class gunrackf2000 : gunrackmain {
 			
 			
 			
-			// Only the sights flag string is padded, and by one "0" per call, so a string exactly
-			// one character short gets its last sight read as hidden. The other four flag strings
-			// are not padded; each must already hold at least as many characters as its array has
-			// entries, or Substring(i,1) throws.
-			if(PlayerPrefs.GetString(racknumber+ "sightsmaterialon").Length<sightsmaterial.Length)
+			// Only the sights flag string is padded, with "0" until it matches the sights array
+			// length, so a short string gets its missing sights read as hidden. The other four flag
+			// strings are padded with "0" where they are read, which also hides their missing entries.
+			while(PlayerPrefs.GetString(racknumber+ "sightsmaterialon").Length<sightsmaterial.Length)
 			{
 			// PlayerPrefs.GetString returns "" for a missing key. A rack with no saved sights
-			// flags therefore becomes "0", which covers only one sight.
+			// flags therefore becomes one "0" per sight.
 			PlayerPrefs.SetString(racknumber+ "sightsmaterialon",""+PlayerPrefs.GetString(racknumber+ "sightsmaterialon")+"0");
 			}
 			
@@ -126,7 +125,7 @@ public class gunrackf2000 : gunrackmain {
 						{
 						// Only the character "1" shows a part. Any other character, such as "0",
 						// hides it. Character i of the string belongs to entry i of the array.
-						if(PlayerPrefs.GetString(racknumber+ "magazinematerialon").Substring(i,1) == "1")
+						if(PlayerPrefs.GetString(racknumber+ "magazinematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 						magazinematerial[i].GetComponent<Renderer>().enabled=true;
 						else
 						magazinematerial[i].GetComponent<Renderer>().enabled=false;
@@ -136,7 +135,7 @@ public class gunrackf2000 : gunrackmain {
 				{
 						if(sightsmaterial[i]!=null)
 						{
-						if(PlayerPrefs.GetString(racknumber+ "sightsmaterialon").Substring(i,1) == "1")
+						if(PlayerPrefs.GetString(racknumber+ "sightsmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 						{
 						sightsmaterial[i].GetComponent<Renderer>().enabled=true;
 						// sightsnumber ends up holding the highest shown sight index. If no sight
@@ -152,7 +151,7 @@ public class gunrackf2000 : gunrackmain {
 				{
 						if(siderailmaterial[i]!=null)
 						{
-						if(PlayerPrefs.GetString(racknumber+ "siderailmaterialon").Substring(i,1) == "1")
+						if(PlayerPrefs.GetString(racknumber+ "siderailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 						siderailmaterial[i].GetComponent<Renderer>().enabled=true;
 						else
 						siderailmaterial[i].GetComponent<Renderer>().enabled=false;
@@ -162,7 +161,7 @@ public class gunrackf2000 : gunrackmain {
 				{
 						if(bottomrailmaterial[i]!=null)
 						{
-						if(PlayerPrefs.GetString(racknumber+ "bottomrailmaterialon").Substring(i,1) == "1")
+						if(PlayerPrefs.GetString(racknumber+ "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 						bottomrailmaterial[i].GetComponent<Renderer>().enabled=true;
 						else
 						bottomrailmaterial[i].GetComponent<Renderer>().enabled=false;
@@ -172,7 +171,7 @@ public class gunrackf2000 : gunrackmain {
 				{
 						if(barrelmaterial[i]!=null)
 						{
-						if(PlayerPrefs.GetString(racknumber+ "barrelmaterialon").Substring(i,1) == "1")
+						if(PlayerPrefs.GetString(racknumber+ "barrelmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 						barrelmaterial[i].GetComponent<Renderer>().enabled=true;
 						else
 						barrelmaterial[i].GetComponent<Renderer>().enabled=false;
