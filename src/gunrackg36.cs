@@ -184,6 +184,13 @@ public class gunrackg36 : gunrackmain
 	/// </summary>
 	public override void Startbuild(string racknumber)
 	{
+		// Pads the stored sights flag string with "0" until it covers every sight slot, so the
+		// loop below can read one flag per slot. Each added sight slot starts hidden.
+		while(PlayerPrefs.GetString(racknumber + "sightsmaterialon").Length < sightsmaterial.Length)
+		{
+			PlayerPrefs.SetString(racknumber + "sightsmaterialon", "" + PlayerPrefs.GetString(racknumber + "sightsmaterialon") + "0");
+		}
+		
 		// 36 is the largest slot count this loop will visit in any group. Each group stops at its
 		// own Length, so a group with more than 36 slots would leave the extra slots with their
 		// current visibility. All groups are handled in one pass, but no group's result depends on
@@ -195,44 +202,42 @@ public class gunrackg36 : gunrackmain
 			// null slot is skipped in every group, and its flag character is never read.
 			if(a < 2 && null != handlematerial[a])
 			{
-				// Substring(a, 1) needs the saved flag string to have at least a + 1 characters.
-				// PlayerPrefs.GetString returns an empty string for a missing key, so a missing or
-				// short string throws ArgumentOutOfRangeException as soon as a reaches its length.
+				// PlayerPrefs.GetString returns an empty string for a missing key. A missing or
+				// short string is padded with "0" to a + 1 characters, so slot a reads as hidden.
 				// Only the exact character "1" shows a part; any other character hides it.
-				if(PlayerPrefs.GetString(racknumber + "frontmaterialon").Substring(a, 1) == "1"){handlematerial[a].GetComponent<Renderer>().enabled = true;}
+				if(PlayerPrefs.GetString(racknumber + "frontmaterialon").PadRight(a + 1, '0').Substring(a, 1) == "1"){handlematerial[a].GetComponent<Renderer>().enabled = true;}
 				else{handlematerial[a].GetComponent<Renderer>().enabled = false;}
 			}
 			
 			// Buttstock visibility is read from "buttstockmaterialon", one character per slot.
 			if(a < buttstockmaterial.Length && null != buttstockmaterial[a])
 			{
-				if(PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(a, 1) == "1"){buttstockmaterial[a].GetComponent<Renderer>().enabled = true;}
+				if(PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(a + 1, '0').Substring(a, 1) == "1"){buttstockmaterial[a].GetComponent<Renderer>().enabled = true;}
 				else{buttstockmaterial[a].GetComponent<Renderer>().enabled = false;}
 			}
 			
 			if(a < handguardmaterial.Length && null != handguardmaterial[a])
 			{
-				if(PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(a, 1) == "1"){handguardmaterial[a].GetComponent<Renderer>().enabled = true;}
+				if(PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(a + 1, '0').Substring(a, 1) == "1"){handguardmaterial[a].GetComponent<Renderer>().enabled = true;}
 				else{handguardmaterial[a].GetComponent<Renderer>().enabled = false;}
 			}
 			
 			if(a < magazinematerial.Length && null != magazinematerial[a])
 			{
-				if(PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(a, 1) == "1"){magazinematerial[a].GetComponent<Renderer>().enabled = true;}
+				if(PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(a + 1, '0').Substring(a, 1) == "1"){magazinematerial[a].GetComponent<Renderer>().enabled = true;}
 				else{magazinematerial[a].GetComponent<Renderer>().enabled = false;}
 			}
 			
 			if(a < bottomrailmaterial.Length && null != bottomrailmaterial[a])
 			{
-				if(PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(a, 1) == "1"){bottomrailmaterial[a].GetComponent<Renderer>().enabled = true;}
+				if(PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(a + 1, '0').Substring(a, 1) == "1"){bottomrailmaterial[a].GetComponent<Renderer>().enabled = true;}
 				else{bottomrailmaterial[a].GetComponent<Renderer>().enabled = false;}
 			}
 			
-			// The sights flag string must cover every non-null sight slot before this read, or
-			// Substring throws.
+			// The sights flag string was padded to cover every sight slot before this loop.
 			if(a < sightsmaterial.Length && null != sightsmaterial[a])
 			{
-				if(PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(a, 1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(a + 1, '0').Substring(a, 1) == "1")
 				{
 					sightsmaterial[a].GetComponent<Renderer>().enabled = true;
 					// The loop counts upward, so when several sights are flagged "1", the last
@@ -246,19 +251,19 @@ public class gunrackg36 : gunrackmain
 			
 			if(a < siderailmaterial.Length && null != siderailmaterial[a])
 			{
-				if(PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(a, 1) == "1"){siderailmaterial[a].GetComponent<Renderer>().enabled = true;}
+				if(PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(a + 1, '0').Substring(a, 1) == "1"){siderailmaterial[a].GetComponent<Renderer>().enabled = true;}
 				else{siderailmaterial[a].GetComponent<Renderer>().enabled = false;}
 			}
 			
 			if(a < toprailmaterial.Length && null != toprailmaterial[a])
 			{
-				if(PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(a, 1) == "1"){toprailmaterial[a].GetComponent<Renderer>().enabled = true;}
+				if(PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(a + 1, '0').Substring(a, 1) == "1"){toprailmaterial[a].GetComponent<Renderer>().enabled = true;}
 				else{toprailmaterial[a].GetComponent<Renderer>().enabled = false;}
 			}
 			
 			if(a < barrelmaterial.Length && null != barrelmaterial[a])
 			{
-				if(PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(a, 1) == "1"){barrelmaterial[a].GetComponent<Renderer>().enabled = true;}
+				if(PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(a + 1, '0').Substring(a, 1) == "1"){barrelmaterial[a].GetComponent<Renderer>().enabled = true;}
 				else{barrelmaterial[a].GetComponent<Renderer>().enabled = false;}
 			}
 		}
@@ -278,15 +283,6 @@ public class gunrackg36 : gunrackmain
 		// The handle's colour is stored under "frontmaterial". The load phase and the final phase
 		// read frontsave for handlematerial.
 		frontsave = PlayerPrefs.GetInt(racknumber + "frontmaterial");
-		
-		// This check runs after the loop has already read the flags, so the padding only affects
-		// the next call. Each call appends a single "0", which marks the added sight as hidden. A
-		// string that is three characters short needs three calls to reach sightsmaterial.Length.
-		if(PlayerPrefs.GetString(racknumber + "sightsmaterialon").Length < sightsmaterial.Length)
-		{
-			// Appends one "0" to the stored string; the sight slot this adds starts hidden.
-			PlayerPrefs.SetString(racknumber + "sightsmaterialon", "" + PlayerPrefs.GetString(racknumber + "sightsmaterialon") + "0");
-		}
 		
 		// In scene 18 nothing is loaded from Resources. The texture arrays are used exactly as
 		// they stand in the final phase, so every index a saved choice can hold must already
