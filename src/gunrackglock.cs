@@ -121,27 +121,26 @@ public class gunrackglock : gunrackmain {
         // entries are skipped and keep their current visibility.
         for (int i = 0; i < 17; i++) {
             if (i < buttstockmaterial.Length && null != buttstockmaterial[i]) {
-                // Substring(i, 1) needs the flag string to have more than i characters. If a
-                // group's "...on" string is shorter than its array, this throws
-                // ArgumentOutOfRangeException, and the rest of the build does not run. Any
+                // PadRight fills a flag string shorter than i + 1 characters with "0", so a
+                // missing character reads as hidden. Any
                 // character other than "1" hides the slot.
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i, 1) == "1") buttstockmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") buttstockmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 else buttstockmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
             }
             if (i < handguardmaterial.Length && null != handguardmaterial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i, 1) == "1") handguardmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") handguardmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 else handguardmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
             }
             if (i < magazinematerial.Length && null != magazinematerial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i, 1) == "1") magazinematerial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1") magazinematerial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 else magazinematerial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
             }
             if (i < bottomrailmaterial.Length && null != bottomrailmaterial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i, 1) == "1") bottomrailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") bottomrailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 else bottomrailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
             }
             if (i < sightsmaterial.Length && null != sightsmaterial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i, 1) == "1") {
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     sightsmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                     // sightsnumber records the highest visible sight index other than 4, because
                     // the loop counts upward and later matches overwrite earlier ones. Slot 4 is
@@ -151,15 +150,15 @@ public class gunrackglock : gunrackmain {
                 } else sightsmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
             }
             if (i < siderailmaterial.Length && null != siderailmaterial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i, 1) == "1") siderailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") siderailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 else siderailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
             }
             if (i < toprailmaterial.Length && null != toprailmaterial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(i, 1) == "1") toprailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") toprailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 else toprailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
             }
             if (i < barrelmaterial.Length && null != barrelmaterial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i, 1) == "1") barrelmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") barrelmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 else barrelmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
             }
         }
