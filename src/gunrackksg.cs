@@ -76,42 +76,40 @@ public class gunrackksg : gunrackmain {
 		sightssave = PlayerPrefs.GetInt(racknumber+"sightsmaterial");
 		siderailsave = PlayerPrefs.GetInt(racknumber+"siderailmaterial");
 		muzzlesave = PlayerPrefs.GetInt(racknumber+"muzzlematerial");
-		// Only one "0" is appended, so the string grows by at most one character per call. If it
-		// is still shorter than sightsmaterial, the Substring(w,1) check for that sights slot
-		// throws an ArgumentOutOfRangeException.
-		if(PlayerPrefs.GetString(racknumber+"sightsmaterialon").Length < sightsmaterial.Length){
+		// A "0" is appended until the string is as long as sightsmaterial, so the Substring(w,1)
+		// check for every sights slot has a character to read.
+		while(PlayerPrefs.GetString(racknumber+"sightsmaterialon").Length < sightsmaterial.Length){
 			PlayerPrefs.SetString(racknumber+"sightsmaterialon", ""+PlayerPrefs.GetString(racknumber+"sightsmaterialon")+0);
 		}
 		// The upper bound of 16 is fixed, so each array only has its first 16 slots toggled. The
 		// Length and null checks skip the shorter arrays and any empty slots.
 		for(int w = 0; w < 16; w++){
 			if(w < handguardmaterial.Length && handguardmaterial[w] != null){
-				// The "...on" strings hold one character per slot, "1" meaning shown. Unlike the
-				// sights string, nothing pads these, so every one must be at least as long as its
-				// array, or Substring throws. A missing key returns an empty string and fails on
-				// the first slot.
-				if(PlayerPrefs.GetString(racknumber+"handguardmaterialon").Substring(w,1) == "1"){
+				// The "...on" strings hold one character per slot, "1" meaning shown. A string
+				// shorter than its array, or the empty string of a missing key, is padded with "0"
+				// where it is read, so the slots past its end are hidden.
+				if(PlayerPrefs.GetString(racknumber+"handguardmaterialon").PadRight(w + 1, '0').Substring(w,1) == "1"){
 					handguardmaterial[w].GetComponent<Renderer>().enabled = true;			
 				}else{
 					handguardmaterial[w].GetComponent<Renderer>().enabled = false;				
 				}
 			} 
 			if(w < toprailmaterial.Length && toprailmaterial[w] != null) {
-				if(PlayerPrefs.GetString(racknumber+"toprailmaterialon").Substring(w,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber+"toprailmaterialon").PadRight(w + 1, '0').Substring(w,1) == "1"){
 					toprailmaterial[w].GetComponent<Renderer>().enabled = true;			
 				}else{
 					toprailmaterial[w].GetComponent<Renderer>().enabled = false;			
 				}
 			} 
 			if(w < bottomrailmaterial.Length && bottomrailmaterial[w] != null) {
-				if(PlayerPrefs.GetString(racknumber+"bottomrailmaterialon").Substring(w,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber+"bottomrailmaterialon").PadRight(w + 1, '0').Substring(w,1) == "1"){
 					bottomrailmaterial[w].GetComponent<Renderer>().enabled = true;			
 				}else{
 					bottomrailmaterial[w].GetComponent<Renderer>().enabled = false;			
 				}
 			} 
 			if(w < sightsmaterial.Length && sightsmaterial[w] != null) {
-				if(PlayerPrefs.GetString(racknumber+"sightsmaterialon").Substring(w,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber+"sightsmaterialon").PadRight(w + 1, '0').Substring(w,1) == "1"){
 					sightsmaterial[w].GetComponent<Renderer>().enabled = true;	
 					// If several sights flags are "1", sightsnumber ends on the highest such
 					// index, because later slots overwrite it.
@@ -121,14 +119,14 @@ public class gunrackksg : gunrackmain {
 				}
 			} 
 			if(w < siderailmaterial.Length && siderailmaterial[w] != null) {
-				if(PlayerPrefs.GetString(racknumber+"siderailmaterialon").Substring(w,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber+"siderailmaterialon").PadRight(w + 1, '0').Substring(w,1) == "1"){
 					siderailmaterial[w].GetComponent<Renderer>().enabled = true;			
 				}else{
 					siderailmaterial[w].GetComponent<Renderer>().enabled = false;		
 				}
 			} 
 			if(w < muzzlematerial.Length && muzzlematerial[w] != null) {
-				if(PlayerPrefs.GetString(racknumber+"muzzlematerialon").Substring(w,1) == "1"){
+				if(PlayerPrefs.GetString(racknumber+"muzzlematerialon").PadRight(w + 1, '0').Substring(w,1) == "1"){
 					muzzlematerial[w].GetComponent<Renderer>().enabled = true;			
 				}else{
 					muzzlematerial[w].GetComponent<Renderer>().enabled = false;			
