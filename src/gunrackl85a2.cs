@@ -105,12 +105,9 @@ public class gunrackl85a2 : gunrackmain
 		// another's. An empty prefix reads the settings being edited. A missing int key reads as
 		// 0, which selects the first colour.
 		this.bodysave = PlayerPrefs.GetInt(racknumber + "bodymaterial");
-		if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Length < this.sightsmaterial.Length)
+		while (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Length < this.sightsmaterial.Length)
 		{
-			// This pads the visibility string by a single "0", and only when it is shorter than
-			// sightsmaterial. The loop below reads one character per index with Substring, so
-			// every "on" string must already be at least as long as the indexes it is read at. One
-			// padding step covers only a string that is one character short.
+			// This pads the visibility string with "0" until it is as long as sightsmaterial.
 			PlayerPrefs.SetString(racknumber + "sightsmaterialon", "" + PlayerPrefs.GetString(racknumber + "sightsmaterialon") + "0");
 		}
 		this.handguardsave = PlayerPrefs.GetInt(racknumber + "handguardmaterial");
@@ -119,15 +116,13 @@ public class gunrackl85a2 : gunrackmain
 		this.sightssave = PlayerPrefs.GetInt(racknumber + "sightsmaterial");
 		this.siderailsave = PlayerPrefs.GetInt(racknumber + "siderailmaterial");
 		this.barrelsave = PlayerPrefs.GetInt(racknumber + "barrelmaterial");
-		// The loop runs 16 times, i from 0 to 15. Each part is checked against its own array
-		// length and for null, so shorter arrays are skipped past their end. Index 16 of
-		// bottomrailmaterial is past the loop, so that renderer keeps whatever enabled state it
-		// already had.
-		for (int i = 0; i < 16; i++)
+		// The loop runs 17 times, i from 0 to 16. Each part is checked against its own array
+		// length and for null, so shorter arrays are skipped past their end.
+		for (int i = 0; i < 17; i++)
 		{
 			if (i < this.handguardmaterial.Length && this.handguardmaterial[i] != null)
 			{
-				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.handguardmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -138,7 +133,7 @@ public class gunrackl85a2 : gunrackmain
 			}
 			if (i < this.magazinematerial.Length && this.magazinematerial[i] != null)
 			{
-				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.magazinematerial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -149,7 +144,7 @@ public class gunrackl85a2 : gunrackmain
 			}
 			if (i < this.bottomrailmaterial.Length && this.bottomrailmaterial[i] != null)
 			{
-				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -160,7 +155,7 @@ public class gunrackl85a2 : gunrackmain
 			}
 			if (i < this.sightsmaterial.Length && this.sightsmaterial[i] != null)
 			{
-				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					// After the loop, sightsnumber holds the highest enabled sight index. If no
@@ -174,7 +169,7 @@ public class gunrackl85a2 : gunrackmain
 			}
 			if (i < this.siderailmaterial.Length && this.siderailmaterial[i] != null)
 			{
-				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -185,7 +180,7 @@ public class gunrackl85a2 : gunrackmain
 			}
 			if (i < this.barrelmaterial.Length && this.barrelmaterial[i] != null)
 			{
-				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -368,7 +363,7 @@ public class gunrackl85a2 : gunrackmain
 					this.drumtextures[4] = (Texture2D)Resources.Load("drummag_e");
 				}
 			}
-			if (this.siderailmaterial[0].GetComponent<Renderer>().enabled || this.siderailmaterial[1].GetComponent<Renderer>().enabled || this.siderailmaterial[2].GetComponent<Renderer>().enabled)
+			if (this.siderailmaterial[0].GetComponent<Renderer>().enabled || this.siderailmaterial[1].GetComponent<Renderer>().enabled || this.siderailmaterial[2].GetComponent<Renderer>().enabled || this.siderailmaterial[3].GetComponent<Renderer>().enabled || this.siderailmaterial[4].GetComponent<Renderer>().enabled || this.siderailmaterial[5].GetComponent<Renderer>().enabled)
 			{
 				if (this.siderailsave == 0)
 				{
