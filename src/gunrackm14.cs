@@ -222,10 +222,9 @@ public class gunrackm14 : gunrackmain {
 		{
 			if (num < this.buttstockmaterial.Length && null != this.buttstockmaterial[num])
 			{
-				// The stored flag string must have at least as many characters as the array has
-				// non-null entries checked here, or Substring throws. The character "1" shows the
-				// renderer; any other character hides it.
-				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(num, 1) == "1")
+				// A stored flag string shorter than the array is padded with "0". The character "1"
+				// shows the renderer; any other character hides it.
+				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
 				{
 					this.buttstockmaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -236,7 +235,7 @@ public class gunrackm14 : gunrackmain {
 			}
 			if (num < this.handguardmaterial.Length && null != this.handguardmaterial[num])
 			{
-				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
 				{
 					this.handguardmaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -247,7 +246,7 @@ public class gunrackm14 : gunrackmain {
 			}
 			if (num < this.magazinematerial.Length && null != this.magazinematerial[num])
 			{
-				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
 				{
 					this.magazinematerial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -258,7 +257,7 @@ public class gunrackm14 : gunrackmain {
 			}
 			if (num < this.bottomrailmaterial.Length && null != this.bottomrailmaterial[num])
 			{
-				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
 				{
 					this.bottomrailmaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -269,7 +268,7 @@ public class gunrackm14 : gunrackmain {
 			}
 			if (num < this.sightsmaterial.Length && null != this.sightsmaterial[num])
 			{
-				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
 				{
 					this.sightsmaterial[num].GetComponent<Renderer>().enabled = true;
 					// The loop runs upward, so sightsnumber ends as the highest sight index whose
@@ -283,7 +282,7 @@ public class gunrackm14 : gunrackmain {
 			}
 			if (num < this.siderailmaterial.Length && null != this.siderailmaterial[num])
 			{
-				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
 				{
 					this.siderailmaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -294,7 +293,7 @@ public class gunrackm14 : gunrackmain {
 			}
 			if (num < this.toprailmaterial.Length && null != this.toprailmaterial[num])
 			{
-				if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
 				{
 					this.toprailmaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -305,7 +304,7 @@ public class gunrackm14 : gunrackmain {
 			}
 			if (num < this.barrelmaterial.Length && null != this.barrelmaterial[num])
 			{
-				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
 				{
 					this.barrelmaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -316,7 +315,7 @@ public class gunrackm14 : gunrackmain {
 			}
 			if (num < this.bodymaterial.Length && null != this.bodymaterial[num])
 			{
-				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
 				{
 					this.bodymaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -327,7 +326,7 @@ public class gunrackm14 : gunrackmain {
 			}
 			if (num < this.muzzlematerial.Length && null != this.muzzlematerial[num])
 			{
-				if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
 				{
 					this.muzzlematerial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -974,31 +973,31 @@ public class gunrackm14 : gunrackmain {
 			// the same saved value.
 			if (this.handguardmaterial[1].GetComponent<Renderer>().enabled)
 			{
-				if (this.gripsave == 0)
+				if (this.handguardsave == 0)
 				{
 					this.m14textures[0] = (Texture2D)Resources.Load("m14_a");
 				}
 				else
 				{
-					if (this.gripsave == 1)
+					if (this.handguardsave == 1)
 					{
 						this.m14textures[1] = (Texture2D)Resources.Load("m14_b");
 					}
 					else
 					{
-						if (this.gripsave == 2)
+						if (this.handguardsave == 2)
 						{
 							this.m14textures[2] = (Texture2D)Resources.Load("m14_c");
 						}
 						else
 						{
-							if (this.gripsave == 3)
+							if (this.handguardsave == 3)
 							{
 								this.m14textures[3] = (Texture2D)Resources.Load("m14_d");
 							}
 							else
 							{
-								if (this.gripsave == 4)
+								if (this.handguardsave == 4)
 								{
 									this.m14textures[4] = (Texture2D)Resources.Load("m14_e");
 								}
