@@ -377,9 +377,8 @@ public class gunrackm60 : gunrackmain {
 		{
 			if(i	<	buttstockmaterial.Length &&	null	!=	buttstockmaterial[i]) {
 				// Each part has an "on" string with one character per renderer, and a "1" shows
-				// that renderer. The string must be at least as long as the array has entries, or
-				// Substring throws an ArgumentOutOfRangeException.
-				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i, 1) == "1") {
+				// that renderer. A string shorter than the array reads as "0" past its end.
+				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					buttstockmaterial[i].GetComponent<Renderer>().enabled = false;
@@ -387,7 +386,7 @@ public class gunrackm60 : gunrackmain {
 			}
 			if(i	<	
 				   handguardmaterial.Length &&	null	!=	handguardmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					handguardmaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					handguardmaterial[i].GetComponent<Renderer>().enabled = false;
@@ -397,7 +396,7 @@ public class gunrackm60 : gunrackmain {
 				   magazinematerial.Length &&	null	!=	magazinematerial[i]) {
 				// The magazine is toggled through its child renderers, so the whole sub-hierarchy
 				// of each entry appears or hides together.
-				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 
 								renderers = magazinematerial[i].GetComponentsInChildren<Renderer>();
 								foreach (Renderer  rend in renderers) {
@@ -413,7 +412,7 @@ public class gunrackm60 : gunrackmain {
 			}
 			if(i	<	
 				   bottomrailmaterial.Length &&	null	!=	bottomrailmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					bottomrailmaterial[i].GetComponent<Renderer>().enabled = false;
@@ -421,7 +420,7 @@ public class gunrackm60 : gunrackmain {
 			}
 			if(i	<	
 				   sightsmaterial.Length &&	null	!=	sightsmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					// Because i rises through the loop, this ends as the highest sights entry
 					// marked on. If none is on, the value from before the call is kept.
@@ -432,7 +431,7 @@ public class gunrackm60 : gunrackmain {
 			}
 			if(i	<	
 				   siderailmaterial.Length &&	null	!=	siderailmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					siderailmaterial[i].GetComponent<Renderer>().enabled = false;
@@ -440,7 +439,7 @@ public class gunrackm60 : gunrackmain {
 			}
 			if(i	<	
 				   toprailmaterial.Length &&	null	!=	toprailmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					toprailmaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					toprailmaterial[i].GetComponent<Renderer>().enabled = false;
@@ -448,7 +447,7 @@ public class gunrackm60 : gunrackmain {
 			}
 			if(i	<	
 				   barrelmaterial.Length &&	null	!=	barrelmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					barrelmaterial[i].GetComponent<Renderer>().enabled = false;
@@ -456,7 +455,7 @@ public class gunrackm60 : gunrackmain {
 			}
 			if(i	<	
 				   bodymaterial.Length &&	null	!=	bodymaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					bodymaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					bodymaterial[i].GetComponent<Renderer>().enabled = false;
@@ -464,7 +463,7 @@ public class gunrackm60 : gunrackmain {
 			}
 			if(i	<	
 				   muzzlematerial.Length &&	null	!=	muzzlematerial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					muzzlematerial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					muzzlematerial[i].GetComponent<Renderer>().enabled = false;
@@ -472,7 +471,7 @@ public class gunrackm60 : gunrackmain {
 			}
 			if(i	<	
 				   frontmaterial.Length &&	null	!=	frontmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "frontmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "frontmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					frontmaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					frontmaterial[i].GetComponent<Renderer>().enabled = false;
@@ -846,8 +845,8 @@ public class gunrackm60 : gunrackmain {
 
 
 
-			// When any handgrip entry is visible, the rail set is not loaded in this call, because
-			// of the else. The rail set then keeps the texture already in that slot.
+			// When any handgrip entry is visible, the handgrip set is loaded. The rail set is loaded
+			// separately when any rail entry is visible.
 			if(bottomrailmaterial[0].GetComponent<Renderer>().enabled == true    ||  	
 				bottomrailmaterial[11].GetComponent<Renderer>().enabled == true   ||  
 				bottomrailmaterial[12].GetComponent<Renderer>().enabled == true
@@ -879,7 +878,7 @@ public class gunrackm60 : gunrackmain {
 			}
 			}
 
-			else if(bottomrailmaterial[1].GetComponent<Renderer>().enabled == true    ||  
+			if(bottomrailmaterial[1].GetComponent<Renderer>().enabled == true    ||  
 			bottomrailmaterial[2].GetComponent<Renderer>().enabled == true    ||  
 			bottomrailmaterial[3].GetComponent<Renderer>().enabled == true    ||  
 			bottomrailmaterial[4].GetComponent<Renderer>().enabled == true    ||  
@@ -985,8 +984,8 @@ public class gunrackm60 : gunrackmain {
 				m60textures[4] = (Texture2D)Resources.Load("m60_e");
 			}
 }
-		// As with the bottom rail, a visible entry 0 on the handguard skips loading the second
-		// sheet in this call.
+		// As with the bottom rail, entry 0 on the handguard and the entries using the second
+		// sheet each load their own sheet when visible.
 		if(handguardmaterial[0].GetComponent<Renderer>().enabled == true  
 	){
 			if (handguardsave == 0) {
@@ -1015,7 +1014,7 @@ public class gunrackm60 : gunrackmain {
 			}
 }
 
-		else if(handguardmaterial[1].GetComponent<Renderer>().enabled == true  ||  
+		if(handguardmaterial[1].GetComponent<Renderer>().enabled == true  ||  
 				handguardmaterial[2].GetComponent<Renderer>().enabled == true  ||
 				handguardmaterial[3].GetComponent<Renderer>().enabled == true ||
 				handguardmaterial[4].GetComponent<Renderer>().enabled == true )
@@ -1046,8 +1045,8 @@ public class gunrackm60 : gunrackmain {
 				m602textures[4] = (Texture2D)Resources.Load("2m60_e");
 			}
 			}
-		// The front part follows the same rule: a visible entry from 0 to 3 skips loading for
-		// entries 4 and 5.
+		// The front part follows the same rule: entries 0 to 3 and entries 4 and 5 each load
+		// their own sheet when visible.
 		if(
 			frontmaterial[0].GetComponent<Renderer>().enabled == true  ||  
 			frontmaterial[1].GetComponent<Renderer>().enabled == true  ||
@@ -1080,7 +1079,7 @@ public class gunrackm60 : gunrackmain {
 				m60textures[4] = (Texture2D)Resources.Load("m60_e");
 			}
 }
-		else if(frontmaterial[4].GetComponent<Renderer>().enabled == true  ||  
+		if(frontmaterial[4].GetComponent<Renderer>().enabled == true  ||  
 				frontmaterial[5].GetComponent<Renderer>().enabled == true
 				)
 		{
