@@ -471,6 +471,15 @@ public class gunrackmain : MonoBehaviour
 	public virtual void Startbuild(string racknumber) { }
 
 	/// <summary>
+	/// True when any channel of the colour saved under key + "colorr", "colorg", "colorb" is not
+	/// 0. savegun copies a colour the builder never saved as (0, 0, 0), so that reads as no colour.
+	/// </summary>
+	public static bool colorsaved(string key)
+	{
+		return PlayerPrefs.GetFloat(key + "colorr") != 0 || PlayerPrefs.GetFloat(key + "colorg") != 0 || PlayerPrefs.GetFloat(key + "colorb") != 0;
+	}
+
+	/// <summary>
 	/// Reads a saved RGB color for each part and tints that part. Keys are racknumber + part name +
 	/// "colorr", "colorg" or "colorb", so rack "3" and part "body" read "3bodycolorr",
 	/// "3bodycolorg" and "3bodycolorb". Parts are handled independently, and a part with no saved
@@ -481,102 +490,102 @@ public class gunrackmain : MonoBehaviour
 		// Reused for every part; each branch overwrites it before use, so no color carries over
 		// from one part to the next.
 		Color sometrain = Color.white;
-		// A part counts as saved only when its red key exists and is non-zero. A saved color whose
-		// red channel is exactly 0, such as pure blue (0, 0, 1), is skipped and never restored.
-		// Only the red key is checked. A missing green or blue key reads as 0 from
+		// A part counts as saved when its red key exists and the colour is not (0, 0, 0), which is
+		// what savegun copies for a part whose colour the builder never saved.
+		// Only the red key is checked for presence. A missing green or blue key reads as 0 from
 		// PlayerPrefs.GetFloat, so (0.5, missing, missing) restores as (0.5, 0, 0).
-		if (PlayerPrefs.HasKey(racknumber + "bodycolorr") && PlayerPrefs.GetFloat(racknumber + "bodycolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "bodycolorr") && colorsaved(racknumber + "body"))
 		{
 			// Alpha is always forced to 1, so saved colors are never restored as transparent.
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "bodycolorr"), PlayerPrefs.GetFloat(racknumber + "bodycolorg"), PlayerPrefs.GetFloat(racknumber + "bodycolorb"), 1f);
 			changecolor(sometrain, "body");
 		}
 			
-		if (PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && PlayerPrefs.GetFloat(racknumber + "buttstockcolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && colorsaved(racknumber + "buttstock"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "buttstockcolorr"), PlayerPrefs.GetFloat(racknumber + "buttstockcolorg"), PlayerPrefs.GetFloat(racknumber + "buttstockcolorb"), 1f);
 			changecolor(sometrain, "buttstock");
 		}
 		
-		if (PlayerPrefs.HasKey(racknumber + "magazinecolorr") && PlayerPrefs.GetFloat(racknumber + "magazinecolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "magazinecolorr") && colorsaved(racknumber + "magazine"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "magazinecolorr"), PlayerPrefs.GetFloat(racknumber + "magazinecolorg"), PlayerPrefs.GetFloat(racknumber + "magazinecolorb"), 1f);
 			changecolor(sometrain, "magazine");
 		}
 			
-		if (PlayerPrefs.HasKey(racknumber + "barrelcolorr") && PlayerPrefs.GetFloat(racknumber + "barrelcolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "barrelcolorr") && colorsaved(racknumber + "barrel"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "barrelcolorr"), PlayerPrefs.GetFloat(racknumber + "barrelcolorg"), PlayerPrefs.GetFloat(racknumber + "barrelcolorb"), 1f);
 			changecolor(sometrain, "barrel");
 		}
 			
-		if (PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && PlayerPrefs.GetFloat(racknumber + "muzzlecolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && colorsaved(racknumber + "muzzle"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "muzzlecolorr"), PlayerPrefs.GetFloat(racknumber + "muzzlecolorg"), PlayerPrefs.GetFloat(racknumber + "muzzlecolorb"), 1f);
 			changecolor(sometrain, "muzzle");
 		}
 		
-		if (PlayerPrefs.HasKey(racknumber + "handguardcolorr") && PlayerPrefs.GetFloat(racknumber + "handguardcolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "handguardcolorr") && colorsaved(racknumber + "handguard"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "handguardcolorr"), PlayerPrefs.GetFloat(racknumber + "handguardcolorg"), PlayerPrefs.GetFloat(racknumber + "handguardcolorb"), 1f);
 			changecolor(sometrain, "handguard");
 		}
 			
-		if (PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && colorsaved(racknumber + "bottomrail"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr"), PlayerPrefs.GetFloat(racknumber + "bottomrailcolorg"), PlayerPrefs.GetFloat(racknumber + "bottomrailcolorb"), 1f);
 			changecolor(sometrain, "bottomrail");
 		}
 			
-		if (PlayerPrefs.HasKey(racknumber + "sightscolorr") && PlayerPrefs.GetFloat(racknumber + "sightscolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "sightscolorr") && colorsaved(racknumber + "sights"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "sightscolorr"), PlayerPrefs.GetFloat(racknumber + "sightscolorg"), PlayerPrefs.GetFloat(racknumber + "sightscolorb"), 1f);
 			changecolor(sometrain, "sights");
 		}
 			
-		if (PlayerPrefs.HasKey(racknumber + "siderailcolorr") && PlayerPrefs.GetFloat(racknumber + "siderailcolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "siderailcolorr") && colorsaved(racknumber + "siderail"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "siderailcolorr"), PlayerPrefs.GetFloat(racknumber + "siderailcolorg"), PlayerPrefs.GetFloat(racknumber + "siderailcolorb"), 1f);
 			changecolor(sometrain, "siderail");
 		}
 			
-		if (PlayerPrefs.HasKey(racknumber + "toprailcolorr") && PlayerPrefs.GetFloat(racknumber + "toprailcolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "toprailcolorr") && colorsaved(racknumber + "toprail"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "toprailcolorr"), PlayerPrefs.GetFloat(racknumber + "toprailcolorg"), PlayerPrefs.GetFloat(racknumber + "toprailcolorb"), 1f);
 			changecolor(sometrain, "toprail");
 		}
 			
-		if (PlayerPrefs.HasKey(racknumber + "gripcolorr") && PlayerPrefs.GetFloat(racknumber + "gripcolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "gripcolorr") && colorsaved(racknumber + "grip"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "gripcolorr"), PlayerPrefs.GetFloat(racknumber + "gripcolorg"), PlayerPrefs.GetFloat(racknumber + "gripcolorb"), 1f);
 			changecolor(sometrain, "grip");
 		}
 		
-		if (PlayerPrefs.HasKey(racknumber + "frontcolorr") && PlayerPrefs.GetFloat(racknumber + "frontcolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "frontcolorr") && colorsaved(racknumber + "front"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "frontcolorr"), PlayerPrefs.GetFloat(racknumber + "frontcolorg"), PlayerPrefs.GetFloat(racknumber + "frontcolorb"), 1f);
 			changecolor(sometrain, "front");
 		}
 		
-		if (PlayerPrefs.HasKey(racknumber + "handlecolorr") && PlayerPrefs.GetFloat(racknumber + "handlecolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "handlecolorr") && colorsaved(racknumber + "handle"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "handlecolorr"), PlayerPrefs.GetFloat(racknumber + "handlecolorg"), PlayerPrefs.GetFloat(racknumber + "handlecolorb"), 1f);
 			changecolor(sometrain, "handle");
 		}
 		
-		if (PlayerPrefs.HasKey(racknumber + "topcolorr") && PlayerPrefs.GetFloat(racknumber + "topcolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "topcolorr") && colorsaved(racknumber + "top"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "topcolorr"), PlayerPrefs.GetFloat(racknumber + "topcolorg"), PlayerPrefs.GetFloat(racknumber + "topcolorb"), 1f);
 			changecolor(sometrain, "top");
 		}
 		
-		if (PlayerPrefs.HasKey(racknumber + "chambercolorr") && PlayerPrefs.GetFloat(racknumber + "chambercolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "chambercolorr") && colorsaved(racknumber + "chamber"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "chambercolorr"), PlayerPrefs.GetFloat(racknumber + "chambercolorg"), PlayerPrefs.GetFloat(racknumber + "chambercolorb"), 1f);
 			changecolor(sometrain, "chamber");
 		}
 		
-		if (PlayerPrefs.HasKey(racknumber + "slidecolorr") && PlayerPrefs.GetFloat(racknumber + "slidecolorr") != 0)
+		if (PlayerPrefs.HasKey(racknumber + "slidecolorr") && colorsaved(racknumber + "slide"))
 		{
 			sometrain = new Color(PlayerPrefs.GetFloat(racknumber + "slidecolorr"), PlayerPrefs.GetFloat(racknumber + "slidecolorg"), PlayerPrefs.GetFloat(racknumber + "slidecolorb"), 1f);
 			changecolor(sometrain, "slide");
