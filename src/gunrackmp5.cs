@@ -197,11 +197,10 @@ public override void Startbuild(string racknumber)
 		siderailsave = PlayerPrefs.GetInt(racknumber + "siderailmaterial");
 		toprailsave = PlayerPrefs.GetInt(racknumber + "toprailmaterial");
 		barrelsave = PlayerPrefs.GetInt(racknumber + "barrelmaterial");
-		// If the stored sights flags are shorter than the sights array, one "0" is appended and
-		// written back. This pads by a single character per call, not up to the full length. With
-		// 10 sight slots and a stored string of 8 characters, one call leaves 9 characters, and
-		// the loop below reads index 9, which still throws.
-		if(PlayerPrefs.GetString(racknumber+"sightsmaterialon").Length < sightsmaterial.Length)
+		// If the stored sights flags are shorter than the sights array, "0" is appended and
+		// written back until the string is as long as the array. With 10 sight slots and a stored
+		// string of 8 characters, two are added, so the loop below can read index 9.
+		while(PlayerPrefs.GetString(racknumber+"sightsmaterialon").Length < sightsmaterial.Length)
 		{
 			// The padding is written to PlayerPrefs, so it persists and later reads of this key
 			// see the longer string. The character added is "0", which leaves the new slot hidden.
@@ -214,11 +213,9 @@ public override void Startbuild(string racknumber)
 		{
 			if(num<bodymaterial.Length && null != bodymaterial[num])
 			{
-				// Substring(num,1) requires the stored string to be at least num+1 characters
-				// long, or it throws ArgumentOutOfRangeException. Only the sights string gets
-				// padded above, so each of the other "...materialon" strings must already hold one
-				// character per slot in its array.
-				if(PlayerPrefs.GetString(racknumber+"bodymaterialon").Substring(num,1) == "1")
+				// A stored string shorter than num+1 characters is padded with "0", so a slot past
+				// its end reads as hidden.
+				if(PlayerPrefs.GetString(racknumber+"bodymaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
 				{
 					bodymaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -229,7 +226,7 @@ public override void Startbuild(string racknumber)
 			}
 			if(num<buttstockmaterial.Length && null != buttstockmaterial[num])
 			{
-				if(PlayerPrefs.GetString(racknumber+"buttstockmaterialon").Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"buttstockmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
 				{
 					buttstockmaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -240,7 +237,7 @@ public override void Startbuild(string racknumber)
 			}
 			if(num<handguardmaterial.Length && null != handguardmaterial[num])
 			{
-				if(PlayerPrefs.GetString(racknumber+"handguardmaterialon").Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"handguardmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
 				{
 					handguardmaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -251,7 +248,7 @@ public override void Startbuild(string racknumber)
 			}
 			if(num<magazinematerial.Length && null != magazinematerial[num])
 			{
-				if(PlayerPrefs.GetString(racknumber+"magazinematerialon").Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"magazinematerialon").PadRight(num + 1, '0').Substring(num,1) == "1")
 				{
 					magazinematerial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -262,7 +259,7 @@ public override void Startbuild(string racknumber)
 			}
 			if(num<bottomrailmaterial.Length && null != bottomrailmaterial[num])
 			{
-				if(PlayerPrefs.GetString(racknumber+"bottomrailmaterialon").Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"bottomrailmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
 				{
 					bottomrailmaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -273,7 +270,7 @@ public override void Startbuild(string racknumber)
 			}
 			if(num<sightsmaterial.Length && null != sightsmaterial[num])
 			{
-				if(PlayerPrefs.GetString(racknumber+"sightsmaterialon").Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"sightsmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
 				{
 					sightsmaterial[num].GetComponent<Renderer>().enabled = true;
 					// When several sight flags are "1", sightsnumber ends up holding the highest
@@ -287,7 +284,7 @@ public override void Startbuild(string racknumber)
 			}
 			if(num<siderailmaterial.Length && null != siderailmaterial[num])
 			{
-				if(PlayerPrefs.GetString(racknumber+"siderailmaterialon").Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"siderailmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
 				{
 					siderailmaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -298,7 +295,7 @@ public override void Startbuild(string racknumber)
 			}
 			if(num<toprailmaterial.Length && null != toprailmaterial[num])
 			{
-				if(PlayerPrefs.GetString(racknumber+"toprailmaterialon").Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"toprailmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
 				{
 					toprailmaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -309,7 +306,7 @@ public override void Startbuild(string racknumber)
 			}
 			if(num<barrelmaterial.Length && null != barrelmaterial[num])
 			{
-				if(PlayerPrefs.GetString(racknumber+"barrelmaterialon").Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"barrelmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
 				{
 					barrelmaterial[num].GetComponent<Renderer>().enabled = true;
 				}
@@ -574,23 +571,23 @@ public override void Startbuild(string racknumber)
 			{
 				if(bottomrailsave==0)
 				{
-					bottomrailtextures[0]= (Texture2D)Resources.Load("Side_Top_rail_a");
+					siderailtextures[0]= (Texture2D)Resources.Load("Side_Top_rail_a");
 				}
 				else if(bottomrailsave==1)
 				{
-					bottomrailtextures[1]= (Texture2D)Resources.Load("Side_Top_rail_b");
+					siderailtextures[1]= (Texture2D)Resources.Load("Side_Top_rail_b");
 				}
 				else if(bottomrailsave==2)
 				{
-					bottomrailtextures[2]= (Texture2D)Resources.Load("Side_Top_rail_c");
+					siderailtextures[2]= (Texture2D)Resources.Load("Side_Top_rail_c");
 				}
 				else if(bottomrailsave==3)
 				{
-					bottomrailtextures[3]= (Texture2D)Resources.Load("Side_Top_rail_d");
+					siderailtextures[3]= (Texture2D)Resources.Load("Side_Top_rail_d");
 				}
 				else if(bottomrailsave==4)
 				{
-					bottomrailtextures[4]= (Texture2D)Resources.Load("Side_Top_rail_e");
+					siderailtextures[4]= (Texture2D)Resources.Load("Side_Top_rail_e");
 				}
 			}
 			else if(bottomrailmaterial[1].GetComponent<Renderer>().enabled || bottomrailmaterial[2].GetComponent<Renderer>().enabled || bottomrailmaterial[5].GetComponent<Renderer>().enabled || bottomrailmaterial[7].GetComponent<Renderer>().enabled || bottomrailmaterial[8].GetComponent<Renderer>().enabled || bottomrailmaterial[9].GetComponent<Renderer>().enabled || bottomrailmaterial[10].GetComponent<Renderer>().enabled || bottomrailmaterial[11].GetComponent<Renderer>().enabled || bottomrailmaterial[13].GetComponent<Renderer>().enabled || bottomrailmaterial[15].GetComponent<Renderer>().enabled || bottomrailmaterial[17].GetComponent<Renderer>().enabled || bottomrailmaterial[18].GetComponent<Renderer>().enabled || bottomrailmaterial[19].GetComponent<Renderer>().enabled || bottomrailmaterial[20].GetComponent<Renderer>().enabled || bottomrailmaterial[21].GetComponent<Renderer>().enabled || bottomrailmaterial[23].GetComponent<Renderer>().enabled || bottomrailmaterial[25].GetComponent<Renderer>().enabled || bottomrailmaterial[27].GetComponent<Renderer>().enabled || bottomrailmaterial[28].GetComponent<Renderer>().enabled || bottomrailmaterial[29].GetComponent<Renderer>().enabled || bottomrailmaterial[30].GetComponent<Renderer>().enabled || bottomrailmaterial[31].GetComponent<Renderer>().enabled || bottomrailmaterial[33].GetComponent<Renderer>().enabled || bottomrailmaterial[35].GetComponent<Renderer>().enabled || bottomrailmaterial[36].GetComponent<Renderer>().enabled || bottomrailmaterial[37].GetComponent<Renderer>().enabled || bottomrailmaterial[38].GetComponent<Renderer>().enabled || bottomrailmaterial[39].GetComponent<Renderer>().enabled || bottomrailmaterial[40].GetComponent<Renderer>().enabled)
