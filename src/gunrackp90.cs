@@ -86,9 +86,8 @@ public class gunrackp90 : gunrackmain
         toprailsave = PlayerPrefs.GetInt(racknumber + "toprailmaterial");
         barrelsave = PlayerPrefs.GetInt(racknumber + "barrelmaterial");
         // Pads the sight on/off string when it is shorter than the number of sight renderers. It
-        // appends a single "0" per call, so a string two or more characters short stays short
-        // after this step.
-        if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Length < sightsmaterial.Length)
+        // appends "0" until the string is as long as the sight renderer array.
+        while (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Length < sightsmaterial.Length)
         {
             PlayerPrefs.SetString(racknumber + "sightsmaterialon", "" + PlayerPrefs.GetString(racknumber + "sightsmaterialon") + "0");
         }
@@ -102,7 +101,7 @@ public class gunrackp90 : gunrackmain
             {
                 // Character i of the "...on" string decides whether part i is shown. Only "1"
                 // shows it; any other character hides it.
-                if ((PlayerPrefs.GetString(racknumber + "magazinematerialon")).Substring(i, 1) == "1")
+                if (i < PlayerPrefs.GetString(racknumber + "magazinematerialon").Length && (PlayerPrefs.GetString(racknumber + "magazinematerialon")).Substring(i, 1) == "1")
                 {
                     magazinematerial[i].GetComponent<Renderer>().enabled = true;
 
@@ -130,7 +129,7 @@ public class gunrackp90 : gunrackmain
             }
             if (i < siderailmaterial.Length && null != siderailmaterial[i])
             {
-                if ((PlayerPrefs.GetString(racknumber + "siderailmaterialon")).Substring(i, 1) == "1")
+                if (i < PlayerPrefs.GetString(racknumber + "siderailmaterialon").Length && (PlayerPrefs.GetString(racknumber + "siderailmaterialon")).Substring(i, 1) == "1")
                 {
                     siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 
@@ -142,7 +141,7 @@ public class gunrackp90 : gunrackmain
             }
             if (i < toprailmaterial.Length && null != toprailmaterial[i])
             {
-                if ((PlayerPrefs.GetString(racknumber + "toprailmaterialon")).Substring(i, 1) == "1")
+                if (i < PlayerPrefs.GetString(racknumber + "toprailmaterialon").Length && (PlayerPrefs.GetString(racknumber + "toprailmaterialon")).Substring(i, 1) == "1")
                 {
                     toprailmaterial[i].GetComponent<Renderer>().enabled = true;
 
@@ -154,7 +153,7 @@ public class gunrackp90 : gunrackmain
             }
             if (i < barrelmaterial.Length && null != barrelmaterial[i])
             {
-                if ((PlayerPrefs.GetString(racknumber + "barrelmaterialon")).Substring(i, 1) == "1")
+                if (i < PlayerPrefs.GetString(racknumber + "barrelmaterialon").Length && (PlayerPrefs.GetString(racknumber + "barrelmaterialon")).Substring(i, 1) == "1")
                 {
                     barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 
