@@ -212,11 +212,10 @@ public class gunrackpara : gunrackmain {
         barrelsave = PlayerPrefs.GetInt(racknumber + "barrelmaterial");
         frontsave = PlayerPrefs.GetInt(racknumber + "frontmaterial");
 
-        // Each "...on" string holds one character per part, and '1' means visible. Substring(i, 1)
-        // throws when the string is shorter than i + 1, so short strings get padded with '0'
-        // (hidden). Sights grows by only one character per call. Example: with 7 sights and a
-        // 6-character string, one "0" makes it 7.
-        if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Length < sightsmaterial.Length)
+        // Each "...on" string holds one character per part, and '1' means visible. Short strings
+        // get padded with '0' (hidden). Sights grows until it is as long as the array. Example:
+        // with 7 sights and a 5-character string, two "0"s make it 7.
+        while (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Length < sightsmaterial.Length)
         {
             PlayerPrefs.SetString(racknumber + "sightsmaterialon", "" + PlayerPrefs.GetString(racknumber + "sightsmaterialon") + "0");
         }
@@ -228,7 +227,7 @@ public class gunrackpara : gunrackmain {
             // "frontmaterialon" string needs at least 2 characters.
             if (((i) < 2) && ((null) != (frontmaterial[i])))
             {
-                if ((PlayerPrefs.GetString(racknumber + "frontmaterialon")).Substring(i, 1) == "1")
+                if ((PlayerPrefs.GetString(racknumber + "frontmaterialon")).PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     frontmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -241,7 +240,7 @@ public class gunrackpara : gunrackmain {
             // happens.
             if (((i) < (buttstockmaterial.Length)) && ((null) != (buttstockmaterial[i])))
             {
-                if ((PlayerPrefs.GetString(racknumber + "buttstockmaterialon")).Substring(i, 1) == "1")
+                if ((PlayerPrefs.GetString(racknumber + "buttstockmaterialon")).PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -259,7 +258,7 @@ public class gunrackpara : gunrackmain {
             }
             if (((i) < (handguardmaterial.Length)) && ((null) != (handguardmaterial[i])))
             {
-                if ((PlayerPrefs.GetString(racknumber + "handguardmaterialon")).Substring(i, 1) == "1")
+                if ((PlayerPrefs.GetString(racknumber + "handguardmaterialon")).PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     handguardmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -272,7 +271,7 @@ public class gunrackpara : gunrackmain {
             // have one character per magazine part.
             if (((i) < (magazinematerial.Length)) && ((null) != (magazinematerial[i])))
             {
-                if ((PlayerPrefs.GetString(racknumber + "magazinematerialon")).Substring(i, 1) == "1")
+                if ((PlayerPrefs.GetString(racknumber + "magazinematerialon")).PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     magazinematerial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -289,7 +288,7 @@ public class gunrackpara : gunrackmain {
             }
             if (((i) < (bottomrailmaterial.Length)) && ((null) != (bottomrailmaterial[i])))
             {
-                if ((PlayerPrefs.GetString(racknumber + "bottomrailmaterialon")).Substring(i, 1) == "1")
+                if ((PlayerPrefs.GetString(racknumber + "bottomrailmaterialon")).PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -302,7 +301,7 @@ public class gunrackpara : gunrackmain {
             {
                 // sightsnumber ends as the highest visible sight index. If none is visible it
                 // keeps its previous value.
-                if ((PlayerPrefs.GetString(racknumber + "sightsmaterialon")).Substring(i, 1) == "1")
+                if ((PlayerPrefs.GetString(racknumber + "sightsmaterialon")).PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     sightsmaterial[i].GetComponent<Renderer>().enabled = true;
                     sightsnumber = i;
@@ -320,7 +319,7 @@ public class gunrackpara : gunrackmain {
             }
             if (((i) < (siderailmaterial.Length)) && ((null) != (siderailmaterial[i])))
             {
-                if ((PlayerPrefs.GetString(racknumber + "siderailmaterialon")).Substring(i, 1) == "1")
+                if ((PlayerPrefs.GetString(racknumber + "siderailmaterialon")).PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     siderailmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -337,7 +336,7 @@ public class gunrackpara : gunrackmain {
             }
             if (((i) < (toprailmaterial.Length)) && ((null) != (toprailmaterial[i])))
             {
-                if ((PlayerPrefs.GetString(racknumber + "toprailmaterialon")).Substring(i, 1) == "1")
+                if ((PlayerPrefs.GetString(racknumber + "toprailmaterialon")).PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     toprailmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -349,7 +348,7 @@ public class gunrackpara : gunrackmain {
             // Three barrel parts are read, so "barrelmaterialon" needs at least 3 characters.
             if (((i) < (3)) && ((null) != (barrelmaterial[i])))
             {
-                if ((PlayerPrefs.GetString(racknumber + "barrelmaterialon")).Substring(i, 1) == "1")
+                if ((PlayerPrefs.GetString(racknumber + "barrelmaterialon")).PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     barrelmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -751,7 +750,7 @@ public class gunrackpara : gunrackmain {
             // This loads either the grip set or the rail set, never both. The texture assignment
             // further down reads both arrays for bottomrail, so the set not loaded here keeps its
             // earlier contents.
-            if (bottomrailmaterial[2].GetComponent<Renderer>().enabled || bottomrailmaterial[14].GetComponent<Renderer>().enabled || bottomrailmaterial[26].GetComponent<Renderer>().enabled)
+            if (bottomrailmaterial[2].GetComponent<Renderer>().enabled || bottomrailmaterial[14].GetComponent<Renderer>().enabled || bottomrailmaterial[26].GetComponent<Renderer>().enabled || bottomrailmaterial[38].GetComponent<Renderer>().enabled)
             {
                 if (bottomrailsave == 0)
                 {
