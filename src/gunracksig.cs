@@ -365,11 +365,9 @@ public class gunracksig : gunrackmain
             if(i < buttstockmaterial.Length && buttstockmaterial[i] != null)
             {
                 // Each "...materialon" string holds one character per array entry. Only the
-                // character "1" shows the entry; any other character hides it. The string must be
-                // at least as long as the array. Substring(i,1) throws ArgumentOutOfRangeException
-                // once i reaches the string's length, and that aborts the whole restore partway
-                // through. The same rule holds for every part below.
-                if(PlayerPrefs.GetString(racknumber+"buttstockmaterialon").Substring(i,1) == "1")
+                // character "1" shows the entry; any other character hides it. Past the string's
+                // end it reads as '0'. The same rule holds for every part below.
+                if(PlayerPrefs.GetString(racknumber+"buttstockmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
                 {
                     buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -380,7 +378,7 @@ public class gunracksig : gunrackmain
             }
             if(i < handguardmaterial.Length && handguardmaterial[i] != null)
             {
-                if(PlayerPrefs.GetString(racknumber+"handguardmaterialon").Substring(i,1) == "1")
+                if(PlayerPrefs.GetString(racknumber+"handguardmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
                 {
                     handguardmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -391,7 +389,7 @@ public class gunracksig : gunrackmain
             }
             if(i < magazinematerial.Length && magazinematerial[i] != null)
             {
-                if(PlayerPrefs.GetString(racknumber+"magazinematerialon").Substring(i,1) == "1")
+                if(PlayerPrefs.GetString(racknumber+"magazinematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
                 {
                     magazinematerial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -402,7 +400,7 @@ public class gunracksig : gunrackmain
             }
             if(i < bottomrailmaterial.Length && bottomrailmaterial[i] != null)
             {
-                if(PlayerPrefs.GetString(racknumber+"bottomrailmaterialon").Substring(i,1) == "1")
+                if(PlayerPrefs.GetString(racknumber+"bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
                 {
                     bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -413,7 +411,7 @@ public class gunracksig : gunrackmain
             }
             if(i < sightsmaterial.Length && sightsmaterial[i] != null)
             {
-                if(PlayerPrefs.GetString(racknumber+"sightsmaterialon").Substring(i,1) == "1")
+                if(PlayerPrefs.GetString(racknumber+"sightsmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
                 {
                     sightsmaterial[i].GetComponent<Renderer>().enabled = true;
                     // The loop runs upward, so when several sights entries are flagged "1",
@@ -428,7 +426,7 @@ public class gunracksig : gunrackmain
             }
             if(i < siderailmaterial.Length && siderailmaterial[i] != null)
             {
-                if(PlayerPrefs.GetString(racknumber+"siderailmaterialon").Substring(i,1) == "1")
+                if(PlayerPrefs.GetString(racknumber+"siderailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
                 {
                     siderailmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -439,7 +437,7 @@ public class gunracksig : gunrackmain
             }
             if(i < toprailmaterial.Length && toprailmaterial[i] != null)
             {
-                if(PlayerPrefs.GetString(racknumber+"toprailmaterialon").Substring(i,1) == "1")
+                if(PlayerPrefs.GetString(racknumber+"toprailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
                 {
                     toprailmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -450,7 +448,7 @@ public class gunracksig : gunrackmain
             }
             if(i < barrelmaterial.Length && barrelmaterial[i] != null)
             {
-                if(PlayerPrefs.GetString(racknumber+"barrelmaterialon").Substring(i,1) == "1")
+                if(PlayerPrefs.GetString(racknumber+"barrelmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
                 {
                     barrelmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -461,7 +459,7 @@ public class gunracksig : gunrackmain
             }
             if(i < bodymaterial.Length && bodymaterial[i] != null)
             {
-                if(PlayerPrefs.GetString(racknumber+"bodymaterialon").Substring(i,1) == "1")
+                if(PlayerPrefs.GetString(racknumber+"bodymaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
                 {
                     bodymaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -472,7 +470,7 @@ public class gunracksig : gunrackmain
             }
             if(i < muzzlematerial.Length && muzzlematerial[i] != null)
             {
-                if(PlayerPrefs.GetString(racknumber+"muzzlematerialon").Substring(i,1) == "1")
+                if(PlayerPrefs.GetString(racknumber+"muzzlematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
                 {
                     muzzlematerial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -483,7 +481,7 @@ public class gunracksig : gunrackmain
             }
             if(i < gripmaterial.Length && gripmaterial[i] != null)
             {
-                if(PlayerPrefs.GetString(racknumber+"gripmaterialon").Substring(i,1) == "1")
+                if(PlayerPrefs.GetString(racknumber+"gripmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
                 {
                     gripmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -644,30 +642,29 @@ public class gunracksig : gunrackmain
                     sig2textures[4] = (Texture2D)Resources.Load("2sig_e");
                 }
             }
-            // Muzzle entry 5 takes sig2textures in the assignment below, but this block loads into
-            // sigtextures. It has the same effect as the next block when entry 0 or entry 10 is
-            // also shown.
+            // Muzzle entry 5 takes sig2textures in the assignment below, so this block loads into
+            // sig2textures.
             if(muzzlematerial[5].GetComponent<Renderer>().enabled)
             {
                 if(muzzlesave == 0)
                 {
-                    sigtextures[0] = (Texture2D)Resources.Load("sig_a");
+                    sig2textures[0] = (Texture2D)Resources.Load("2sig_a");
                 }
                 else if(muzzlesave == 1)
                 {
-                    sigtextures[1] = (Texture2D)Resources.Load("sig_b");
+                    sig2textures[1] = (Texture2D)Resources.Load("2sig_b");
                 }
                 else if(muzzlesave == 2)
                 {
-                    sigtextures[2] = (Texture2D)Resources.Load("sig_c");
+                    sig2textures[2] = (Texture2D)Resources.Load("2sig_c");
                 }
                 else if(muzzlesave == 3)
                 {
-                    sigtextures[3] = (Texture2D)Resources.Load("sig_d");
+                    sig2textures[3] = (Texture2D)Resources.Load("2sig_d");
                 }
                 else if(muzzlesave == 4)
                 {
-                    sigtextures[4] = (Texture2D)Resources.Load("sig_e");
+                    sig2textures[4] = (Texture2D)Resources.Load("2sig_e");
                 }
             }
             // Muzzle entries 0 and 10 are the only ones assigned from sigtextures.
