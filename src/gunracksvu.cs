@@ -221,40 +221,38 @@ public class gunracksvu : gunrackmain
             // Null entries are skipped, so an array may have gaps. But the texture and colour code
             // later indexes fixed slots without null checks.
             if (i < this.buttstockmaterial.Length && null != this.buttstockmaterial[i]) {
-                // Each "...materialon" value is a string of '0'/'1' flags, one per array index. It
-                // must be at least as long as the array, since Substring past its end throws
-                // ArgumentOutOfRangeException. A missing key returns an empty string, so any
-                // non-empty group with no saved flags throws here. Any character other than '1'
-                // hides the part.
-                if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i, 1) == "1") {
+                // Each "...materialon" value is a string of '0'/'1' flags, one per array index.
+                // Past its end, or for a missing key, it is padded with '0'. Any character other
+                // than '1' hides the part.
+                if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     this.buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
                 } else {
                     this.buttstockmaterial[i].GetComponent<Renderer>().enabled = false;
                 }
             }
             if (i < this.handguardmaterial.Length && null != this.handguardmaterial[i]) {
-                if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i, 1) == "1") {
+                if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     this.handguardmaterial[i].GetComponent<Renderer>().enabled = true;
                 } else {
                     this.handguardmaterial[i].GetComponent<Renderer>().enabled = false;
                 }
             }
             if (i < this.magazinematerial.Length && null != this.magazinematerial[i]) {
-                if (PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i, 1) == "1") {
+                if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     this.magazinematerial[i].GetComponent<Renderer>().enabled = true;
                 } else {
                     this.magazinematerial[i].GetComponent<Renderer>().enabled = false;
                 }
             }
             if (i < this.bottomrailmaterial.Length && null != this.bottomrailmaterial[i]) {
-                if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i, 1) == "1") {
+                if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     this.bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
                 } else {
                     this.bottomrailmaterial[i].GetComponent<Renderer>().enabled = false;
                 }
             }
             if (i < this.sightsmaterial.Length && null != this.sightsmaterial[i]) {
-                if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i, 1) == "1") {
+                if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     this.sightsmaterial[i].GetComponent<Renderer>().enabled = true;
                     // When several sights are flagged on, the loop runs upward, so sightsnumber
                     // ends as the highest enabled index. If none are on, it keeps its earlier
@@ -265,42 +263,42 @@ public class gunracksvu : gunrackmain
                 }
             }
             if (i < this.siderailmaterial.Length && null != this.siderailmaterial[i]) {
-                if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i, 1) == "1") {
+                if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     this.siderailmaterial[i].GetComponent<Renderer>().enabled = true;
                 } else {
                     this.siderailmaterial[i].GetComponent<Renderer>().enabled = false;
                 }
             }
             if (i < this.toprailmaterial.Length && null != this.toprailmaterial[i]) {
-                if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(i, 1) == "1") {
+                if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     this.toprailmaterial[i].GetComponent<Renderer>().enabled = true;
                 } else {
                     this.toprailmaterial[i].GetComponent<Renderer>().enabled = false;
                 }
             }
             if (i < this.barrelmaterial.Length && null != this.barrelmaterial[i]) {
-                if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i, 1) == "1") {
+                if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     this.barrelmaterial[i].GetComponent<Renderer>().enabled = true;
                 } else {
                     this.barrelmaterial[i].GetComponent<Renderer>().enabled = false;
                 }
             }
             if (i < this.bodymaterial.Length && null != this.bodymaterial[i]) {
-                if (PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i, 1) == "1") {
+                if (PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     this.bodymaterial[i].GetComponent<Renderer>().enabled = true;
                 } else {
                     this.bodymaterial[i].GetComponent<Renderer>().enabled = false;
                 }
             }
             if (i < this.muzzlematerial.Length && null != this.muzzlematerial[i]) {
-                if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(i, 1) == "1") {
+                if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     this.muzzlematerial[i].GetComponent<Renderer>().enabled = true;
                 } else {
                     this.muzzlematerial[i].GetComponent<Renderer>().enabled = false;
                 }
             }
             if (i < this.gripmaterial.Length && null != this.gripmaterial[i]) {
-                if (PlayerPrefs.GetString(racknumber + "gripmaterialon").Substring(i, 1) == "1") {
+                if (PlayerPrefs.GetString(racknumber + "gripmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     this.gripmaterial[i].GetComponent<Renderer>().enabled = true;
                 } else {
                     this.gripmaterial[i].GetComponent<Renderer>().enabled = false;
@@ -497,9 +495,8 @@ public class gunracksvu : gunrackmain
                     this.svutextures[4] = (Texture2D)Resources.Load("svu_e");
                 }
             }
-            // The three bottom rail families form an else-if chain, so only the first visible
-            // group in the order 0, then 1 or 2, then 3 to 12 gets its texture loaded. A later
-            // visible group uses whatever its array already holds at that slot.
+            // The three bottom rail families, entry 0, entries 1 and 2, and entries 3 to 12, are
+            // each loaded when one of their own renderers is visible.
             if (this.bottomrailmaterial[0].GetComponent<Renderer>().enabled) {
                 if (this.bottomrailsave == 0) {
                     this.handgriptextures[0] = (Texture2D)Resources.Load("mm_handgrip_a");
@@ -512,7 +509,8 @@ public class gunracksvu : gunrackmain
                 } else if (this.bottomrailsave == 4) {
                     this.handgriptextures[4] = (Texture2D)Resources.Load("mm_handgrip_e");
                 }
-            } else if (this.bottomrailmaterial[1].GetComponent<Renderer>().enabled || this.bottomrailmaterial[2].GetComponent<Renderer>().enabled) {
+            }
+            if (this.bottomrailmaterial[1].GetComponent<Renderer>().enabled || this.bottomrailmaterial[2].GetComponent<Renderer>().enabled) {
                 if (this.bottomrailsave == 0) {
                     this.svutextures[0] = (Texture2D)Resources.Load("svu_a");
                 } else if (this.bottomrailsave == 1) {
@@ -524,7 +522,8 @@ public class gunracksvu : gunrackmain
                 } else if (this.bottomrailsave == 4) {
                     this.svutextures[4] = (Texture2D)Resources.Load("svu_e");
                 }
-            } else if (this.bottomrailmaterial[3].GetComponent<Renderer>().enabled || this.bottomrailmaterial[4].GetComponent<Renderer>().enabled || this.bottomrailmaterial[5].GetComponent<Renderer>().enabled || this.bottomrailmaterial[6].GetComponent<Renderer>().enabled || this.bottomrailmaterial[7].GetComponent<Renderer>().enabled || this.bottomrailmaterial[8].GetComponent<Renderer>().enabled || this.bottomrailmaterial[9].GetComponent<Renderer>().enabled || this.bottomrailmaterial[10].GetComponent<Renderer>().enabled || this.bottomrailmaterial[11].GetComponent<Renderer>().enabled || this.bottomrailmaterial[12].GetComponent<Renderer>().enabled) {
+            }
+            if (this.bottomrailmaterial[3].GetComponent<Renderer>().enabled || this.bottomrailmaterial[4].GetComponent<Renderer>().enabled || this.bottomrailmaterial[5].GetComponent<Renderer>().enabled || this.bottomrailmaterial[6].GetComponent<Renderer>().enabled || this.bottomrailmaterial[7].GetComponent<Renderer>().enabled || this.bottomrailmaterial[8].GetComponent<Renderer>().enabled || this.bottomrailmaterial[9].GetComponent<Renderer>().enabled || this.bottomrailmaterial[10].GetComponent<Renderer>().enabled || this.bottomrailmaterial[11].GetComponent<Renderer>().enabled || this.bottomrailmaterial[12].GetComponent<Renderer>().enabled) {
                 if (this.bottomrailsave == 0) {
                     this.bottomrailtextures[0] = (Texture2D)Resources.Load("mm_bottomrail_a");
                 } else if (this.bottomrailsave == 1) {
@@ -565,8 +564,8 @@ public class gunracksvu : gunrackmain
                     this.topsiderailtextures[4] = (Texture2D)Resources.Load("mm_side_top_rail_e");
                 }
             }
-            // If handguard entry 0 is visible, the svu2 variant for entry 1 is not loaded, even
-            // when entry 1 is visible too.
+            // Handguard entry 0 reads from svutextures and entry 1 from svu2textures. Each array
+            // is loaded when its own renderer is visible.
             if (this.handguardmaterial[0].GetComponent<Renderer>().enabled) {
                 if (this.handguardsave == 0) {
                     this.svutextures[0] = (Texture2D)Resources.Load("svu_a");
@@ -579,7 +578,8 @@ public class gunracksvu : gunrackmain
                 } else if (this.handguardsave == 4) {
                     this.svutextures[4] = (Texture2D)Resources.Load("svu_e");
                 }
-            } else if (this.handguardmaterial[1].GetComponent<Renderer>().enabled) {
+            }
+            if (this.handguardmaterial[1].GetComponent<Renderer>().enabled) {
                 if (this.handguardsave == 0) {
                     this.svu2textures[0] = (Texture2D)Resources.Load("2svu_a");
                 } else if (this.handguardsave == 1) {
@@ -593,8 +593,8 @@ public class gunracksvu : gunrackmain
                 }
             }
             // Grip entries 0 and 1 read from svutextures and entries 2 and 3 from svu2textures,
-            // but only the visibility of entries 0 and 2 decides what is loaded. If entry 0 is
-            // visible, the svu2 slot is not loaded.
+            // The svu slot is loaded when entry 0 is visible, and the svu2 slot when entry 2 or 3
+            // is visible.
             if (this.gripmaterial[0].GetComponent<Renderer>().enabled) {
                 if (this.gripsave == 0) {
                     this.svutextures[0] = (Texture2D)Resources.Load("svu_a");
@@ -607,7 +607,8 @@ public class gunracksvu : gunrackmain
                 } else if (this.gripsave == 4) {
                     this.svutextures[4] = (Texture2D)Resources.Load("svu_e");
                 }
-            } else if (this.gripmaterial[2].GetComponent<Renderer>().enabled) {
+            }
+            if (this.gripmaterial[2].GetComponent<Renderer>().enabled || this.gripmaterial[3].GetComponent<Renderer>().enabled) {
                 if (this.gripsave == 0) {
                     this.svu2textures[0] = (Texture2D)Resources.Load("2svu_a");
                 } else if (this.gripsave == 1) {
