@@ -93,35 +93,35 @@ public class gunracktac : gunrackmain {
 		for (int s = 0; s < 36; s++) {
 			if (s < buttstockmaterial.Length && buttstockmaterial [s] != null) {
 				// Only the character "1" shows a slot. Any other character hides it.
-				if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").Substring (s, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").PadRight (s + 1, '0').Substring (s, 1) == "1") {
 					buttstockmaterial [s].GetComponent<Renderer> ().enabled = true;
 				} else {
 					buttstockmaterial [s].GetComponent<Renderer> ().enabled = false;
 				}
 			}
 			if (s < handguardmaterial.Length && handguardmaterial [s] != null) {
-				if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").Substring (s, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").PadRight (s + 1, '0').Substring (s, 1) == "1") {
 					handguardmaterial [s].GetComponent<Renderer> ().enabled = true;
 				} else {
 					handguardmaterial [s].GetComponent<Renderer> ().enabled = false;
 				}
 			}
 			if (s < magazinematerial.Length && magazinematerial [s] != null) {
-				if (PlayerPrefs.GetString (racknumber + "magazinematerialon").Substring (s, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "magazinematerialon").PadRight (s + 1, '0').Substring (s, 1) == "1") {
 					magazinematerial [s].GetComponent<Renderer> ().enabled = true;
 				} else {
 					magazinematerial [s].GetComponent<Renderer> ().enabled = false;
 				}
 			}
 			if (s < bottomrailmaterial.Length && bottomrailmaterial [s] != null) {
-				if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").Substring (s, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").PadRight (s + 1, '0').Substring (s, 1) == "1") {
 					bottomrailmaterial [s].GetComponent<Renderer> ().enabled = true;
 				} else {
 					bottomrailmaterial [s].GetComponent<Renderer> ().enabled = false;
 				}
 			}
 			if (s < sightsmaterial.Length && sightsmaterial [s] != null) {
-				if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").Substring (s, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").PadRight (s + 1, '0').Substring (s, 1) == "1") {
 					sightsmaterial [s].GetComponent<Renderer> ().enabled = true;
 					// When several sight flags are "1", sightsnumber ends as the highest enabled
 					// index, because later values of s overwrite earlier ones.
@@ -131,21 +131,21 @@ public class gunracktac : gunrackmain {
 				}
 			}
 			if (s < siderailmaterial.Length && siderailmaterial [s] != null) {
-				if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").Substring (s, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").PadRight (s + 1, '0').Substring (s, 1) == "1") {
 					siderailmaterial [s].GetComponent<Renderer> ().enabled = true;
 				} else {
 					siderailmaterial [s].GetComponent<Renderer> ().enabled = false;
 				}	
 			}
 			if (s < toprailmaterial.Length && toprailmaterial [s] != null) {
-				if (PlayerPrefs.GetString (racknumber + "toprailmaterialon").Substring (s, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "toprailmaterialon").PadRight (s + 1, '0').Substring (s, 1) == "1") {
 					toprailmaterial [s].GetComponent<Renderer> ().enabled = true;
 				} else {
 					toprailmaterial [s].GetComponent<Renderer> ().enabled = false;
 				}	
 			}
 			if (s < barrelmaterial.Length && barrelmaterial [s] != null) {
-				if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").Substring (s, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").PadRight (s + 1, '0').Substring (s, 1) == "1") {
 					barrelmaterial [s].GetComponent<Renderer> ().enabled = true;
 				} else {
 					barrelmaterial [s].GetComponent<Renderer> ().enabled = false;
