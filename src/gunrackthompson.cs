@@ -199,9 +199,9 @@ public class gunrackthompson : gunrackmain
 		for(int i=0;i<36;i++){
 			if(i<buttstockmaterial.Length && null!=buttstockmaterial[i]){
 				// Each "...materialon" pref is a string of '0'/'1' characters, one per renderer
-				// index; '1' shows the renderer and anything else hides it. Substring throws if
-				// the stored string is shorter than the array, including an empty or missing key.
-				if(PlayerPrefs.GetString(racknumber+"buttstockmaterialon").Substring(i,1)=="1"){
+				// index; '1' shows the renderer and anything else hides it. A stored string shorter
+				// than the array, including an empty or missing key, is padded with '0'.
+				if(PlayerPrefs.GetString(racknumber+"buttstockmaterialon").PadRight(i + 1, '0').Substring(i,1)=="1"){
 					buttstockmaterial[i].GetComponent<Renderer>().enabled=true;
 				}
 				else{
@@ -209,7 +209,7 @@ public class gunrackthompson : gunrackmain
 				}
 			}
 			if(i<handguardmaterial.Length && null!=handguardmaterial[i]){
-				if(PlayerPrefs.GetString(racknumber+"handguardmaterialon").Substring(i,1)=="1"){
+				if(PlayerPrefs.GetString(racknumber+"handguardmaterialon").PadRight(i + 1, '0').Substring(i,1)=="1"){
 					handguardmaterial[i].GetComponent<Renderer>().enabled=true;
 				}
 				else{
@@ -217,7 +217,7 @@ public class gunrackthompson : gunrackmain
 				}
 			}
 			if(i<magazinematerial.Length && null!=magazinematerial[i]){
-				if(PlayerPrefs.GetString(racknumber+"magazinematerialon").Substring(i,1)=="1"){
+				if(PlayerPrefs.GetString(racknumber+"magazinematerialon").PadRight(i + 1, '0').Substring(i,1)=="1"){
 					magazinematerial[i].GetComponent<Renderer>().enabled=true;
 				}
 				else{
@@ -225,7 +225,7 @@ public class gunrackthompson : gunrackmain
 				}
 			}
 			if(i<bottomrailmaterial.Length && null!=bottomrailmaterial[i]){
-				if(PlayerPrefs.GetString(racknumber+"bottomrailmaterialon").Substring(i,1)=="1"){
+				if(PlayerPrefs.GetString(racknumber+"bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1)=="1"){
 					bottomrailmaterial[i].GetComponent<Renderer>().enabled=true;
 				}
 				else{
@@ -233,7 +233,7 @@ public class gunrackthompson : gunrackmain
 				}
 			}
 			if(i<sightsmaterial.Length && null!=sightsmaterial[i]){
-				if(PlayerPrefs.GetString(racknumber+"sightsmaterialon").Substring(i,1)=="1"){
+				if(PlayerPrefs.GetString(racknumber+"sightsmaterialon").PadRight(i + 1, '0').Substring(i,1)=="1"){
 					sightsmaterial[i].GetComponent<Renderer>().enabled=true;
 					// This ends up holding the highest enabled sight index, because later indices
 					// overwrite earlier ones. It keeps its prior value when no sight is on.
@@ -244,7 +244,7 @@ public class gunrackthompson : gunrackmain
 				}
 			}
 			if(i<siderailmaterial.Length && null!=siderailmaterial[i]){
-				if(PlayerPrefs.GetString(racknumber+"siderailmaterialon").Substring(i,1)=="1"){
+				if(PlayerPrefs.GetString(racknumber+"siderailmaterialon").PadRight(i + 1, '0').Substring(i,1)=="1"){
 					siderailmaterial[i].GetComponent<Renderer>().enabled=true;
 				}
 				else{
@@ -252,7 +252,7 @@ public class gunrackthompson : gunrackmain
 				}
 			}
 			if(i<gripmaterial.Length && null!=gripmaterial[i]){
-				if(PlayerPrefs.GetString(racknumber+"gripmaterialon").Substring(i,1)=="1"){
+				if(PlayerPrefs.GetString(racknumber+"gripmaterialon").PadRight(i + 1, '0').Substring(i,1)=="1"){
 					gripmaterial[i].GetComponent<Renderer>().enabled=true;
 				}
 				else{
@@ -260,7 +260,7 @@ public class gunrackthompson : gunrackmain
 				}
 			}
 			if(i<barrelmaterial.Length && null!=barrelmaterial[i]){
-				if(PlayerPrefs.GetString(racknumber+"barrelmaterialon").Substring(i,1)=="1"){
+				if(PlayerPrefs.GetString(racknumber+"barrelmaterialon").PadRight(i + 1, '0').Substring(i,1)=="1"){
 					barrelmaterial[i].GetComponent<Renderer>().enabled=true;
 				}
 				else{
@@ -268,7 +268,7 @@ public class gunrackthompson : gunrackmain
 				}
 			}
 			if(i<bodymaterial.Length && null!=bodymaterial[i]){
-				if(PlayerPrefs.GetString(racknumber+"bodymaterialon").Substring(i,1)=="1"){
+				if(PlayerPrefs.GetString(racknumber+"bodymaterialon").PadRight(i + 1, '0').Substring(i,1)=="1"){
 					bodymaterial[i].GetComponent<Renderer>().enabled=true;
 				}
 				else{
@@ -276,7 +276,7 @@ public class gunrackthompson : gunrackmain
 				}
 			}
 			if(i<muzzlematerial.Length && null!=muzzlematerial[i]){
-				if(PlayerPrefs.GetString(racknumber+"muzzlematerialon").Substring(i,1)=="1"){
+				if(PlayerPrefs.GetString(racknumber+"muzzlematerialon").PadRight(i + 1, '0').Substring(i,1)=="1"){
 					muzzlematerial[i].GetComponent<Renderer>().enabled=true;
 				}
 				else{
@@ -565,7 +565,7 @@ public class gunrackthompson : gunrackmain
 					handgriptextures[4] =(Texture2D) Resources.Load("mm_handgrip_d");
 				}
 			}
-			else if(bottomrailmaterial[2].GetComponent<Renderer>().enabled){
+			if(bottomrailmaterial[2].GetComponent<Renderer>().enabled){
 				if(bottomrailsave==0){
 					tom2textures[0] =(Texture2D) Resources.Load("tom2_a");
 				}
@@ -583,7 +583,7 @@ public class gunrackthompson : gunrackmain
 				}
 			}
 
-			else if(bottomrailmaterial[4].GetComponent<Renderer>().enabled || bottomrailmaterial[5].GetComponent<Renderer>().enabled || bottomrailmaterial[6].GetComponent<Renderer>().enabled
+			if(bottomrailmaterial[4].GetComponent<Renderer>().enabled || bottomrailmaterial[5].GetComponent<Renderer>().enabled || bottomrailmaterial[6].GetComponent<Renderer>().enabled
 			        || bottomrailmaterial[7].GetComponent<Renderer>().enabled || bottomrailmaterial[8].GetComponent<Renderer>().enabled || bottomrailmaterial[9].GetComponent<Renderer>().enabled
 			        || bottomrailmaterial[10].GetComponent<Renderer>().enabled || bottomrailmaterial[11].GetComponent<Renderer>().enabled || bottomrailmaterial[1].GetComponent<Renderer>().enabled
 			        || bottomrailmaterial[3].GetComponent<Renderer>().enabled){
