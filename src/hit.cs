@@ -13,6 +13,11 @@ public class hit : MonoBehaviour
     private void Awake()
     {
         img = GetComponent<Image>();
+    }
+
+    private void OnEnable()
+    {
+        alreadyshot = false;
         fpsrangemain.onshot += shot;
     }
 
