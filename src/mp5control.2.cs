@@ -1616,23 +1616,23 @@ public partial class mp5control : buildmain
 				if(main.barrelmaterial[0].GetComponent<Renderer>().enabled == true){
 					main.barrelmaterial[0].GetComponent<Renderer>().enabled = false;
 					main.barrelmaterial[1].GetComponent<Renderer>().enabled = true;
-					if(main.toprailmaterial[1].GetComponent<Renderer>().enabled == true || main.toprailmaterial[2].GetComponent<Renderer>().enabled == true){
-						main.toprailmaterial[1].GetComponent<Renderer>().enabled = false;
+					if(main.toprailmaterial[0].GetComponent<Renderer>().enabled == true || main.toprailmaterial[2].GetComponent<Renderer>().enabled == true){
+						main.toprailmaterial[0].GetComponent<Renderer>().enabled = false;
 						main.toprailmaterial[2].GetComponent<Renderer>().enabled = false;
-						main.toprailmaterial[0].GetComponent<Renderer>().enabled = true;
-					}else if(main.toprailmaterial[4].GetComponent<Renderer>().enabled == true || main.toprailmaterial[5].GetComponent<Renderer>().enabled == true || main.toprailmaterial[6].GetComponent<Renderer>().enabled == true){
-						main.toprailmaterial[4].GetComponent<Renderer>().enabled = false;
+						main.toprailmaterial[1].GetComponent<Renderer>().enabled = true;
+					}else if(main.toprailmaterial[3].GetComponent<Renderer>().enabled == true || main.toprailmaterial[6].GetComponent<Renderer>().enabled == true){
+						main.toprailmaterial[3].GetComponent<Renderer>().enabled = false;
 						main.toprailmaterial[5].GetComponent<Renderer>().enabled = false;
 						main.toprailmaterial[6].GetComponent<Renderer>().enabled = false;
-						main.toprailmaterial[3].GetComponent<Renderer>().enabled = true;
-					}else if(main.toprailmaterial[8].GetComponent<Renderer>().enabled == true || main.toprailmaterial[9].GetComponent<Renderer>().enabled == true){
-						main.toprailmaterial[8].GetComponent<Renderer>().enabled = false;
+						main.toprailmaterial[4].GetComponent<Renderer>().enabled = true;
+					}else if(main.toprailmaterial[7].GetComponent<Renderer>().enabled == true || main.toprailmaterial[9].GetComponent<Renderer>().enabled == true){
+						main.toprailmaterial[7].GetComponent<Renderer>().enabled = false;
 						main.toprailmaterial[9].GetComponent<Renderer>().enabled = false;
-						main.toprailmaterial[7].GetComponent<Renderer>().enabled = true;
-					}else if(main.toprailmaterial[11].GetComponent<Renderer>().enabled == true || main.toprailmaterial[12].GetComponent<Renderer>().enabled == true){
-						main.toprailmaterial[11].GetComponent<Renderer>().enabled = false;
+						main.toprailmaterial[8].GetComponent<Renderer>().enabled = true;
+					}else if(main.toprailmaterial[10].GetComponent<Renderer>().enabled == true || main.toprailmaterial[12].GetComponent<Renderer>().enabled == true){
+						main.toprailmaterial[10].GetComponent<Renderer>().enabled = false;
 						main.toprailmaterial[12].GetComponent<Renderer>().enabled = false;
-						main.toprailmaterial[10].GetComponent<Renderer>().enabled = true;
+						main.toprailmaterial[11].GetComponent<Renderer>().enabled = true;
 					}
 				}
 			}
@@ -1778,23 +1778,23 @@ public partial class mp5control : buildmain
 				if(main.barrelmaterial[0].GetComponent<Renderer>().enabled == true){
 					main.barrelmaterial[0].GetComponent<Renderer>().enabled = false;
 					main.barrelmaterial[1].GetComponent<Renderer>().enabled = true;
-					if(main.toprailmaterial[1].GetComponent<Renderer>().enabled == true || main.toprailmaterial[2].GetComponent<Renderer>().enabled == true){
-						main.toprailmaterial[1].GetComponent<Renderer>().enabled = false;
+					if(main.toprailmaterial[0].GetComponent<Renderer>().enabled == true || main.toprailmaterial[2].GetComponent<Renderer>().enabled == true){
+						main.toprailmaterial[0].GetComponent<Renderer>().enabled = false;
 						main.toprailmaterial[2].GetComponent<Renderer>().enabled = false;
-						main.toprailmaterial[0].GetComponent<Renderer>().enabled = true;
-					}else if(main.toprailmaterial[4].GetComponent<Renderer>().enabled == true || main.toprailmaterial[5].GetComponent<Renderer>().enabled == true || main.toprailmaterial[6].GetComponent<Renderer>().enabled == true){
-						main.toprailmaterial[4].GetComponent<Renderer>().enabled = false;
+						main.toprailmaterial[1].GetComponent<Renderer>().enabled = true;
+					}else if(main.toprailmaterial[3].GetComponent<Renderer>().enabled == true || main.toprailmaterial[6].GetComponent<Renderer>().enabled == true){
+						main.toprailmaterial[3].GetComponent<Renderer>().enabled = false;
 						main.toprailmaterial[5].GetComponent<Renderer>().enabled = false;
 						main.toprailmaterial[6].GetComponent<Renderer>().enabled = false;
-						main.toprailmaterial[3].GetComponent<Renderer>().enabled = true;
-					}else if(main.toprailmaterial[8].GetComponent<Renderer>().enabled == true || main.toprailmaterial[9].GetComponent<Renderer>().enabled == true){
-						main.toprailmaterial[8].GetComponent<Renderer>().enabled = false;
+						main.toprailmaterial[4].GetComponent<Renderer>().enabled = true;
+					}else if(main.toprailmaterial[7].GetComponent<Renderer>().enabled == true || main.toprailmaterial[9].GetComponent<Renderer>().enabled == true){
+						main.toprailmaterial[7].GetComponent<Renderer>().enabled = false;
 						main.toprailmaterial[9].GetComponent<Renderer>().enabled = false;
-						main.toprailmaterial[7].GetComponent<Renderer>().enabled = true;
-					}else if(main.toprailmaterial[11].GetComponent<Renderer>().enabled == true || main.toprailmaterial[12].GetComponent<Renderer>().enabled == true){
-						main.toprailmaterial[11].GetComponent<Renderer>().enabled = false;
+						main.toprailmaterial[8].GetComponent<Renderer>().enabled = true;
+					}else if(main.toprailmaterial[10].GetComponent<Renderer>().enabled == true || main.toprailmaterial[12].GetComponent<Renderer>().enabled == true){
+						main.toprailmaterial[10].GetComponent<Renderer>().enabled = false;
 						main.toprailmaterial[12].GetComponent<Renderer>().enabled = false;
-						main.toprailmaterial[10].GetComponent<Renderer>().enabled = true;
+						main.toprailmaterial[11].GetComponent<Renderer>().enabled = true;
 					}
 				}
 			}
