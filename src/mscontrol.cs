@@ -666,9 +666,9 @@ public override void changecolors(Color col,string piece)
 		main.bottomrailmaterial[iu].GetComponent<Renderer>().enabled=false;	
 		}
 		
-		// Option 6 is built from two objects: indices 25 and 26 with handguard 3, otherwise 23 and
+		// Option 6 is built from two objects: indices 25 and 26 with handguard 2, otherwise 23 and
 		// 24.
-		if(main.handguardmaterial[3].GetComponent<Renderer>().enabled)
+		if(main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 		{
 			main.bottomrailmaterial[25].GetComponent<Renderer>().enabled=true;
 			main.bottomrailmaterial[26].GetComponent<Renderer>().enabled=true;
