@@ -19,19 +19,21 @@ public partial class paracontrol : buildmain
 		// barrel, leaves the crosshair hidden until one of those sight options is picked again.
 		crosshairobj.SetActive(false);
 		// Front: option 0 turns on frontmaterial[1] and option 1 turns on frontmaterial[0], so the
-		// option number and the index are crossed. This branch only enables renderers and never
-		// disables either entry. Like most parts, it applies only while touchable is true.
+		// option number and the index are crossed. Each option also hides the other entry. Like
+		// most parts, it applies only while touchable is true.
 		if(piece == front)
 		{
 			if(val == 0 && touchable)
 			{
 				GetComponent<AudioSource>().PlayOneShot(equip3);
 				main.frontmaterial[1].GetComponent<Renderer>().enabled = true;
+				main.frontmaterial[0].GetComponent<Renderer>().enabled = false;
 			}
 			if(val == 1 && touchable)
 			{
 				GetComponent<AudioSource>().PlayOneShot(equip3);
 				main.frontmaterial[0].GetComponent<Renderer>().enabled = true;
+				main.frontmaterial[1].GetComponent<Renderer>().enabled = false;
 			}
 		}
 		// Buttstock: option n shows buttstockmaterial[n] and hides the other four, so exactly one
