@@ -220,8 +220,9 @@ public class shootguninterv : shootgunmain {
 		
 		StartCoroutine(boltgoout());
 
-            // The muzzle flash is hidden in the same frame it was shown, so it lasts a single
-            // frame.
+            // The muzzle flash is hidden on the frame after it was shown, so it is rendered for a
+            // single frame.
+            yield return null;
             stopthemuzzle();
 			
 			// The time between shots scales with accuracy: an accuracy of 0.05 gives a 0.4 s
