@@ -228,7 +228,7 @@ public class shootgunm14 : shootgunmain {
 	/// <summary>
 	/// stungunworking blocks overlapping activations. The plate moves to -6.6 for 0.25 s and then
 	/// back to -6.324913; the flag clears 0.05 s later. On the mount-13 side the start message goes
-	/// to index 12 but the stop message goes to 13.
+	/// to index 13, as does the stop message.
 	/// </summary>
 	public override IEnumerator stungunf(){
 		if(stungunworking){
@@ -239,7 +239,7 @@ public class shootgunm14 : shootgunmain {
 		GetComponent<AudioSource>().Play();
 		if(guncode.bottomrailmaterial[13].GetComponent<Renderer>().enabled){
 			guncode.bottomrailmaterial[14].transform.localPosition = new Vector3(guncode.bottomrailmaterial[14].transform.localPosition.x, guncode.bottomrailmaterial[14].transform.localPosition.y, -6.6f);
-			guncode.bottomrailmaterial[12].BroadcastMessage("Startbuild",true);
+			guncode.bottomrailmaterial[13].BroadcastMessage("Startbuild",true);
 		}else if(guncode.bottomrailmaterial[26].GetComponent<Renderer>().enabled){
 			guncode.bottomrailmaterial[27].transform.localPosition = new Vector3(guncode.bottomrailmaterial[27].transform.localPosition.x, guncode.bottomrailmaterial[27].transform.localPosition.y, -6.6f);
 			guncode.bottomrailmaterial[26].BroadcastMessage("Startbuild",true);
