@@ -318,33 +318,33 @@ public class shootgunm60 : shootgunmain
         {
             shotgunwaited = false;
 
-            bomb[0].GetComponent<Renderer>().enabled = true;
+            bomb[1].GetComponent<Renderer>().enabled = true;
 
-            tmp = bomb[0].transform.localPosition;
+            tmp = bomb[1].transform.localPosition;
             tmp.z = 0.8f;
-            bomb[0].transform.localPosition = tmp;
+            bomb[1].transform.localPosition = tmp;
             
             yield return new WaitForFixedUpdate();
 
-            tmp = bomb[0].transform.localPosition;
+            tmp = bomb[1].transform.localPosition;
             tmp.z = 1.5f;
-            bomb[0].transform.localPosition = tmp;
+            bomb[1].transform.localPosition = tmp;
                 
             yield return new WaitForFixedUpdate();
 
-            tmp = bomb[0].transform.localPosition;
+            tmp = bomb[1].transform.localPosition;
             tmp.z = 2.4f;
-            bomb[0].transform.localPosition = tmp;
+            bomb[1].transform.localPosition = tmp;
 
             yield return new WaitForFixedUpdate();
 
-            tmp = bomb[0].transform.localPosition;
+            tmp = bomb[1].transform.localPosition;
             tmp.z = 0.06712818f;
-            bomb[0].transform.localPosition = tmp;
+            bomb[1].transform.localPosition = tmp;
 
-            tmp = bomb[0].transform.localPosition;
+            tmp = bomb[1].transform.localPosition;
             tmp.y = -1.5f;
-            bomb[0].transform.localPosition = tmp;
+            bomb[1].transform.localPosition = tmp;
 
             yield return new WaitForFixedUpdate();
 
@@ -356,8 +356,7 @@ public class shootgunm60 : shootgunmain
 
                 yield return new WaitForFixedUpdate();
             }
-            // This mount moves bomb[1] back up, while bomb[0] was the one shown and launched
-            // above.
+            // This mount moves bomb[1] back up, the same grenade shown and launched above.
             while (bomb[1].transform.localPosition.y < 0.3329071f)
             {
                 tmp = bomb[1].transform.localPosition;
