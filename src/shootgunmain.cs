@@ -77,6 +77,18 @@ public class shootgunmain : MonoBehaviour {
 		ondisablereload(true);
 	}
 
+	void OnEnable()
+	{
+		joystick.onjoystick -= joystickdata;
+		button.onpressed -= buttondata;
+		burstautobutton.onauto -= autodata;
+		kniferotator.onkniferotate -= kniferotate;
+		joystick.onjoystick += joystickdata;
+		button.onpressed += buttondata;
+		burstautobutton.onauto += autodata;
+		kniferotator.onkniferotate += kniferotate;
+	}
+
 	void OnDisable()
 	{
 		joystick.onjoystick -= joystickdata;
