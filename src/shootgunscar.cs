@@ -60,7 +60,7 @@ public void Start(){
 		GameObject.Find("TopLaser Button").SendMessage("enablethis");
 	}
 
-	// Bottom-rail pieces 2 and 17 both count as m203 and piece 6 counts as shotgun. These flags
+	// Bottom-rail piece 2 counts as m203, piece 17 as grenade and piece 6 as shotgun. These flags
 	// pick the branch that backforward plays.
 	if(guncode.bottomrailmaterial[2].GetComponent<Renderer>().enabled){
 		GameObject.Find("Bomb Button").SendMessage("enablethis");
@@ -71,7 +71,7 @@ public void Start(){
 	}else if(guncode.bottomrailmaterial[10].GetComponent<Renderer>().enabled){
 		GameObject.Find("Stungun Button").SendMessage("enablethis");
 	}else if(guncode.bottomrailmaterial[17].GetComponent<Renderer>().enabled){
-		m203=true;
+		grenade=true;
 		GameObject.Find("Grenade Button").SendMessage("enablethis");
 	}
 
