@@ -978,7 +978,7 @@ public override void changingpart(int val)
                 main.bottomrailmaterial[22].GetComponent<Renderer>().enabled = false;
                 // Option 6 uses two renderers per variant, and its else branch also covers the
                 // case where no handguard is shown.
-                if (main.handguardmaterial[0].GetComponent<Renderer>().enabled || main.handguardmaterial[8].GetComponent<Renderer>().enabled || main.handguardmaterial[6].GetComponent<Renderer>().enabled)
+                if (main.handguardmaterial[0].GetComponent<Renderer>().enabled || main.handguardmaterial[4].GetComponent<Renderer>().enabled || main.handguardmaterial[6].GetComponent<Renderer>().enabled)
                 {
                     main.bottomrailmaterial[16].GetComponent<Renderer>().enabled = true;
                     main.bottomrailmaterial[17].GetComponent<Renderer>().enabled = true;
