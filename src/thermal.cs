@@ -9,7 +9,10 @@ public class thermal : MonoBehaviour
     {
         rect = GetComponent<RectTransform>();
         img = GetComponent<RawImage>();
-        
+    }
+
+    private void OnEnable()
+    {
         fpsrangemain.onzoomed += zoomed;
     }
 
