@@ -39,6 +39,9 @@ public class zombiemenu : MonoBehaviour {
 	/// as an achievement.
 	/// </summary>
 	public void addprestige(){
+		if (register.ins.prestige >= 5 || register.ins.level <= 24) {
+			return;
+		}
 		register.ins.prestige++;
 		register.ins.level = 1;
 		register.ins.experience = 0;
