@@ -614,7 +614,7 @@ public class gunrackaa : gunrackmain
 		Color savedcolor = Color.white;
 
 		//red green and blue
-		if(PlayerPrefs.HasKey(racknumber + "bodycolorr") && PlayerPrefs.GetFloat(racknumber + "bodycolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "bodycolorr") && colorsaved(racknumber + "body")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "bodycolorr") ,  
 			                         PlayerPrefs.GetFloat(racknumber + "bodycolorg"), 
@@ -623,10 +623,9 @@ public class gunrackaa : gunrackmain
 			changecolor(savedcolor,"body");
 		}
 
-		// A colour is applied only if its red key exists and is non-zero. A saved colour with red
-		// exactly 0 is treated as absent, whatever its green and blue. Alpha is always forced to
-		// 1.
-		if(PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && PlayerPrefs.GetFloat(racknumber + "muzzlecolorr")!=0) 
+		// A colour is applied only if its red key exists and it is not (0, 0, 0), which savegun
+		// copies for a colour never saved. Alpha is always forced to 1.
+		if(PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && colorsaved(racknumber + "muzzle")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "muzzlecolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "muzzlecolorg"),
@@ -635,7 +634,7 @@ public class gunrackaa : gunrackmain
 			changecolor(savedcolor,"muzzle");
 		}
 
-		if(PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && PlayerPrefs.GetFloat(racknumber + "buttstockcolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && colorsaved(racknumber + "buttstock")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "buttstockcolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "buttstockcolorg") , 
@@ -644,7 +643,7 @@ public class gunrackaa : gunrackmain
 			changecolor(savedcolor,"buttstock");
 		}
 
-		if(PlayerPrefs.HasKey(racknumber + "sightscolorr") && PlayerPrefs.GetFloat(racknumber + "sightscolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "sightscolorr") && colorsaved(racknumber + "sights")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "sightscolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "sightscolorg") , 
@@ -653,7 +652,7 @@ public class gunrackaa : gunrackmain
 			changecolor(savedcolor,"sights");
 		}
 
-		if(PlayerPrefs.HasKey(racknumber + "magazinecolorr") && PlayerPrefs.GetFloat(racknumber + "magazinecolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "magazinecolorr") && colorsaved(racknumber + "magazine")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "magazinecolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "magazinecolorg") , 
@@ -662,7 +661,7 @@ public class gunrackaa : gunrackmain
 			changecolor(savedcolor,"magazine");
 		}
 
-		if(PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && colorsaved(racknumber + "bottomrail")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "bottomrailcolorg") , 
@@ -671,7 +670,7 @@ public class gunrackaa : gunrackmain
 			changecolor(savedcolor,"bottomrail");
 		}
 
-		if(PlayerPrefs.HasKey(racknumber + "handguardcolorr") && PlayerPrefs.GetFloat(racknumber + "handguardcolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "handguardcolorr") && colorsaved(racknumber + "handguard")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "handguardcolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "handguardcolorg") , 
@@ -679,7 +678,7 @@ public class gunrackaa : gunrackmain
 			                         1);
 			changecolor(savedcolor,"handguard");
 		}
-		if(PlayerPrefs.HasKey(racknumber + "siderailcolorr") && PlayerPrefs.GetFloat(racknumber + "siderailcolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "siderailcolorr") && colorsaved(racknumber + "siderail")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "siderailcolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "siderailcolorg") , 
@@ -687,7 +686,7 @@ public class gunrackaa : gunrackmain
 			                         1);
 			changecolor(savedcolor,"siderail");
 		}
-		if(PlayerPrefs.HasKey(racknumber + "barrelcolorr") && PlayerPrefs.GetFloat(racknumber + "barrelcolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "barrelcolorr") && colorsaved(racknumber + "barrel")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "barrelcolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "barrelcolorg") , 
@@ -695,7 +694,7 @@ public class gunrackaa : gunrackmain
 			                         1);
 			changecolor(savedcolor,"barrel");
 		}
-		if(PlayerPrefs.HasKey(racknumber + "gripcolorr") && PlayerPrefs.GetFloat(racknumber + "gripcolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "gripcolorr") && colorsaved(racknumber + "grip")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "gripcolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "gripcolorg") , 

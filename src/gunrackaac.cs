@@ -987,12 +987,12 @@ public class gunrackaac : gunrackmain
 		Color col;
 		col = Color.white;
 		
-		// A part is tinted only if its red key exists and is not exactly 0. A saved colour with
-		// red 0 is treated the same as no colour and leaves the part untinted. The green and blue
+		// A part is tinted only if its red key exists and the colour is not (0, 0, 0), which
+		// savegun copies for a colour never saved; that leaves the part untinted. The green and blue
 		// keys are read without a HasKey check, so a missing one reads as 0.
 		if(PlayerPrefs.HasKey(racknumber + "bodycolorr"))
 		{ 
-			if(PlayerPrefs.GetFloat(racknumber + "bodycolorr") == 0)
+			if(!colorsaved(racknumber + "body"))
 			{
 				 
 			}
@@ -1006,7 +1006,7 @@ public class gunrackaac : gunrackmain
 		}
 		if(PlayerPrefs.HasKey(racknumber + "muzzlecolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "muzzlecolorr") == 0)
+			if(!colorsaved(racknumber + "muzzle"))
 			{
 				                
 			}
@@ -1020,7 +1020,7 @@ public class gunrackaac : gunrackmain
 		}
 		if(PlayerPrefs.HasKey(racknumber + "buttstockcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "buttstockcolorr") == 0)
+			if(!colorsaved(racknumber + "buttstock"))
 			{
 				  
 			}
@@ -1034,7 +1034,7 @@ public class gunrackaac : gunrackmain
 		}
 		if(PlayerPrefs.HasKey(racknumber + "sightscolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "sightscolorr") == 0)
+			if(!colorsaved(racknumber + "sights"))
 			{
 				    
 			}
@@ -1047,7 +1047,7 @@ public class gunrackaac : gunrackmain
 			}
 		}
 		if(PlayerPrefs.HasKey(racknumber + "magazinecolorr"))
-		{ if(PlayerPrefs.GetFloat(racknumber + "magazinecolorr") == 0)
+		{ if(!colorsaved(racknumber + "magazine"))
 			{
 				 
 			}
@@ -1060,7 +1060,7 @@ public class gunrackaac : gunrackmain
 			}
 		}
 		if(PlayerPrefs.HasKey(racknumber + "bottomrailcolorr"))
-		{ if(PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr") == 0)
+		{ if(!colorsaved(racknumber + "bottomrail"))
 			{
 				 
 			}
@@ -1074,7 +1074,7 @@ public class gunrackaac : gunrackmain
 		}
 		if(PlayerPrefs.HasKey(racknumber + "handguardcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "handguardcolorr") == 0)
+			if(!colorsaved(racknumber + "handguard"))
 			{
 				
 			}
@@ -1088,7 +1088,7 @@ public class gunrackaac : gunrackmain
 		}
 		if(PlayerPrefs.HasKey(racknumber + "siderailcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "siderailcolorr") == 0)
+			if(!colorsaved(racknumber + "siderail"))
 			{
 				
 			}
@@ -1102,7 +1102,7 @@ public class gunrackaac : gunrackmain
 		}
 		if(PlayerPrefs.HasKey(racknumber + "toprailcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "toprailcolorr") == 0)
+			if(!colorsaved(racknumber + "toprail"))
 			{
 				
 			}
@@ -1116,7 +1116,7 @@ public class gunrackaac : gunrackmain
 		}   
 		    if(PlayerPrefs.HasKey(racknumber + "barrelcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "barrelcolorr") == 0)
+			if(!colorsaved(racknumber + "barrel"))
 			{
 				
 			}
@@ -1132,7 +1132,7 @@ public class gunrackaac : gunrackmain
 		// earlier never overrides it.
 		if(PlayerPrefs.HasKey(racknumber + "gripcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "gripcolorr") == 0)
+			if(!colorsaved(racknumber + "grip"))
 			{
 				
 			}

@@ -757,53 +757,53 @@ public class gunrackarx : gunrackmain {
 			// group without a colour keeps the tint its material already has; this code does not
 			// reset it to white.
 			Color col = Color.white;
-			// A red channel of exactly 0 is treated the same as no saved colour, so a saved colour
-			// such as (0, 0.5, 1) is never applied. Green and blue default to 0 when their keys
+			// A colour of (0, 0, 0), which savegun copies for a colour never saved, is treated the
+			// same as no saved colour. Green and blue default to 0 when their keys
 			// are missing, and alpha is always set to 1.
-			if(PlayerPrefs.HasKey(racknumber + "bodycolorr") && PlayerPrefs.GetFloat(racknumber + "bodycolorr") != 0){
+			if(PlayerPrefs.HasKey(racknumber + "bodycolorr") && colorsaved(racknumber + "body")){
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "bodycolorr"),PlayerPrefs.GetFloat(racknumber + "bodycolorg"),PlayerPrefs.GetFloat(racknumber + "bodycolorb"),1);
 				changecolor (col, "body");
 			}
-			if(PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && PlayerPrefs.GetFloat(racknumber + "muzzlecolorr") != 0){
+			if(PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && colorsaved(racknumber + "muzzle")){
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "muzzlecolorr"),PlayerPrefs.GetFloat(racknumber + "muzzlecolorg"),PlayerPrefs.GetFloat(racknumber + "muzzlecolorb"),1);
 				changecolor (col, "muzzle");
 			}
-			if(PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && PlayerPrefs.GetFloat(racknumber + "buttstockcolorr") != 0){
+			if(PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && colorsaved(racknumber + "buttstock")){
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "buttstockcolorr"),PlayerPrefs.GetFloat(racknumber + "buttstockcolorg"),PlayerPrefs.GetFloat(racknumber + "buttstockcolorb"),1);
 				changecolor (col, "buttstock");
 			}
-			if(PlayerPrefs.HasKey(racknumber + "sightscolorr") && PlayerPrefs.GetFloat(racknumber + "sightscolorr") != 0){
+			if(PlayerPrefs.HasKey(racknumber + "sightscolorr") && colorsaved(racknumber + "sights")){
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "sightscolorr"),PlayerPrefs.GetFloat(racknumber + "sightscolorg"),PlayerPrefs.GetFloat(racknumber + "sightscolorb"),1);
 				changecolor (col, "sights");
 			}
-			if(PlayerPrefs.HasKey(racknumber + "magazinecolorr") && PlayerPrefs.GetFloat(racknumber + "magazinecolorr") != 0){
+			if(PlayerPrefs.HasKey(racknumber + "magazinecolorr") && colorsaved(racknumber + "magazine")){
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "magazinecolorr"),PlayerPrefs.GetFloat(racknumber + "magazinecolorg"),PlayerPrefs.GetFloat(racknumber + "magazinecolorb"),1);
 				changecolor (col, "magazine");
 			}
-			if(PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr") != 0){
+			if(PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && colorsaved(racknumber + "bottomrail")){
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr"),PlayerPrefs.GetFloat(racknumber + "bottomrailcolorg"),PlayerPrefs.GetFloat(racknumber + "bottomrailcolorb"),1);
 				changecolor (col, "bottomrail");
 			}
-			if(PlayerPrefs.HasKey(racknumber + "handguardcolorr") && PlayerPrefs.GetFloat(racknumber + "handguardcolorr") != 0){
+			if(PlayerPrefs.HasKey(racknumber + "handguardcolorr") && colorsaved(racknumber + "handguard")){
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "handguardcolorr"),PlayerPrefs.GetFloat(racknumber + "handguardcolorg"),PlayerPrefs.GetFloat(racknumber + "handguardcolorb"),1);
 				changecolor (col, "handguard");
 			}
-			if(PlayerPrefs.HasKey(racknumber + "siderailcolorr") && PlayerPrefs.GetFloat(racknumber + "siderailcolorr") != 0){
+			if(PlayerPrefs.HasKey(racknumber + "siderailcolorr") && colorsaved(racknumber + "siderail")){
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "siderailcolorr"),PlayerPrefs.GetFloat(racknumber + "siderailcolorg"),PlayerPrefs.GetFloat(racknumber + "siderailcolorb"),1);
 				changecolor (col, "siderail");
 			}
-			if(PlayerPrefs.HasKey(racknumber + "toprailcolorr") && PlayerPrefs.GetFloat(racknumber + "toprailcolorr") != 0){
+			if(PlayerPrefs.HasKey(racknumber + "toprailcolorr") && colorsaved(racknumber + "toprail")){
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "toprailcolorr"),PlayerPrefs.GetFloat(racknumber + "toprailcolorg"),PlayerPrefs.GetFloat(racknumber + "toprailcolorb"),1);
 				changecolor (col, "toprail");
 			}
-			if(PlayerPrefs.HasKey(racknumber + "barrelcolorr") && PlayerPrefs.GetFloat(racknumber + "barrelcolorr") != 0){
+			if(PlayerPrefs.HasKey(racknumber + "barrelcolorr") && colorsaved(racknumber + "barrel")){
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "barrelcolorr"),PlayerPrefs.GetFloat(racknumber + "barrelcolorg"),PlayerPrefs.GetFloat(racknumber + "barrelcolorb"),1);
 				changecolor (col, "barrel");
 			}
 			// The grip colour goes through changecolor's "grip" branch, which tints body entries 2
 			// and 3. It runs after the body colour, so the grip colour wins on those two entries
 			// when both are saved.
-			if(PlayerPrefs.HasKey(racknumber + "gripcolorr") && PlayerPrefs.GetFloat(racknumber + "gripcolorr") != 0){
+			if(PlayerPrefs.HasKey(racknumber + "gripcolorr") && colorsaved(racknumber + "grip")){
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "gripcolorr"),PlayerPrefs.GetFloat(racknumber + "gripcolorg"),PlayerPrefs.GetFloat(racknumber + "gripcolorb"),1);
 				changecolor (col, "grip");
 			}

@@ -1024,17 +1024,17 @@ public class gunrackbarold : gunrackmain
 		
 		///these are the loads///
 		Color col = Color.white;
-		// A red channel of exactly 0 counts the same as no saved colour, so a saved colour with
-		// red at 0 is not applied and the part stays as it was. Green and blue are read without a
+		// A colour of (0, 0, 0), which savegun copies for a colour never saved, counts the same as
+		// no saved colour, and the part stays as it was. Green and blue are read without a
 		// key check and fall back to 0 when absent.
-		if (PlayerPrefs.HasKey (racknumber + "bodycolorr")&&PlayerPrefs.GetFloat(racknumber + "bodycolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "bodycolorr")&&colorsaved(racknumber + "body")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "bodycolorr"),
 							PlayerPrefs.GetFloat (racknumber + "bodycolorg"),
 							PlayerPrefs.GetFloat (racknumber + "bodycolorb"), 
 							1);
 			changecolor (col, "body");
 		}
-		if (PlayerPrefs.HasKey (racknumber + "muzzlecolorr")&& PlayerPrefs.GetFloat (racknumber + "muzzlecolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "muzzlecolorr")&& colorsaved(racknumber + "muzzle")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "muzzlecolorr"),
 							PlayerPrefs.GetFloat (racknumber + "muzzlecolorg"),
 							PlayerPrefs.GetFloat (racknumber + "muzzlecolorb"), 
@@ -1042,7 +1042,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "muzzle");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "buttstockcolorr")&& PlayerPrefs.GetFloat (racknumber + "buttstockcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "buttstockcolorr")&& colorsaved(racknumber + "buttstock")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "buttstockcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "buttstockcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "buttstockcolorb"), 
@@ -1050,7 +1050,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "buttstock");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "sightscolorr")&& PlayerPrefs.GetFloat (racknumber + "sightscolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "sightscolorr")&& colorsaved(racknumber + "sights")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "sightscolorr"),
 							PlayerPrefs.GetFloat (racknumber + "sightscolorg"),
 							PlayerPrefs.GetFloat (racknumber + "sightscolorb"), 
@@ -1058,7 +1058,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "sights");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "magazinecolorr")&& PlayerPrefs.GetFloat (racknumber + "magazinecolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "magazinecolorr")&& colorsaved(racknumber + "magazine")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "magazinecolorr"),
 							PlayerPrefs.GetFloat (racknumber + "magazinecolorg"),
 							PlayerPrefs.GetFloat (racknumber + "magazinecolorb"), 
@@ -1066,7 +1066,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "magazine");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "bottomrailcolorr")&& PlayerPrefs.GetFloat (racknumber + "bottomrailcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "bottomrailcolorr")&& colorsaved(racknumber + "bottomrail")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "bottomrailcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "bottomrailcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "bottomrailcolorb"), 
@@ -1074,7 +1074,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "bottomrail");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "handguardcolorr")&& PlayerPrefs.GetFloat (racknumber + "handguardcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "handguardcolorr")&& colorsaved(racknumber + "handguard")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "handguardcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "handguardcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "handguardcolorb"), 
@@ -1082,7 +1082,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "handguard");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "siderailcolorr")&& PlayerPrefs.GetFloat (racknumber + "siderailcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "siderailcolorr")&& colorsaved(racknumber + "siderail")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "siderailcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "siderailcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "siderailcolorb"), 
@@ -1091,7 +1091,7 @@ public class gunrackbarold : gunrackmain
 			
 		}
 		// The piece name passed here has to match a branch in changecolor to have any effect.
-		if (PlayerPrefs.HasKey (racknumber + "toprailcolorr")&& PlayerPrefs.GetFloat (racknumber + "toprailcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "toprailcolorr")&& colorsaved(racknumber + "toprail")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "toprailcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "toprailcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "toprailcolorb"), 
@@ -1099,7 +1099,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "toprail");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "barrelcolorr")&& PlayerPrefs.GetFloat (racknumber + "barrelcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "barrelcolorr")&& colorsaved(racknumber + "barrel")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "barrelcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "barrelcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "barrelcolorb"), 
@@ -1107,7 +1107,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "barrel");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "gripcolorr")&& PlayerPrefs.GetFloat (racknumber + "gripcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "gripcolorr")&& colorsaved(racknumber + "grip")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "gripcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "gripcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "gripcolorb"), 
@@ -1115,7 +1115,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "grip");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "handlecolorr")&& PlayerPrefs.GetFloat (racknumber + "handlecolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "handlecolorr")&& colorsaved(racknumber + "handle")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "handlecolorr"),
 							PlayerPrefs.GetFloat (racknumber + "handlecolorg"),
 							PlayerPrefs.GetFloat (racknumber + "handlecolorb"), 
@@ -1123,7 +1123,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "handle");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "frontcolorr")&& PlayerPrefs.GetFloat (racknumber + "frontcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "frontcolorr")&& colorsaved(racknumber + "front")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "frontcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "frontcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "frontcolorb"), 

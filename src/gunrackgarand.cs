@@ -990,9 +990,9 @@ barrelmaterial[2].GetComponent<Renderer>().material.mainTexture = g1textures[bar
 // than being replaced by it.
 Color bebe = Color.white;
 
-// A stored red of exactly 0 counts as no saved tint, so a color such as (0, 0.5, 1) is never
-// restored and the part stays at its current color.
-if (PlayerPrefs.HasKey(racknumber + "bodycolorr") && PlayerPrefs.GetFloat(racknumber + "bodycolorr") != 0)
+// A stored color of (0, 0, 0), which savegun copies for a color never saved, counts as no saved
+// tint, and the part stays at its current color.
+if (PlayerPrefs.HasKey(racknumber + "bodycolorr") && colorsaved(racknumber + "body"))
 		{
 		// Alpha is always 1 here. For example, stored values 0.8, 0.2, 0.2 give an opaque reddish
 		// tint.
@@ -1000,43 +1000,43 @@ if (PlayerPrefs.HasKey(racknumber + "bodycolorr") && PlayerPrefs.GetFloat(racknu
 		changecolor(bebe,"body");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && PlayerPrefs.GetFloat(racknumber + "muzzlecolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && colorsaved(racknumber + "muzzle"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "muzzlecolorr"),PlayerPrefs.GetFloat(racknumber + "muzzlecolorg"),PlayerPrefs.GetFloat(racknumber + "muzzlecolorb"),1);
 		changecolor(bebe,"muzzle");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && PlayerPrefs.GetFloat(racknumber + "buttstockcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && colorsaved(racknumber + "buttstock"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "buttstockcolorr"),PlayerPrefs.GetFloat(racknumber + "buttstockcolorg"),PlayerPrefs.GetFloat(racknumber + "buttstockcolorb"),1);
 		changecolor(bebe,"buttstock");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "sightscolorr") && PlayerPrefs.GetFloat(racknumber + "sightscolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "sightscolorr") && colorsaved(racknumber + "sights"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "sightscolorr"),PlayerPrefs.GetFloat(racknumber + "sightscolorg"),PlayerPrefs.GetFloat(racknumber + "sightscolorb"),1);
 		changecolor(bebe,"sights");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "magazinecolorr") && PlayerPrefs.GetFloat(racknumber + "magazinecolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "magazinecolorr") && colorsaved(racknumber + "magazine"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "magazinecolorr"),PlayerPrefs.GetFloat(racknumber + "magazinecolorg"),PlayerPrefs.GetFloat(racknumber + "magazinecolorb"),1);
 		changecolor(bebe,"magazine");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && colorsaved(racknumber + "bottomrail"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr"),PlayerPrefs.GetFloat(racknumber + "bottomrailcolorg"),PlayerPrefs.GetFloat(racknumber + "bottomrailcolorb"),1);
 		changecolor(bebe,"bottomrail");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "frontcolorr") && PlayerPrefs.GetFloat(racknumber + "frontcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "frontcolorr") && colorsaved(racknumber + "front"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "frontcolorr"),PlayerPrefs.GetFloat(racknumber + "frontcolorg"),PlayerPrefs.GetFloat(racknumber + "frontcolorb"),1);
 		changecolor(bebe,"front");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "siderailcolorr") && PlayerPrefs.GetFloat(racknumber + "siderailcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "siderailcolorr") && colorsaved(racknumber + "siderail"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "siderailcolorr"),PlayerPrefs.GetFloat(racknumber + "siderailcolorg"),PlayerPrefs.GetFloat(racknumber + "siderailcolorb"),1);
 		changecolor(bebe,"siderail");
@@ -1044,19 +1044,19 @@ if (PlayerPrefs.HasKey(racknumber + "siderailcolorr") && PlayerPrefs.GetFloat(ra
 
 // The piece name passed here must match one of the names checked in changecolor, or the call
 // changes nothing.
-if (PlayerPrefs.HasKey(racknumber + "toprailcolorr") && PlayerPrefs.GetFloat(racknumber + "toprailcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "toprailcolorr") && colorsaved(racknumber + "toprail"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "toprailcolorr"),PlayerPrefs.GetFloat(racknumber + "toprailcolorg"),PlayerPrefs.GetFloat(racknumber + "toprailcolorb"),1);
 		changecolor(bebe,"toprail");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "barrelcolorr") && PlayerPrefs.GetFloat(racknumber + "barrelcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "barrelcolorr") && colorsaved(racknumber + "barrel"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "barrelcolorr"),PlayerPrefs.GetFloat(racknumber + "barrelcolorg"),PlayerPrefs.GetFloat(racknumber + "barrelcolorb"),1);
 		changecolor(bebe,"barrel");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "topcolorr") && PlayerPrefs.GetFloat(racknumber + "topcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "topcolorr") && colorsaved(racknumber + "top"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "topcolorr"),PlayerPrefs.GetFloat(racknumber + "topcolorg"),PlayerPrefs.GetFloat(racknumber + "topcolorb"),1);
 		changecolor(bebe,"top");

@@ -1086,12 +1086,12 @@ public class gunrackrpd : gunrackmain {
 		Color col = Color.white;
 		
 		
-		// A colour is applied only when its red key exists and is not 0. A saved colour with zero
-		// red, such as pure blue, is skipped, and the part keeps its existing tint. Missing green
+		// A colour is applied only when its red key exists and is not (0, 0, 0), which savegun
+		// copies for a colour never saved; then the part keeps its existing tint. Missing green
 		// or blue keys read as 0, and alpha is always 1.
 		if(PlayerPrefs.HasKey(racknumber + "bodycolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "bodycolorr") != 0)
+			if(colorsaved(racknumber + "body"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "bodycolorr"), PlayerPrefs.GetFloat(racknumber + "bodycolorg"), PlayerPrefs.GetFloat(racknumber + "bodycolorb"),1);
 				// This goes through the same changecolor used by the colour picker, so saved and
@@ -1102,7 +1102,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "barrelcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "barrelcolorr") != 0)
+			if(colorsaved(racknumber + "barrel"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "barrelcolorr"), PlayerPrefs.GetFloat(racknumber + "barrelcolorg"), PlayerPrefs.GetFloat(racknumber + "barrelcolorb"),1);
 				changecolor(col,"barrel");
@@ -1111,7 +1111,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "muzzlecolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "muzzlecolorr") != 0)
+			if(colorsaved(racknumber + "muzzle"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "muzzlecolorr"), PlayerPrefs.GetFloat(racknumber + "muzzlecolorg"), PlayerPrefs.GetFloat(racknumber + "muzzlecolorb"),1);
 				changecolor(col,"muzzle");
@@ -1120,7 +1120,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "buttstockcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "buttstockcolorr") != 0)
+			if(colorsaved(racknumber + "buttstock"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "buttstockcolorr"), PlayerPrefs.GetFloat(racknumber + "buttstockcolorg"), PlayerPrefs.GetFloat(racknumber + "buttstockcolorb"),1);
 				changecolor(col,"buttstock");
@@ -1129,7 +1129,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "sightscolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "sightscolorr") != 0)
+			if(colorsaved(racknumber + "sights"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "sightscolorr"), PlayerPrefs.GetFloat(racknumber + "sightscolorg"), PlayerPrefs.GetFloat(racknumber + "sightscolorb"),1);
 				// Applying the sights colour also updates sightscolor, because it goes through
@@ -1140,7 +1140,7 @@ public class gunrackrpd : gunrackmain {
 		
 		if(PlayerPrefs.HasKey(racknumber + "magazinecolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "magazinecolorr") != 0)
+			if(colorsaved(racknumber + "magazine"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "magazinecolorr"), PlayerPrefs.GetFloat(racknumber + "magazinecolorg"), PlayerPrefs.GetFloat(racknumber + "magazinecolorb"),1);
 				changecolor(col,"magazine");
@@ -1149,7 +1149,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "bottomrailcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr") != 0)
+			if(colorsaved(racknumber + "bottomrail"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr"), PlayerPrefs.GetFloat(racknumber + "bottomrailcolorg"), PlayerPrefs.GetFloat(racknumber + "bottomrailcolorb"),1);
 				changecolor(col,"bottomrail");
@@ -1158,7 +1158,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "handguardcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "handguardcolorr") != 0)
+			if(colorsaved(racknumber + "handguard"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "handguardcolorr"), PlayerPrefs.GetFloat(racknumber + "handguardcolorg"), PlayerPrefs.GetFloat(racknumber + "handguardcolorb"),1);
 				changecolor(col,"handguard");
@@ -1167,7 +1167,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "siderailcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "siderailcolorr") != 0)
+			if(colorsaved(racknumber + "siderail"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "siderailcolorr"), PlayerPrefs.GetFloat(racknumber + "siderailcolorg"), PlayerPrefs.GetFloat(racknumber + "siderailcolorb"),1);
 				changecolor(col,"siderail");
@@ -1176,7 +1176,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "toprailcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "toprailcolorr") != 0)
+			if(colorsaved(racknumber + "toprail"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "toprailcolorr"), PlayerPrefs.GetFloat(racknumber + "toprailcolorg"), PlayerPrefs.GetFloat(racknumber + "toprailcolorb"),1);
 				changecolor(col,"toprail");
@@ -1187,7 +1187,7 @@ public class gunrackrpd : gunrackmain {
 		// blocks does not change the result.
 		if(PlayerPrefs.HasKey(racknumber + "frontcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "frontcolorr") != 0)
+			if(colorsaved(racknumber + "front"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "frontcolorr"), PlayerPrefs.GetFloat(racknumber + "frontcolorg"), PlayerPrefs.GetFloat(racknumber + "frontcolorb"),1);
 				changecolor(col,"front");
