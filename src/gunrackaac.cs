@@ -698,9 +698,8 @@ public class gunrackaac : gunrackmain
 				aac1textures[4] = (Texture2D)Resources.Load ("1aac_e");
 			}
 			
-			// This is an else-if chain, so only one bottom-rail family loads per build. Priority
-			// runs handgrip (entries 0, 14, 28), then plain rail, then aa2 (entries 12, 26, 40).
-			// If both a handgrip and an aa2 entry are shown, the aa2 slot is not loaded here.
+			// Each bottom-rail family loads when any of its entries is shown: handgrip (entries 0,
+			// 14, 28), plain rail, and aa2 (entries 12, 26, 40).
 			if(bottomrailmaterial[0].GetComponent<Renderer>().enabled || bottomrailmaterial[14].GetComponent<Renderer>().enabled || bottomrailmaterial[28].GetComponent<Renderer>().enabled)
 			{
 			if(bottomrailsave == 0)
@@ -724,7 +723,7 @@ public class gunrackaac : gunrackmain
 				handgriptextures[4] = (Texture2D)Resources.Load ("awp_handgrip_d");
 			}
 			}
-			else if(bottomrailmaterial[1].GetComponent<Renderer>().enabled || bottomrailmaterial[2].GetComponent<Renderer>().enabled || bottomrailmaterial[5].GetComponent<Renderer>().enabled || bottomrailmaterial[9].GetComponent<Renderer>().enabled || bottomrailmaterial[11].GetComponent<Renderer>().enabled || bottomrailmaterial[13].GetComponent<Renderer>().enabled || bottomrailmaterial[15].GetComponent<Renderer>().enabled || bottomrailmaterial[16].GetComponent<Renderer>().enabled || bottomrailmaterial[19].GetComponent<Renderer>().enabled || bottomrailmaterial[23].GetComponent<Renderer>().enabled || bottomrailmaterial[25].GetComponent<Renderer>().enabled || bottomrailmaterial[27].GetComponent<Renderer>().enabled || bottomrailmaterial[29].GetComponent<Renderer>().enabled || bottomrailmaterial[30].GetComponent<Renderer>().enabled || bottomrailmaterial[33].GetComponent<Renderer>().enabled || bottomrailmaterial[37].GetComponent<Renderer>().enabled || bottomrailmaterial[39].GetComponent<Renderer>().enabled || bottomrailmaterial[41].GetComponent<Renderer>().enabled)
+			if(bottomrailmaterial[1].GetComponent<Renderer>().enabled || bottomrailmaterial[2].GetComponent<Renderer>().enabled || bottomrailmaterial[5].GetComponent<Renderer>().enabled || bottomrailmaterial[9].GetComponent<Renderer>().enabled || bottomrailmaterial[11].GetComponent<Renderer>().enabled || bottomrailmaterial[13].GetComponent<Renderer>().enabled || bottomrailmaterial[15].GetComponent<Renderer>().enabled || bottomrailmaterial[16].GetComponent<Renderer>().enabled || bottomrailmaterial[19].GetComponent<Renderer>().enabled || bottomrailmaterial[23].GetComponent<Renderer>().enabled || bottomrailmaterial[25].GetComponent<Renderer>().enabled || bottomrailmaterial[27].GetComponent<Renderer>().enabled || bottomrailmaterial[29].GetComponent<Renderer>().enabled || bottomrailmaterial[30].GetComponent<Renderer>().enabled || bottomrailmaterial[33].GetComponent<Renderer>().enabled || bottomrailmaterial[37].GetComponent<Renderer>().enabled || bottomrailmaterial[39].GetComponent<Renderer>().enabled || bottomrailmaterial[41].GetComponent<Renderer>().enabled)
 			{
 			if(bottomrailsave == 0)
 			{
@@ -747,7 +746,7 @@ public class gunrackaac : gunrackmain
 				bottomrailtextures[4] = (Texture2D)Resources.Load ("awp_bottomrail_d");
 			}
 			}
-			else if(bottomrailmaterial[12].GetComponent<Renderer>().enabled || bottomrailmaterial[26].GetComponent<Renderer>().enabled || bottomrailmaterial[40].GetComponent<Renderer>().enabled)
+			if(bottomrailmaterial[12].GetComponent<Renderer>().enabled || bottomrailmaterial[26].GetComponent<Renderer>().enabled || bottomrailmaterial[40].GetComponent<Renderer>().enabled)
 			{
 			if(bottomrailsave == 0)
 			{

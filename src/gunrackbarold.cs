@@ -731,8 +731,8 @@ public class gunrackbarold : gunrackmain
 				
 				
 				// Bottom rail entries 0 and 11 use the handgrip textures and all other entries use
-				// the rail textures, matching the assignments further down. The else means only
-				// one family is loaded, even when meshes from both are shown.
+				// the rail textures, matching the assignments further down. Each family is loaded
+				// when any of its meshes is shown.
 				if (bottomrailmaterial [0].GetComponent<Renderer> ().enabled || bottomrailmaterial [11].GetComponent<Renderer> ().enabled) {
 					if (bottomrailsave == 0) {
 						handgriptextures [0] = (Texture2D)Resources.Load ("mm_handgrip_a");
@@ -745,7 +745,8 @@ public class gunrackbarold : gunrackmain
 					} else if (bottomrailsave == 4) {
 						handgriptextures [4] = (Texture2D)Resources.Load ("mm_handgrip_e");
 					}
-				} else if (bottomrailmaterial [1].GetComponent<Renderer> ().enabled || bottomrailmaterial [2].GetComponent<Renderer> ().enabled || bottomrailmaterial [3].GetComponent<Renderer> ().enabled || bottomrailmaterial [4].GetComponent<Renderer> ().enabled || bottomrailmaterial [5].GetComponent<Renderer> ().enabled || bottomrailmaterial [6].GetComponent<Renderer> ().enabled || bottomrailmaterial [7].GetComponent<Renderer> ().enabled || bottomrailmaterial [8].GetComponent<Renderer> ().enabled || bottomrailmaterial [9].GetComponent<Renderer> ().enabled || bottomrailmaterial [10].GetComponent<Renderer> ().enabled || bottomrailmaterial [12].GetComponent<Renderer> ().enabled || bottomrailmaterial [13].GetComponent<Renderer> ().enabled || bottomrailmaterial [14].GetComponent<Renderer> ().enabled || bottomrailmaterial [15].GetComponent<Renderer> ().enabled || bottomrailmaterial [16].GetComponent<Renderer> ().enabled || bottomrailmaterial [17].GetComponent<Renderer> ().enabled || bottomrailmaterial [18].GetComponent<Renderer> ().enabled || bottomrailmaterial [19].GetComponent<Renderer> ().enabled || bottomrailmaterial [20].GetComponent<Renderer> ().enabled || bottomrailmaterial [21].GetComponent<Renderer> ().enabled) {
+				}
+				if (bottomrailmaterial [1].GetComponent<Renderer> ().enabled || bottomrailmaterial [2].GetComponent<Renderer> ().enabled || bottomrailmaterial [3].GetComponent<Renderer> ().enabled || bottomrailmaterial [4].GetComponent<Renderer> ().enabled || bottomrailmaterial [5].GetComponent<Renderer> ().enabled || bottomrailmaterial [6].GetComponent<Renderer> ().enabled || bottomrailmaterial [7].GetComponent<Renderer> ().enabled || bottomrailmaterial [8].GetComponent<Renderer> ().enabled || bottomrailmaterial [9].GetComponent<Renderer> ().enabled || bottomrailmaterial [10].GetComponent<Renderer> ().enabled || bottomrailmaterial [12].GetComponent<Renderer> ().enabled || bottomrailmaterial [13].GetComponent<Renderer> ().enabled || bottomrailmaterial [14].GetComponent<Renderer> ().enabled || bottomrailmaterial [15].GetComponent<Renderer> ().enabled || bottomrailmaterial [16].GetComponent<Renderer> ().enabled || bottomrailmaterial [17].GetComponent<Renderer> ().enabled || bottomrailmaterial [18].GetComponent<Renderer> ().enabled || bottomrailmaterial [19].GetComponent<Renderer> ().enabled || bottomrailmaterial [20].GetComponent<Renderer> ().enabled || bottomrailmaterial [21].GetComponent<Renderer> ().enabled) {
 					if (bottomrailsave == 0) {
 						bottomrailtextures [0] = (Texture2D)Resources.Load ("mm_bottomrail_a");
 					} else if (bottomrailsave == 1) {

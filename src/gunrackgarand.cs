@@ -800,7 +800,7 @@ bottomrailtextures[4] = (Texture2D)Resources.Load("mm_bottomrail_e");
 
 }
 
-else if (bottomrailmaterial[1].GetComponent<Renderer>().enabled || bottomrailmaterial[0].GetComponent<Renderer>().enabled)
+if (bottomrailmaterial[1].GetComponent<Renderer>().enabled || bottomrailmaterial[0].GetComponent<Renderer>().enabled)
 {
 if (bottomrailsave == 0)
 {
