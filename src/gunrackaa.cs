@@ -189,12 +189,11 @@ public class gunrackaa : gunrackmain
 			for (int i=0;i<36;i++)
 			{ 
 			 // Each "...materialon" string holds one character per renderer, and "1" means
-			 // visible. Each string must be at least as long as its array, because Substring(i,1)
-			 // is read for every index below the length. Null slots are skipped but still take a
-			 // position in the string.
+			 // visible. A string shorter than its array reads as "0" past its end, so those
+			 // renderers are hidden. Null slots are skipped but still take a position in the string.
 			 if ( i<buttstockmaterial.Length && null!=buttstockmaterial[i])
 			 { 
-				if ( PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -206,7 +205,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<handguardmaterial.Length && null!=handguardmaterial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					handguardmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -218,7 +217,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<magazinematerial.Length && null!=magazinematerial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					magazinematerial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -230,7 +229,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<bottomrailmaterial.Length && null!=bottomrailmaterial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -242,7 +241,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<sightsmaterial.Length && null!=sightsmaterial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					// The loop runs in ascending order, so sightsnumber ends as the highest
@@ -257,7 +256,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<siderailmaterial.Length && null!=siderailmaterial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -269,7 +268,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<barrelmaterial.Length && null!=barrelmaterial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -281,7 +280,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<bodymaterial.Length && null!=bodymaterial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					bodymaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -293,7 +292,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<muzzlematerial.Length && null!=muzzlematerial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					muzzlematerial[i].GetComponent<Renderer>().enabled =true;
 				}

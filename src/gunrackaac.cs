@@ -253,15 +253,15 @@ public class gunrackaac : gunrackmain
 	{
 		// Each "...materialon" string holds one character per part entry, and "1" means shown. Any
 		// other character hides the entry. The loop stops at 36, at the array length, or skips
-		// null entries, whichever applies first. The string must be at least as long as the
-		// highest index checked, or Substring throws.
+		// null entries, whichever applies first. A string shorter than the highest index checked
+		// reads as "0" past its end, which hides those entries.
 		for(int i=0;i<36;i++)
 		{
 			if(i<buttstockmaterial.Length && null != buttstockmaterial[i])
 			{
 			  // For example, a value of "1000" for a four-entry buttstock shows entry 0 and hides
 			  // entries 1 to 3.
-			  if(PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -275,7 +275,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<handguardmaterial.Length && null != handguardmaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				handguardmaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -289,7 +289,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<magazinematerial.Length && null != magazinematerial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				magazinematerial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -303,7 +303,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<bottomrailmaterial.Length && null != bottomrailmaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -317,7 +317,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<sightsmaterial.Length && null != sightsmaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 				// sightsnumber ends as the highest enabled sights index. With several "1" flags
@@ -334,7 +334,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<siderailmaterial.Length && null != siderailmaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -348,7 +348,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<toprailmaterial.Length && null != toprailmaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				toprailmaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -362,7 +362,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<barrelmaterial.Length && null != barrelmaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -378,7 +378,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<bodymaterial.Length && null != bodymaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				bodymaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -392,7 +392,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<muzzlematerial.Length && null != muzzlematerial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				muzzlematerial[i].GetComponent<Renderer>().enabled = true;
 			  }

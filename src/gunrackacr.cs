@@ -285,12 +285,11 @@ public class gunrackacr : gunrackmain
 			if (i < this.buttstockmaterial.Length && null != this.buttstockmaterial[i])
 			{
 				// Each "...materialon" string holds one character per array slot, and "1" means
-				// that slot is shown. The stored string must be at least as long as the array.
-				// PlayerPrefs.GetString returns an empty string for a missing key, and
-				// Substring(i, 1) throws ArgumentOutOfRangeException once i reaches the string's
-				// length. With racknumber empty the key is just "buttstockmaterialon"; with a rack
+				// that slot is shown. PlayerPrefs.GetString returns an empty string for a missing
+				// key; a string shorter than the array is padded with "0", so the slots past its
+				// end are hidden. With racknumber empty the key is just "buttstockmaterialon"; with a rack
 				// prefix it becomes prefix + "buttstockmaterialon".
-				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -301,7 +300,7 @@ public class gunrackacr : gunrackmain
 			}
 			if (i < this.handguardmaterial.Length && null != this.handguardmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.handguardmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -312,7 +311,7 @@ public class gunrackacr : gunrackmain
 			}
 			if (i < this.magazinematerial.Length && null != this.magazinematerial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.magazinematerial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -323,7 +322,7 @@ public class gunrackacr : gunrackmain
 			}
 			if (i < this.bottomrailmaterial.Length && null != this.bottomrailmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -337,7 +336,7 @@ public class gunrackacr : gunrackmain
 				// Any character other than "1", such as "0", hides the slot. Every slot is written
 				// on each call, so a later load fully replaces the visibility left by an earlier
 				// one.
-				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					// When several sight slots are flagged "1", the loop runs upward, so
@@ -352,7 +351,7 @@ public class gunrackacr : gunrackmain
 			}
 			if (i < this.siderailmaterial.Length && null != this.siderailmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -363,7 +362,7 @@ public class gunrackacr : gunrackmain
 			}
 			if (i < this.toprailmaterial.Length && null != this.toprailmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.toprailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -374,7 +373,7 @@ public class gunrackacr : gunrackmain
 			}
 			if (i < this.barrelmaterial.Length && null != this.barrelmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -385,7 +384,7 @@ public class gunrackacr : gunrackmain
 			}
 			if (i < this.bodymaterial.Length && null != this.bodymaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.bodymaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -396,7 +395,7 @@ public class gunrackacr : gunrackmain
 			}
 			if (i < this.muzzlematerial.Length && null != this.muzzlematerial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					this.muzzlematerial[i].GetComponent<Renderer>().enabled = true;
 				}

@@ -144,52 +144,51 @@ public class gunrackbar : gunrackmain
 		for (int k = 0; k < 45; k ++) {
 			if (k < bodymaterial.Length && bodymaterial[k] != null) {
 				// Each "...on" key holds one character per part, and "1" shows that part while any
-				// other character hides it. The string must be at least as long as the part array.
-				// A missing key reads as an empty string, so Substring throws
-				// ArgumentOutOfRangeException at k = 0 and the rest of the build is not applied.
-				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(k,1) == "1") {
+				// other character hides it. A missing key reads as an empty string; a string
+				// shorter than the part array is padded with "0", so the parts past its end are hidden.
+				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(k + 1, '0').Substring(k,1) == "1") {
 					bodymaterial[k].GetComponent<Renderer>().enabled = true;
 				} else {
 					bodymaterial[k].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if (k < frontmaterial.Length && frontmaterial[k] != null) {
-				if (PlayerPrefs.GetString(racknumber + "frontmaterialon").Substring(k,1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "frontmaterialon").PadRight(k + 1, '0').Substring(k,1) == "1") {
 					frontmaterial[k].GetComponent<Renderer>().enabled = true;
 				} else {
 					frontmaterial[k].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if (k < buttstockmaterial.Length && buttstockmaterial[k] != null) {
-				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(k,1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(k + 1, '0').Substring(k,1) == "1") {
 					buttstockmaterial[k].GetComponent<Renderer>().enabled = true;
 				} else {
 					buttstockmaterial[k].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if (k < handguardmaterial.Length && handguardmaterial[k] != null) {
-				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(k,1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(k + 1, '0').Substring(k,1) == "1") {
 					handguardmaterial[k].GetComponent<Renderer>().enabled = true;
 				} else {
 					handguardmaterial[k].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if (k < magazinematerial.Length && magazinematerial[k] != null) {
-				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(k,1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(k + 1, '0').Substring(k,1) == "1") {
 					magazinematerial[k].GetComponent<Renderer>().enabled = true;
 				} else {
 					magazinematerial[k].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if (k < bottomrailmaterial.Length && bottomrailmaterial[k] != null) {
-				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(k,1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(k + 1, '0').Substring(k,1) == "1") {
 					bottomrailmaterial[k].GetComponent<Renderer>().enabled = true;
 				} else {
 					bottomrailmaterial[k].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if (k < sightsmaterial.Length && sightsmaterial[k] != null) {
-				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(k,1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(k + 1, '0').Substring(k,1) == "1") {
 					sightsmaterial[k].GetComponent<Renderer>().enabled = true;
 					// When several sights are flagged "1", sightsnumber ends up holding the
 					// highest enabled index, since later k overwrite it.
@@ -199,21 +198,21 @@ public class gunrackbar : gunrackmain
 				}
 			}
 			if (k < siderailmaterial.Length && siderailmaterial[k] != null) {
-				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(k,1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(k + 1, '0').Substring(k,1) == "1") {
 					siderailmaterial[k].GetComponent<Renderer>().enabled = true;
 				} else {
 					siderailmaterial[k].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if (k < toprailmaterial.Length && toprailmaterial[k] != null) {
-				if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(k,1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(k + 1, '0').Substring(k,1) == "1") {
 					toprailmaterial[k].GetComponent<Renderer>().enabled = true;
 				} else {
 					toprailmaterial[k].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if (k < barrelmaterial.Length && barrelmaterial[k] != null) {
-				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(k,1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(k + 1, '0').Substring(k,1) == "1") {
 					barrelmaterial[k].GetComponent<Renderer>().enabled = true;
 				} else {
 					barrelmaterial[k].GetComponent<Renderer>().enabled = false;

@@ -408,9 +408,8 @@ public class gunrackbarold : gunrackmain
 	public override void Startbuild (string racknumber)
 	{
 		// The loop bound of 36 only caps the index; each part array is guarded by its own Length
-		// and null check, so arrays shorter than 36 are fine, but the saved "…materialon" string
-		// for a part must hold at least as many characters as that array has non-null entries or
-		// Substring throws.
+		// and null check, so arrays shorter than 36 are fine. A saved "…materialon" string shorter
+		// than its array is padded with "0", so the entries past its end are hidden.
 		for (int i = 0; i < 36; i++) {
 				
 				
@@ -419,49 +418,49 @@ public class gunrackbarold : gunrackmain
 				// Each saved "on" string holds one character per sub-mesh, in array order; only
 				// "1" shows the mesh, and any other character hides it. For example, "0100" shows
 				// only entry 1 of a four-entry array.
-				if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").Substring (i, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 					buttstockmaterial [i].GetComponent<Renderer> ().enabled = true;
 				} else {
 					buttstockmaterial [i].GetComponent<Renderer> ().enabled = false;
 				}
 				}
 				if (i < frontmaterial.Length && null != frontmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "frontmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "frontmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								frontmaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								frontmaterial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < handlematerial.Length && null != handlematerial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "handlematerialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "handlematerialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								handlematerial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								handlematerial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < handguardmaterial.Length && null != handguardmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								handguardmaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								handguardmaterial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < magazinematerial.Length && null != magazinematerial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "magazinematerialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "magazinematerialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								magazinematerial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								magazinematerial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < bottomrailmaterial.Length && null != bottomrailmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								bottomrailmaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								bottomrailmaterial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < sightsmaterial.Length && null != sightsmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								sightsmaterial [i].GetComponent<Renderer> ().enabled = true;
 								// After the loop this holds the highest sights index whose flag
 								// was "1", because later matches overwrite earlier ones; if no
@@ -472,7 +471,7 @@ public class gunrackbarold : gunrackmain
 						}
 				}
 				if (i < siderailmaterial.Length && null != siderailmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 
 								siderailmaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
@@ -480,28 +479,28 @@ public class gunrackbarold : gunrackmain
 						}
 				}
 				if (i < gripmaterial.Length && null != gripmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "gripmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "gripmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								gripmaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								gripmaterial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < barrelmaterial.Length && null != barrelmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								barrelmaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								barrelmaterial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < bodymaterial.Length && null != bodymaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "bodymaterialon").Substring (i, 1) == "1") {								
+						if (PlayerPrefs.GetString (racknumber + "bodymaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {								
 								bodymaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								bodymaterial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < muzzlematerial.Length && null != muzzlematerial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "muzzlematerialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "muzzlematerialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								muzzlematerial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								muzzlematerial [i].GetComponent<Renderer> ().enabled = false;

@@ -69,7 +69,7 @@ public class gunrackeagle : gunrackmain
 			
 			if (i < slidematerial.Length&&null!=slidematerial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "slidematerialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "slidematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					slidematerial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -80,7 +80,7 @@ public class gunrackeagle : gunrackmain
 			}
 			if (i < barrelmaterial.Length&&null!=barrelmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -91,7 +91,7 @@ public class gunrackeagle : gunrackmain
 			}
 			if (i < sightsmaterial.Length&&null!=sightsmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					sightsnumber = i;
@@ -103,7 +103,7 @@ public class gunrackeagle : gunrackmain
 			}
 			if (i < bottomrailmaterial.Length&&null!=bottomrailmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -114,7 +114,7 @@ public class gunrackeagle : gunrackmain
 			}
 			if (i < magazinematerial.Length&&null!=magazinematerial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					magazinematerial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -125,7 +125,7 @@ public class gunrackeagle : gunrackmain
 			}
 			if (i < gripmaterial.Length&&null!=gripmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "gripmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "gripmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					gripmaterial[i].GetComponent<Renderer>().enabled = true;
 				}

@@ -239,10 +239,9 @@ public override void Startbuild(string racknumber)
       if (i < buttstockmaterial.Length  && null != buttstockmaterial[i])
 		{
 			
-			// The stored on/off string needs at least one character per array entry, '1' meaning
-			// shown. A shorter string makes Substring throw before the remaining parts are
-			// processed.
-			if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i,1) == "1")
+			// The stored on/off string holds one character per array entry, '1' meaning shown. A
+			// shorter string is padded with "0", so the entries past its end are hidden.
+			if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
@@ -263,7 +262,7 @@ public override void Startbuild(string racknumber)
       if (i < frontmaterial.Length  && null != frontmaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "frontmaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "frontmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				frontmaterial[i].GetComponent<Renderer>().enabled = true;
@@ -282,7 +281,7 @@ public override void Startbuild(string racknumber)
       if (i < magazinematerial.Length  && null != magazinematerial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				magazinematerial[i].GetComponent<Renderer>().enabled = true;
@@ -301,7 +300,7 @@ public override void Startbuild(string racknumber)
       if (i < bottomrailmaterial.Length  && null != bottomrailmaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
@@ -321,7 +320,7 @@ public override void Startbuild(string racknumber)
       if (i < sightsmaterial.Length  && null != sightsmaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 				sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 				
@@ -344,7 +343,7 @@ public override void Startbuild(string racknumber)
       if (i < siderailmaterial.Length  && null != siderailmaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				siderailmaterial[i].GetComponent<Renderer>().enabled = true;
@@ -363,7 +362,7 @@ public override void Startbuild(string racknumber)
       if (i < topmaterial.Length  && null != topmaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "topmaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "topmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				topmaterial[i].GetComponent<Renderer>().enabled = true;
@@ -383,7 +382,7 @@ public override void Startbuild(string racknumber)
   if (i < barrelmaterial.Length  && null != barrelmaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				barrelmaterial[i].GetComponent<Renderer>().enabled = true;
@@ -402,7 +401,7 @@ public override void Startbuild(string racknumber)
      if (i < bodymaterial.Length && null != bodymaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				bodymaterial[i].GetComponent<Renderer>().enabled = true;
@@ -421,7 +420,7 @@ public override void Startbuild(string racknumber)
 		  if (i < muzzlematerial.Length  && null != muzzlematerial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				muzzlematerial[i].GetComponent<Renderer>().enabled = true;

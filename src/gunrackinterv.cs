@@ -189,16 +189,16 @@ public class gunrackinterv : gunrackmain {
 			}
 			if (i < bodymaterial.Length && null != bodymaterial[i]) {
 				// Each "on" string holds one character per slot, and only "1" shows the slot.
-				// Substring throws if the string is shorter than i + 1, so a missing key, which
-				// reads as "", fails on the first slot that exists.
-				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i, 1) == "1") {
+				// A string shorter than i + 1, such as a missing key, which reads as "", is padded
+				// with "0", so the slot is hidden.
+				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					bodymaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					bodymaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if (i < buttstockmaterial.Length && null != buttstockmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					buttstockmaterial[i].GetComponent<Renderer>().enabled = false;
@@ -209,14 +209,14 @@ public class gunrackinterv : gunrackmain {
 				PlayerPrefs.SetString(racknumber + "handguardmaterialon", PlayerPrefs.GetString(racknumber + "handguardmaterialon") + "0");
 			}
 			if (i < handguardmaterial.Length && null != handguardmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					handguardmaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					handguardmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if (i < magazinematerial.Length && null != magazinematerial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					magazinematerial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					magazinematerial[i].GetComponent<Renderer>().enabled = false;
@@ -230,14 +230,14 @@ public class gunrackinterv : gunrackmain {
 			// The fixed bound of 33 does not check the array length. Slots that are null are
 			// skipped, but the array itself must have at least 33 entries.
 			if (i < 33 && null != bottomrailmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					bottomrailmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if (i < sightsmaterial.Length && null != sightsmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					// If more than one sight is switched on, the highest enabled index ends up in
 					// sightsnumber.
@@ -251,14 +251,14 @@ public class gunrackinterv : gunrackmain {
 				PlayerPrefs.SetString(racknumber + "siderailmaterialon", PlayerPrefs.GetString(racknumber + "siderailmaterialon") + "000");
 			}
 			if (i < siderailmaterial.Length && null != siderailmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					siderailmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 			if (i < toprailmaterial.Length && null != toprailmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					toprailmaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					toprailmaterial[i].GetComponent<Renderer>().enabled = false;
@@ -266,7 +266,7 @@ public class gunrackinterv : gunrackmain {
 			}
 			// The fixed bound of 5 matches the five barrel slots assigned at the end.
 			if (i < 5 && null != barrelmaterial[i]) {
-				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i, 1) == "1") {
+				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
 					barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 				} else {
 					barrelmaterial[i].GetComponent<Renderer>().enabled = false;

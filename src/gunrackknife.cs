@@ -140,9 +140,9 @@ for (int i = 0; i < 36; i++)
     	if (i < bodymaterial.Length && null != bodymaterial[i])
         	{
     		// Each saved "...on" string holds one character per part slot, and "1" turns that part
-    		// on. Substring throws if the string is shorter than the slot index, including when
-    		// the key is missing and an empty string comes back.
-    		if (PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i , 1) == "1")
+    		// on. A string too short for the slot index, including the empty string of a missing
+    		// key, is padded with "0", so the part is hidden.
+    		if (PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i , 1) == "1")
         		bodymaterial[i].GetComponent<Renderer>().enabled = true;
     		else
         		bodymaterial[i].GetComponent<Renderer>().enabled = false;
@@ -150,7 +150,7 @@ for (int i = 0; i < 36; i++)
 
     	if (i < gripmaterial.Length && null != gripmaterial[i])
         	{
-    		if (PlayerPrefs.GetString(racknumber + "gripmaterialon").Substring(i , 1) == "1")
+    		if (PlayerPrefs.GetString(racknumber + "gripmaterialon").PadRight(i + 1, '0').Substring(i , 1) == "1")
         		gripmaterial[i].GetComponent<Renderer>().enabled = true;
     		else
         		gripmaterial[i].GetComponent<Renderer>().enabled = false;

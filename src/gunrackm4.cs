@@ -121,23 +121,23 @@ public class gunrackm4 : gunrackmain {
         // keep their current renderer state.
         for (int i = 0; i < 17; i++) {
             if (i < buttstockmaterial.Length && (UnityEngine.Object)null != (UnityEngine.Object)buttstockmaterial[i]) {
-                // Substring(i, 1) needs the saved flag string to be at least i + 1 characters
-                // long. Only the character "1" shows the part; any other character hides it.
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i, 1) == "1") {
+                // A saved flag string shorter than i + 1 characters is padded with "0". Only the
+                // character "1" shows the part; any other character hides it.
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     buttstockmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 } else {
                     buttstockmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
                 }
             }
             if (i < handguardmaterial.Length && (UnityEngine.Object)null != (UnityEngine.Object)handguardmaterial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i, 1) == "1") {
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     handguardmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 } else {
                     handguardmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
                 }
             }
             if (i < magazinematerial.Length && (UnityEngine.Object)null != (UnityEngine.Object)magazinematerial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i, 1) == "1") {
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     magazinematerial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 } else {
                     magazinematerial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
@@ -147,14 +147,14 @@ public class gunrackm4 : gunrackmain {
             // and 4) instead of the array length. Each of those arrays must therefore have at
             // least that many slots.
             if (i < 15 && (UnityEngine.Object)null != (UnityEngine.Object)bottomrailmaterial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i, 1) == "1") {
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     bottomrailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 } else {
                     bottomrailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
                 }
             }
             if (i < sightsmaterial.Length && (UnityEngine.Object)null != (UnityEngine.Object)sightsmaterial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i, 1) == "1") {
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     sightsmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                     // Is overwritten for every shown sight, so after the loop it holds the highest
                     // sight index flagged "1". If no sight is flagged, it keeps whatever value it
@@ -165,21 +165,21 @@ public class gunrackm4 : gunrackmain {
                 }
             }
             if (i < 15 && (UnityEngine.Object)null != (UnityEngine.Object)siderailmaterial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i, 1) == "1") {
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     siderailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 } else {
                     siderailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
                 }
             }
             if (i < 16 && (UnityEngine.Object)null != (UnityEngine.Object)toprailmaterial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(i, 1) == "1") {
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     toprailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 } else {
                     toprailmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = false;
                 }
             }
             if (i < 4 && (UnityEngine.Object)null != (UnityEngine.Object)barrelmaterial[i]) {
-                if (UnityEngine.PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i, 1) == "1") {
+                if (UnityEngine.PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1") {
                     barrelmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = true;
                 } else {
                     barrelmaterial[i].GetComponent<UnityEngine.Renderer>().enabled = false;

@@ -131,16 +131,15 @@ public class gunrackmagnum : gunrackmain
 		sightssave = PlayerPrefs.GetInt(racknumber + "sightsmaterial");
 		gripsave = PlayerPrefs.GetInt(racknumber + "gripmaterial");
 		// The loop runs over 30 slots to cover the largest group. Slots past a group's length, or
-		// null, are skipped. Each flag string must therefore have at least as many characters as
-		// its group has entries. A missing key reads as an empty string, and Substring then
-		// throws.
+		// null, are skipped. A missing key reads as an empty string; a flag string shorter than
+		// its group is padded with "0", so the entries past its end are hidden.
 		for (int i = 0; i < 30; i++)
 		{
 			if (i < bodymaterial.Length && null != bodymaterial[i])
 			{
 				// Only the exact character "1" turns a part on. Any other character, such as "0",
 				// hides it.
-				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					bodymaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -151,7 +150,7 @@ public class gunrackmagnum : gunrackmain
 			}
 			if (i < chambermaterial.Length && null != chambermaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "chambermaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "chambermaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					chambermaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -162,7 +161,7 @@ public class gunrackmagnum : gunrackmain
 			}
 			if (i < barrelmaterial.Length && null != barrelmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -173,7 +172,7 @@ public class gunrackmagnum : gunrackmain
 			}
 			if (i < sightsmaterial.Length && null != sightsmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					// The loop counts up, so when several sights are on, this ends as the highest
@@ -187,7 +186,7 @@ public class gunrackmagnum : gunrackmain
 			}
 			if (i < gripmaterial.Length && null != gripmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "gripmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "gripmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					gripmaterial[i].GetComponent<Renderer>().enabled = true;
 				}

@@ -123,10 +123,9 @@ public class gunrackmp7 : gunrackmain
         {
             if (i < buttstockmaterial.Length && null != buttstockmaterial[i])
             {
-                // Substring(i, 1) throws ArgumentOutOfRangeException when the stored string has i
-                // or fewer characters. Every "...materialon" key must therefore hold at least one
-                // character per existing slot.
-                if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i, 1) == "1")
+                // A stored string with i or fewer characters is padded with "0", so the slot is
+                // hidden.
+                if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -134,7 +133,7 @@ public class gunrackmp7 : gunrackmain
             }
             if (i < magazinematerial.Length && null != magazinematerial[i])
             {
-                if (PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i, 1) == "1")
+                if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     magazinematerial[i].GetComponent<Renderer>().enabled = true;
         }
@@ -142,7 +141,7 @@ public class gunrackmp7 : gunrackmain
             }
             if (i < bottomrailmaterial.Length && null != bottomrailmaterial[i])
             {
-                if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i, 1) == "1")
+                if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -152,7 +151,7 @@ public class gunrackmp7 : gunrackmain
             {
                 // Because i ascends, sightsnumber ends as the highest visible sight slot. If no
                 // sight is visible, this call leaves it unchanged.
-                if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i, 1) == "1")
+                if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     sightsmaterial[i].GetComponent<Renderer>().enabled = true; sightsnumber = i;
                 }
@@ -160,7 +159,7 @@ public class gunrackmp7 : gunrackmain
             }
             if (i < siderailmaterial.Length && null != siderailmaterial[i])
             {
-                if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i, 1) == "1")
+                if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     siderailmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -168,7 +167,7 @@ public class gunrackmp7 : gunrackmain
             }
             if (i < toprailmaterial.Length && null != toprailmaterial[i])
             {
-                if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(i, 1) == "1")
+                if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     toprailmaterial[i].GetComponent<Renderer>().enabled = true;
                 }
@@ -176,7 +175,7 @@ public class gunrackmp7 : gunrackmain
             }
             if (i < barrelmaterial.Length && null != barrelmaterial[i])
             {
-                if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i, 1) == "1")
+                if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     barrelmaterial[i].GetComponent<Renderer>().enabled = true;
                 }

@@ -223,12 +223,10 @@ public class gunrackms : gunrackmain
 			if (i < buttstockmaterial.Length) {
 				if (buttstockmaterial [i] != null) {
 					// Each prefs key ending in "materialon" holds a string of '0'/'1' flags, one
-					// per renderer slot, read by position. Substring throws if the stored string
-					// is shorter than the slot index, so a missing key, or a string saved with
-					// fewer flags than the array has slots, fails here. For example, a bottomrail
-					// string of 20 flags fails once i reaches 20, because bottomrailmaterial has
-					// 27 slots.
-					if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").Substring (i, 1) == "1") {
+					// per renderer slot, read by position. A missing key, or a string saved with
+					// fewer flags than the array has slots, is padded with '0', so those slots read
+					// as hidden.
+					if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 						buttstockmaterial [i].GetComponent<Renderer> ().enabled = true;
 					} else {
 						buttstockmaterial [i].GetComponent<Renderer> ().enabled = false;
@@ -237,7 +235,7 @@ public class gunrackms : gunrackmain
 			} 
 			if (i < handguardmaterial.Length) {
 				if (handguardmaterial [i] != null) {
-					if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").Substring (i, 1) == "1") {
+					if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 						handguardmaterial [i].GetComponent<Renderer> ().enabled = true;
 					} else {
 						handguardmaterial [i].GetComponent<Renderer> ().enabled = false;
@@ -246,7 +244,7 @@ public class gunrackms : gunrackmain
 			} 
 			if (i < magazinematerial.Length) {
 				if (magazinematerial [i] != null) {
-					if (PlayerPrefs.GetString (racknumber + "magazinematerialon").Substring (i, 1) == "1") {
+					if (PlayerPrefs.GetString (racknumber + "magazinematerialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 						magazinematerial [i].GetComponent<Renderer> ().enabled = true;
 					} else {
 						magazinematerial [i].GetComponent<Renderer> ().enabled = false;
@@ -255,7 +253,7 @@ public class gunrackms : gunrackmain
 			} 
 			if (i < bottomrailmaterial.Length) {
 				if (bottomrailmaterial [i] != null) {
-					if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").Substring (i, 1) == "1") {
+					if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 						bottomrailmaterial [i].GetComponent<Renderer> ().enabled = true;
 					} else {
 						bottomrailmaterial [i].GetComponent<Renderer> ().enabled = false;
@@ -264,7 +262,7 @@ public class gunrackms : gunrackmain
 			} 
 			if (i < sightsmaterial.Length) {
 				if (sightsmaterial [i] != null) {
-					if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").Substring (i, 1) == "1") {
+					if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 						sightsmaterial [i].GetComponent<Renderer> ().enabled = true;
 						// Ascending order matters here: if several sight flags are '1',
 						// sightsnumber ends up holding the highest enabled index.
@@ -277,7 +275,7 @@ public class gunrackms : gunrackmain
 			} 
 			if (i < siderailmaterial.Length) {
 				if (siderailmaterial [i] != null) {
-					if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").Substring (i, 1) == "1") {
+					if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 						siderailmaterial [i].GetComponent<Renderer> ().enabled = true;
 					} else {
 						siderailmaterial [i].GetComponent<Renderer> ().enabled = false;
@@ -286,7 +284,7 @@ public class gunrackms : gunrackmain
 			} 
 			if (i < toprailmaterial.Length) {
 				if (toprailmaterial [i] != null) {
-					if (PlayerPrefs.GetString (racknumber + "toprailmaterialon").Substring (i, 1) == "1") {
+					if (PlayerPrefs.GetString (racknumber + "toprailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 						toprailmaterial [i].GetComponent<Renderer> ().enabled = true;
 					} else {
 						toprailmaterial [i].GetComponent<Renderer> ().enabled = false;
@@ -295,7 +293,7 @@ public class gunrackms : gunrackmain
 			} 
 			if (i < barrelmaterial.Length) {
 				if (barrelmaterial [i] != null) {
-					if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").Substring (i, 1) == "1") {
+					if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 						barrelmaterial [i].GetComponent<Renderer> ().enabled = true;
 					} else {
 						barrelmaterial [i].GetComponent<Renderer> ().enabled = false;
@@ -304,7 +302,7 @@ public class gunrackms : gunrackmain
 			} 
 			if (i < bodymaterial.Length) {
 				if (bodymaterial [i] != null) {
-					if (PlayerPrefs.GetString (racknumber + "bodymaterialon").Substring (i, 1) == "1") {
+					if (PlayerPrefs.GetString (racknumber + "bodymaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 						bodymaterial [i].GetComponent<Renderer> ().enabled = true;
 					} else {
 						bodymaterial [i].GetComponent<Renderer> ().enabled = false;
@@ -313,7 +311,7 @@ public class gunrackms : gunrackmain
 			} 
 			if (i < muzzlematerial.Length) {
 				if (muzzlematerial [i] != null) {
-					if (PlayerPrefs.GetString (racknumber + "muzzlematerialon").Substring (i, 1) == "1") {
+					if (PlayerPrefs.GetString (racknumber + "muzzlematerialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 						muzzlematerial [i].GetComponent<Renderer> ().enabled = true;
 					} else {
 						muzzlematerial [i].GetComponent<Renderer> ().enabled = false;

@@ -97,10 +97,9 @@ public class gunracknh : gunrackmain {
 		{
 			if ((i < bodymaterial.Length)&& !(bodymaterial[i] == null))
 			{
-				// Each "...on" string holds one character per part slot, "1" meaning shown. It
-				// must be at least as long as the part array (up to 17 characters), or Substring
-				// throws before the later groups are processed.
-				if (PlayerPrefs.GetString(racknumber+"bodymaterialon").Substring(i,1)=="1")
+				// Each "...on" string holds one character per part slot, "1" meaning shown. A
+				// shorter string is padded with "0", so the slots past its end are hidden.
+				if (PlayerPrefs.GetString(racknumber+"bodymaterialon").PadRight(i + 1, '0').Substring(i,1)=="1")
 				{	
 					bodymaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -112,7 +111,7 @@ public class gunracknh : gunrackmain {
 			
 			if ((i < slidematerial.Length)&& !(slidematerial[i] == null))
 			{
-				if (PlayerPrefs.GetString(racknumber+"slidematerialon").Substring(i,1)=="1")
+				if (PlayerPrefs.GetString(racknumber+"slidematerialon").PadRight(i + 1, '0').Substring(i,1)=="1")
 				{	
 					slidematerial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -124,7 +123,7 @@ public class gunracknh : gunrackmain {
 			
 			if ((i < muzzlematerial.Length)&& !(muzzlematerial[i] == null))
 			{
-				if (PlayerPrefs.GetString(racknumber+"muzzlematerialon").Substring(i,1)=="1")
+				if (PlayerPrefs.GetString(racknumber+"muzzlematerialon").PadRight(i + 1, '0').Substring(i,1)=="1")
 				{	
 					muzzlematerial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -136,7 +135,7 @@ public class gunracknh : gunrackmain {
 			
 			if ((i < sightsmaterial.Length)&& !(sightsmaterial[i] == null))
 			{
-				if (PlayerPrefs.GetString(racknumber+"sightsmaterialon").Substring(i,1)=="1")
+				if (PlayerPrefs.GetString(racknumber+"sightsmaterialon").PadRight(i + 1, '0').Substring(i,1)=="1")
 				{	
 					sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					// If several sights are flagged as visible, the last one in index order is
@@ -151,7 +150,7 @@ public class gunracknh : gunrackmain {
 			
 			if ((i < bottomrailmaterial.Length)&& !(bottomrailmaterial[i] == null))
 			{
-				if (PlayerPrefs.GetString(racknumber+"bottomrailmaterialon").Substring(i,1)=="1")
+				if (PlayerPrefs.GetString(racknumber+"bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1)=="1")
 				{	
 					bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -163,7 +162,7 @@ public class gunracknh : gunrackmain {
 			
 			if ((i < magazinematerial.Length)&& !(magazinematerial[i] == null))
 			{
-				if (PlayerPrefs.GetString(racknumber+"magazinematerialon").Substring(i,1)=="1")
+				if (PlayerPrefs.GetString(racknumber+"magazinematerialon").PadRight(i + 1, '0').Substring(i,1)=="1")
 				{	
 					magazinematerial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -175,7 +174,7 @@ public class gunracknh : gunrackmain {
 			
 			if ((i < gripmaterial.Length)&& !(gripmaterial[i] == null))
 			{
-				if (PlayerPrefs.GetString(racknumber+"gripmaterialon").Substring(i,1)=="1")
+				if (PlayerPrefs.GetString(racknumber+"gripmaterialon").PadRight(i + 1, '0').Substring(i,1)=="1")
 				{	
 					gripmaterial[i].GetComponent<Renderer>().enabled = true;
 				}

@@ -244,10 +244,9 @@ public class gunrackrpd : gunrackmain {
 			{
 				// Each "...materialon" key holds one character per slot, and "1" means shown. A
 				// missing key reads as an empty string, and any string shorter than i + 1
-				// characters makes Substring throw. The method then stops with part of the rack
-				// built. Example: a four-slot buttstock needs at least four characters, such as
-				// "1010".
-				if(PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i,1) == "1")
+				// characters is padded with "0", so the slot is hidden. Example: a four-slot
+				// buttstock saved as "1010".
+				if(PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					buttstockmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -259,7 +258,7 @@ public class gunrackrpd : gunrackmain {
 			//barrel
 			if(i < barrelmaterial.Length && null != barrelmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					barrelmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -271,7 +270,7 @@ public class gunrackrpd : gunrackmain {
 			//handguard
 			if(i < handguardmaterial.Length && null != handguardmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					handguardmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -283,7 +282,7 @@ public class gunrackrpd : gunrackmain {
 			//magazine
 			if(i < magazinematerial.Length && null != magazinematerial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					// Magazines switch every renderer under the slot, children included, because a
 					// magazine slot can hold more than one mesh. Other groups switch only the
@@ -308,7 +307,7 @@ public class gunrackrpd : gunrackmain {
 			//bottomrail
 			if(i < bottomrailmaterial.Length && null != bottomrailmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					bottomrailmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -320,7 +319,7 @@ public class gunrackrpd : gunrackmain {
 			//sights
 			if(i < sightsmaterial.Length && null != sightsmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					sightsmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 					// The loop runs upward, so when several sights flags are "1", sightsnumber
@@ -336,7 +335,7 @@ public class gunrackrpd : gunrackmain {
 			//siderail
 			if(i < siderailmaterial.Length && null != siderailmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					siderailmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -348,7 +347,7 @@ public class gunrackrpd : gunrackmain {
 			//toprail
 			if(i < toprailmaterial.Length && null != toprailmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					toprailmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -360,7 +359,7 @@ public class gunrackrpd : gunrackmain {
 			//receiver1
 			if(i < bodymaterial.Length && null != bodymaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					bodymaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -372,7 +371,7 @@ public class gunrackrpd : gunrackmain {
 			//muzzle
 			if(i < muzzlematerial.Length && null != muzzlematerial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					muzzlematerial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -384,7 +383,7 @@ public class gunrackrpd : gunrackmain {
 			//front
 			if(i < frontmaterial.Length && null != frontmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "frontmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "frontmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					frontmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}

@@ -164,13 +164,13 @@ public class gunrackscar : gunrackmain {
 		// Walks every part index of every group in one pass. 22 must stay at least as large as the
 		// longest group checked by array length, or the higher parts keep whatever visibility they
 		// had. For each part, the character at position j of that group's "on" string decides it:
-		// "1" shows the renderer and anything else hides it. Each string needs a character for
-		// every index it is read at, because Substring throws past the end.
+		// "1" shows the renderer and anything else hides it. A string too short for an index is
+		// padded with "0" there, which hides the renderer.
 		for (int j=0;j<22;j=j+1)
 		{
 			if(j<buttstockmaterial.Length && null!=buttstockmaterial[j]){
 				
-				if(PlayerPrefs.GetString(racknumber +"buttstockmaterialon").Substring(j,1) =="1" ){buttstockmaterial[j].GetComponent<Renderer>().enabled = true;}else{buttstockmaterial[j].GetComponent<Renderer>().enabled = false;}
+				if(PlayerPrefs.GetString(racknumber +"buttstockmaterialon").PadRight(j + 1, '0').Substring(j,1) =="1" ){buttstockmaterial[j].GetComponent<Renderer>().enabled = true;}else{buttstockmaterial[j].GetComponent<Renderer>().enabled = false;}
 				
 				
 			}
@@ -186,13 +186,13 @@ public class gunrackscar : gunrackmain {
 
 			if(j<handguardmaterial.Length && null!=handguardmaterial[j]){
 				
-				if(PlayerPrefs.GetString(racknumber +"handguardmaterialon").Substring(j,1) =="1" ){handguardmaterial[j].GetComponent<Renderer>().enabled = true;}else{handguardmaterial[j].GetComponent<Renderer>().enabled = false;}
+				if(PlayerPrefs.GetString(racknumber +"handguardmaterialon").PadRight(j + 1, '0').Substring(j,1) =="1" ){handguardmaterial[j].GetComponent<Renderer>().enabled = true;}else{handguardmaterial[j].GetComponent<Renderer>().enabled = false;}
 
 				
 			}				
 			if(j<magazinematerial.Length && null!=magazinematerial[j]){
 				
-				if(PlayerPrefs.GetString(racknumber +"magazinematerialon").Substring(j,1) =="1" ){magazinematerial[j].GetComponent<Renderer>().enabled = true;}else{magazinematerial[j].GetComponent<Renderer>().enabled = false;}
+				if(PlayerPrefs.GetString(racknumber +"magazinematerialon").PadRight(j + 1, '0').Substring(j,1) =="1" ){magazinematerial[j].GetComponent<Renderer>().enabled = true;}else{magazinematerial[j].GetComponent<Renderer>().enabled = false;}
 
 			}
 			// Unlike the other groups, the bottom rail bound is the saved flag string's length,
@@ -200,7 +200,7 @@ public class gunrackscar : gunrackmain {
 			// if the string is at least 21 characters long.
 			if(j<PlayerPrefs.GetString(racknumber +"bottomrailmaterialon").Length && null!=bottomrailmaterial[j]){
 				
-				if(PlayerPrefs.GetString(racknumber +"bottomrailmaterialon").Substring(j,1) =="1" ){bottomrailmaterial[j].GetComponent<Renderer>().enabled = true;}else{bottomrailmaterial[j].GetComponent<Renderer>().enabled = false;}
+				if(PlayerPrefs.GetString(racknumber +"bottomrailmaterialon").PadRight(j + 1, '0').Substring(j,1) =="1" ){bottomrailmaterial[j].GetComponent<Renderer>().enabled = true;}else{bottomrailmaterial[j].GetComponent<Renderer>().enabled = false;}
 
 			}
 
@@ -208,18 +208,18 @@ public class gunrackscar : gunrackmain {
 				
 				// sightsnumber ends as the highest shown sights index, because later indices
 				// overwrite it. If no sight is shown it keeps its previous value.
-				if(PlayerPrefs.GetString(racknumber +"sightsmaterialon").Substring(j,1) =="1" ){sightsmaterial[j].GetComponent<Renderer>().enabled = true;sightsnumber = j;}else{sightsmaterial[j].GetComponent<Renderer>().enabled = false;}
+				if(PlayerPrefs.GetString(racknumber +"sightsmaterialon").PadRight(j + 1, '0').Substring(j,1) =="1" ){sightsmaterial[j].GetComponent<Renderer>().enabled = true;sightsnumber = j;}else{sightsmaterial[j].GetComponent<Renderer>().enabled = false;}
 
 				
 			}				
 			if(j<siderailmaterial.Length && null!=siderailmaterial[j]){
 				
-				if(PlayerPrefs.GetString(racknumber +"siderailmaterialon").Substring(j,1) =="1" ){siderailmaterial[j].GetComponent<Renderer>().enabled = true;}else{siderailmaterial[j].GetComponent<Renderer>().enabled = false;}
+				if(PlayerPrefs.GetString(racknumber +"siderailmaterialon").PadRight(j + 1, '0').Substring(j,1) =="1" ){siderailmaterial[j].GetComponent<Renderer>().enabled = true;}else{siderailmaterial[j].GetComponent<Renderer>().enabled = false;}
 
 			}
 			if(j<toprailmaterial.Length && null!=toprailmaterial[j]){
 				
-				if(PlayerPrefs.GetString(racknumber +"toprailmaterialon").Substring(j,1) =="1" ){toprailmaterial[j].GetComponent<Renderer>().enabled = true;}else{toprailmaterial[j].GetComponent<Renderer>().enabled = false;}
+				if(PlayerPrefs.GetString(racknumber +"toprailmaterialon").PadRight(j + 1, '0').Substring(j,1) =="1" ){toprailmaterial[j].GetComponent<Renderer>().enabled = true;}else{toprailmaterial[j].GetComponent<Renderer>().enabled = false;}
 
 			}
 			
@@ -227,7 +227,7 @@ public class gunrackscar : gunrackmain {
 			// rather than barrelmaterial.Length.
 			if(j<7 &&null!=barrelmaterial[j] ){
 				
-				if(PlayerPrefs.GetString(racknumber +"barrelmaterialon").Substring(j,1) =="1" ){barrelmaterial[j].GetComponent<Renderer>().enabled = true;}else{barrelmaterial[j].GetComponent<Renderer>().enabled = false;}
+				if(PlayerPrefs.GetString(racknumber +"barrelmaterialon").PadRight(j + 1, '0').Substring(j,1) =="1" ){barrelmaterial[j].GetComponent<Renderer>().enabled = true;}else{barrelmaterial[j].GetComponent<Renderer>().enabled = false;}
 				
 			}
 

@@ -162,9 +162,8 @@ public class gunrackshotgun : gunrackmain
 		barrelsave = PlayerPrefs.GetInt(racknumber + "barrelmaterial");
 		muzzlesave = PlayerPrefs.GetInt(racknumber + "muzzlematerial");
 		topreceiversave = PlayerPrefs.GetInt(racknumber + "topreceivermaterial");
-		// Every "…on" key read below must hold a string with at least as many characters as its
-		// part array has slots, because Substring(i, 1) needs position i to exist. A string of
-		// "0"/"1" flags, one per slot, meets this. Slots at index 36 or higher are never visited,
+		// Every "…on" key read below holds "0"/"1" flags, one per slot of its part array. A
+		// shorter string is padded with "0", so its missing slots are hidden. Slots at index 36 or higher are never visited,
 		// so their renderers keep whatever enabled state they already had.
 		for (int i = 0; i < 36; i++)
 		{
@@ -174,7 +173,7 @@ public class gunrackshotgun : gunrackmain
 			{
 				// Any character other than "1", including "0" or anything else, switches the
 				// renderer off.
-				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					bodymaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -185,7 +184,7 @@ public class gunrackshotgun : gunrackmain
 			}
 			if (i < muzzlematerial.Length && null != muzzlematerial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					muzzlematerial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -196,7 +195,7 @@ public class gunrackshotgun : gunrackmain
 			}
 			if (i < topreceivermaterial.Length && null != topreceivermaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "topreceivermaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "topreceivermaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					topreceivermaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -207,7 +206,7 @@ public class gunrackshotgun : gunrackmain
 			}
 			if (i < buttstockmaterial.Length && null != buttstockmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -218,7 +217,7 @@ public class gunrackshotgun : gunrackmain
 			}
 			if (i < handguardmaterial.Length && null != handguardmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					handguardmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -229,7 +228,7 @@ public class gunrackshotgun : gunrackmain
 			}
 			if (i < magazinematerial.Length && null != magazinematerial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					magazinematerial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -240,7 +239,7 @@ public class gunrackshotgun : gunrackmain
 			}
 			if (i < bottomrailmaterial.Length && null != bottomrailmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -251,7 +250,7 @@ public class gunrackshotgun : gunrackmain
 			}
 			if (i < sightsmaterial.Length && null != sightsmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					// When several sights flags are "1", the loop leaves sightsnumber at the
@@ -265,7 +264,7 @@ public class gunrackshotgun : gunrackmain
 			}
 			if (i < siderailmaterial.Length && null != siderailmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -276,7 +275,7 @@ public class gunrackshotgun : gunrackmain
 			}
 			if (i < barrelmaterial.Length && null != barrelmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 				}

@@ -83,13 +83,13 @@ public class gunrackvector : gunrackmain
 			PlayerPrefs.SetString(racknumber + "sightsmaterialon", ("" + PlayerPrefs.GetString(racknumber + "sightsmaterialon") + "0"));
 		}
 		// Each "...materialon" string holds one character per part, "1" shown and anything else
-		// hidden. The loop stops at 16 parts, and Substring throws if a string is shorter than the
-		// part array it is checked against.
+		// hidden. The loop stops at 16 parts, and a string shorter than the part array it is
+		// checked against is padded with "0", which hides the parts past its end.
 		for (int i = 0; i < 16; i++)
 		{
 			if (i < buttstockmaterial.Length && buttstockmaterial[i] != null)
 			{
-				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -100,7 +100,7 @@ public class gunrackvector : gunrackmain
 			}
 			if (i < magazinematerial.Length && magazinematerial[i] != null)
 			{
-				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					magazinematerial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -111,7 +111,7 @@ public class gunrackvector : gunrackmain
 			}
 			if (i < bottomrailmaterial.Length && bottomrailmaterial[i] != null)
 			{
-				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -122,7 +122,7 @@ public class gunrackvector : gunrackmain
 			}
 			if (i < sightsmaterial.Length && sightsmaterial[i] != null)
 			{
-				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					// The last visible sight index wins, so with several "1"s sightsnumber ends at
@@ -136,7 +136,7 @@ public class gunrackvector : gunrackmain
 			}
 			if (i < siderailmaterial.Length && siderailmaterial[i] != null)
 			{
-				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -147,7 +147,7 @@ public class gunrackvector : gunrackmain
 			}
 			if (i < barrelmaterial.Length && barrelmaterial[i] != null)
 			{
-				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
 					barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
