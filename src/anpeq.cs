@@ -15,6 +15,10 @@ public class anpeq : MonoBehaviour
         anpeqopen = false;
         rect = GetComponent<RectTransform>();
         img = GetComponent<Image>();
+    }
+
+    private void OnEnable()
+    {
         fpsrangemain.onanpeqed += anpeqed;
         fpsrangemain.onzoomed += zoomed;
     }

@@ -20,6 +20,10 @@ public class crosshair : MonoBehaviour {
 		rect = GetComponent<RectTransform>();
 		size = rect.sizeDelta;
 		img = GetComponent<Image>();
+	}
+
+	void OnEnable () {
+
 		fpsrangemain.onzoomed += new fpsrangemain.zoomed(zoomed);
 		fpsrangemain.ondisablereload += new fpsrangemain.disablereloaded(disable);
 	}

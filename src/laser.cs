@@ -15,6 +15,10 @@ public class laser : MonoBehaviour
         laseropen = false;
         rect = GetComponent<RectTransform>();
         img = GetComponent<Image>();
+    }
+
+    private void OnEnable()
+    {
         fpsrangemain.onlasered += lasered;
         fpsrangemain.onzoomed += zoomed;
     }

@@ -12,6 +12,10 @@ public class zoomimage : MonoBehaviour
     private void Awake()
     {
         img = GetComponent<Image>();
+    }
+
+    private void OnEnable()
+    {
         fpsrangemain.onaimed += zoomed;
     }
 
