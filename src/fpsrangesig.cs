@@ -37,17 +37,15 @@ public class fpsrangesig :fpsrangemain {
 		}
 
 
-		// These checks mix toprailmaterial with entries from siderailmaterial, so a side
-		// attachment can also enable a top button.
-		if (guncode.toprailmaterial[0].GetComponent<Renderer>().enabled == true || guncode.siderailmaterial[3].GetComponent<Renderer>().enabled == true || guncode.siderailmaterial[6].GetComponent<Renderer>().enabled == true )
+		if (guncode.toprailmaterial[0].GetComponent<Renderer>().enabled == true || guncode.toprailmaterial[3].GetComponent<Renderer>().enabled == true || guncode.toprailmaterial[6].GetComponent<Renderer>().enabled == true )
 		{
 			GameObject.Find("TopAnpeq Button").SendMessage("enablethis");
 		}
-		else if (guncode.toprailmaterial[1].GetComponent<Renderer>().enabled == true || guncode.siderailmaterial[4].GetComponent<Renderer>().enabled == true || guncode.siderailmaterial[7].GetComponent<Renderer>().enabled == true )
+		else if (guncode.toprailmaterial[1].GetComponent<Renderer>().enabled == true || guncode.toprailmaterial[4].GetComponent<Renderer>().enabled == true || guncode.toprailmaterial[7].GetComponent<Renderer>().enabled == true )
 		{
 			GameObject.Find("TopFlash Button").SendMessage("enablethis");
 		}
-		else if (guncode.toprailmaterial[2].GetComponent<Renderer>().enabled == true || guncode.siderailmaterial[5].GetComponent<Renderer>().enabled == true || guncode.siderailmaterial[8].GetComponent<Renderer>().enabled == true )
+		else if (guncode.toprailmaterial[2].GetComponent<Renderer>().enabled == true || guncode.toprailmaterial[5].GetComponent<Renderer>().enabled == true || guncode.toprailmaterial[8].GetComponent<Renderer>().enabled == true )
 		{
 			GameObject.Find("TopLaser Button").SendMessage("enablethis");
 		}
