@@ -393,27 +393,27 @@ public class fpsrangemp5 : fpsrangemain
         else if (guncode.barrelmaterial[0].GetComponent<Renderer>().enabled)
         {
             GetComponent<AudioSource>().PlayOneShot(shootgun);
-            guncode.toprailmaterial[0].BroadcastMessage("Startbuild", "1");
+            guncode.barrelmaterial[0].BroadcastMessage("Startbuild", "1");
         }
         else if (guncode.barrelmaterial[1].GetComponent<Renderer>().enabled)
         {
             GetComponent<AudioSource>().PlayOneShot(shootgun);
-            guncode.toprailmaterial[1].BroadcastMessage("Startbuild", "1");
+            guncode.barrelmaterial[1].BroadcastMessage("Startbuild", "1");
         }
         else if (guncode.barrelmaterial[2].GetComponent<Renderer>().enabled)
         {
             GetComponent<AudioSource>().PlayOneShot(shootgun);
-            guncode.toprailmaterial[2].BroadcastMessage("Startbuild", "1");
+            guncode.barrelmaterial[2].BroadcastMessage("Startbuild", "1");
         }
         else if (guncode.barrelmaterial[3].GetComponent<Renderer>().enabled)
         {
             GetComponent<AudioSource>().PlayOneShot(shootgun);
-            guncode.toprailmaterial[3].BroadcastMessage("Startbuild", "1");
+            guncode.barrelmaterial[3].BroadcastMessage("Startbuild", "1");
         }
         else if (guncode.barrelmaterial[4].GetComponent<Renderer>().enabled)
         {
             GetComponent<AudioSource>().PlayOneShot(shootgun);
-            guncode.toprailmaterial[4].BroadcastMessage("Startbuild", "1");
+            guncode.barrelmaterial[4].BroadcastMessage("Startbuild", "1");
         }
     }
 
