@@ -255,12 +255,14 @@ public class knifecontrol : buildmain
         // Stop angles are 40 degrees apart from 160, so wheelval 0 settles at 160 and wheelval 1
         // at 200, both inside the 140 to 220 clamp.
         float stoppoint = 160 + (wheelval * 40);
-        yield return mainwheel.transform.DOLocalRotate( new Vector3(0, stoppoint, 0f),0.2f, RotateMode.Fast)
-            .SetEase(Ease.OutSine).WaitForCompletion();
+        wheeltween = mainwheel.transform.DOLocalRotate( new Vector3(0, stoppoint, 0f),0.2f, RotateMode.Fast)
+            .SetEase(Ease.OutSine);
+        yield return wheeltween.WaitForCompletion();
         // Pushes the chosen piece 20% further from its parent's origin. Each call scales the
         // current position again, so repeated calls move it further out.
-        yield return wheelpieces[wheelval].DOLocalMove(wheelpieces[wheelval].localPosition * 1.2f, 0.2f)
-            .SetEase(Ease.OutSine).WaitForCompletion();
+        wheeltween = wheelpieces[wheelval].DOLocalMove(wheelpieces[wheelval].localPosition * 1.2f, 0.2f)
+            .SetEase(Ease.OutSine);
+        yield return wheeltween.WaitForCompletion();
         GetComponent<AudioSource>().PlayOneShot(wheelstick);
     }
 }
