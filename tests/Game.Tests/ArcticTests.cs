@@ -76,6 +76,20 @@ public class ArcticTests
 		Assert.False(Host.Find("Bonus").activeSelf);
 	}
 
+	// A soldier still rising when the round is stopped lies down dead: a shot on it scores nothing.
+	[Fact]
+	public void ASoldierStoppedWhileRisingStaysDead()
+	{
+		arcticscene a = Open();
+		Run("tap Start Button", "seconds 3.5");
+		arcticmove rising = Soldiers.Single(s => iTween.Count(s.gameObject) != 0);
+		Run("tap Stop Button", "seconds 1");
+		Assert.True(rising.dead);
+		ZombieTests.Shoot(Part(rising, "Body"));
+		Assert.Equal(0, a.score);
+		NoException();
+	}
+
 	// One soldier rises a second; unhit it falls after six seconds up; stopping lowers all and the timer.
 	[Fact]
 	public void SoldiersRiseInTurnFallUnhitAndStopWithTheRound()

@@ -83,6 +83,22 @@ public class BuildTests
 		Assert.True((b.magazine.transform.localPosition - rest).magnitude < 1e-4f);
 	}
 
+	// A press on the wheel while the picked piece still slid out put it back at rest, but the slide,
+	// never kept in wheeltween, was not killed and pushed it out again under the held wheel.
+	[Fact]
+	public void M4WheelPressDuringThePushKeepsThePieceAtRest()
+	{
+		buildmain b = Open(0);
+		EventSystem.PointerDown(F("Wheel Area"), Vector2.zero);
+		EventSystem.Drag(F("Wheel Area"), new Vector2(-80 / 0.375f, 0));
+		EventSystem.PointerUp(F("Wheel Area"), Vector2.zero);
+		Engine.RunSeconds(0.3f);
+		EventSystem.PointerDown(F("Wheel Area"), Vector2.zero);
+		Engine.RunSeconds(0.3f);
+		Vector3 rest = new Vector3(Mathf.Sin(80 * Mathf.Deg2Rad), 0, Mathf.Cos(80 * Mathf.Deg2Rad));
+		Assert.True((b.magazine.transform.localPosition - rest).magnitude < 1e-4f);
+	}
+
 	[Fact]
 	public void M4PartButtonShowsOneMagazine()
 	{
@@ -218,6 +234,20 @@ public class BuildTests
 		Assert.Equal("sg2_c", r.siderailmaterial[0].GetComponent<Renderer>().material.mainTexture.name);
 	}
 
+	// Handguard options 4 and 5 swap barrel 0 for barrel 1, but the top rail stayed on its barrel-0
+	// piece [0] instead of moving to its barrel 1-2 twin [1].
+	[Theory]
+	[InlineData("handguard4")]
+	[InlineData("handguard5")]
+	public void Mp5HandguardThatSwapsBarrel0MovesTheTopRailWithIt(string tap)
+	{
+		buildmain b = Open(8);
+		Pick(b, 8, "handguard");
+		Tap(tap);
+		Assert.StartsWith("01", On("barrel"));
+		Assert.StartsWith("010", On("toprail"));
+	}
+
 	// Remove hid only the first variants: mp5's stocks 5-13 (7-13 go with handguard option 1), scar's
 	// stock 5, arx's M203 and SARX rails (15-17) stayed on the gun. From a gun without the part, what
 	// the buttons show, Remove hides again.
@@ -236,5 +266,38 @@ public class BuildTests
 		Assert.Contains('1', On(part));
 		Tap("Remove");
 		Assert.DoesNotContain('1', On(part));
+	}
+
+	// A handguard swap moved an equipped bottom rail onto another handguard's mesh: acr's handguard 3
+	// put rails 2 and 3 on 4 and 7 (its rail buttons give 6 and 9), ak47's handguard 2 put rails 0 and
+	// 2 on handguard 1's slots 1 and 4. After the swap the rail sits where its button puts it on that
+	// handguard.
+	[Theory]
+	[InlineData(30, "bottomrail2 handguard3", "handguard3 bottomrail2")]
+	[InlineData(7, "bottomrail0 handguard2", "handguard2 bottomrail0")]
+	public void HandguardSwapMovesTheBottomRailWhereItsButtonPutsIt(int gun, string taps, string reference)
+	{
+		string Build(string t)
+		{
+			buildmain b = Open(gun);
+			foreach (string tap in t.Split(' ')) { Pick(b, gun, tap[..^1]); Tap(tap); }
+			return On("bottomrail");
+		}
+		string expected = Build(reference);
+		Assert.Equal(expected, Build(taps));
+	}
+
+	// dsr's sights camo painted sight 3 three times, gave the thermal sight (6) nothing and sight 4 the
+	// thermal texture; the rack (gunrackdsr) paints 4 internal, 5 plain and 6 thermal.
+	[Fact]
+	public void DsrSightsCamoPaintsEverySightWithItsOwnTextures()
+	{
+		buildmain b = Open(15);
+		Pick(b, 15, "sights");
+		Tap("camo2");
+		string T(int i) => R("sights", i).material.mainTexture.name;
+		Assert.Equal("intsightstextures[2]", T(4));
+		Assert.Equal("sightstextures[2]", T(5));
+		Assert.Equal("thermaltextures[2]", T(6));
 	}
 }

@@ -138,6 +138,18 @@ public class MenuTests
 		NoExceptions();
 	}
 
+	// A wheel let go at 356-359 degrees snapped to 375, which its 0-360 angle never equals: the ease
+	// never ended, so the slot-15 part (the magazine) was never picked nor slid out.
+	[Fact]
+	public void TurnWheelLetGoJustBelow360SnapsTo15AndSlidesTheMagazineOut()
+	{
+		Host.Start();
+		Run("load 12", "frames 1", "mouse 600 100 down", "frames 1", "mouse 615 100 down", "frames 1", "mouse 615 100 up", "frames 60");
+		Turn t = Object.FindObjectOfType<Turn>();
+		Assert.Same(t.magazine, t.piece);
+		Assert.True(t.magazine.transform.position.x > 0.4f);
+	}
+
 	[Fact]
 	public void TurnMenuButtonsOpenTheirPagesAndTheGunStillTurnsAfterThatTap()
 	{

@@ -158,6 +158,105 @@ public class RackTests
 		Assert.Equal("fpsrangemp7", Application.loadedLevelName);
 	}
 
+	// A saved colour whose red is 0, such as (0, 0.5, 1), comes back on the rack like any other; only
+	// (0, 0, 0), which savegun copies for a colour never saved, leaves the part's tint alone.
+	[Fact]
+	public void ASavedColourWithNoRedIsRestored()
+	{
+		Host.Start();
+		Color c = new Color(0, 0.5f, 1f);
+		foreach (string gun in new[] { "awp", "arx" })
+		{
+			int i = Array.IndexOf(Host.guns, gun);
+			PlayerPrefs.DeleteAll();
+			Build("1", i, 1, true, c);
+			PlayerPrefs.SetString("1", "gun" + i);
+			Engine.LoadScene(Host.savegunrack);
+			Engine.Step();
+			Assert.True(Tinted(UnityEngine.Object.FindObjectOfType<savegun>().guns[1], c), gun);
+			NoException();
+		}
+	}
+
+	// A rail piece shown together with the handgrip gets its finish's rail texture loaded, not the
+	// texture the model was left with.
+	[Fact]
+	public void RailPiecesShownWithTheHandgripGetTheirTextureLoaded()
+	{
+		Host.Start();
+		foreach (var (gun, odd, rail) in new[] { ("arx", true, 1), ("awp", false, 2) })
+		{
+			int i = Array.IndexOf(Host.guns, gun);
+			PlayerPrefs.DeleteAll();
+			Build("1", i, 2, odd, Color.white);
+			PlayerPrefs.SetString("1", "gun" + i);
+			Engine.LoadScene(Host.savegunrack);
+			Engine.Step();
+			Renderer r = UnityEngine.Object.FindObjectOfType<savegun>().guns[1].GetComponent<gunrackmain>().bottomrailmaterial[rail].GetComponent<Renderer>();
+			Assert.True(r.enabled, gun);
+			Assert.False(r.material.mainTexture.name.EndsWith("]"), gun + " " + r.material.mainTexture.name);
+		}
+	}
+
+	// A slot whose on/off strings are shorter than the gun's part arrays (another gun's, or saved
+	// before parts were added) or empty still comes back: the flags past a string's end read as hidden.
+	[Fact]
+	public void ASlotWithShortOrEmptyFlagStringsRestoresWithTheMissingPartsHidden()
+	{
+		Host.Start();
+		foreach (string gun in Host.guns.Take(Host.knife + 1))
+		{
+			int i = Array.IndexOf(Host.guns, gun);
+			PlayerPrefs.DeleteAll();
+			Build("1", i, 1, true, Color.white);
+			PlayerPrefs.SetString("1", "gun" + i);
+			foreach (string p in parts) PlayerPrefs.SetString("1" + p + "materialon", "01");
+			PlayerPrefs.SetString("1sightsmaterialon", "");
+			Engine.LoadScene(Host.savegunrack);
+			Engine.Step();
+			NoException();
+			gunrackmain g = UnityEngine.Object.FindObjectOfType<savegun>().guns[1].GetComponent<gunrackmain>();
+			// The p90's and the magnum's loaders leave the bottom rail as it stands.
+			Assert.True(g.bottomrailmaterial[1].GetComponent<Renderer>().enabled || gun == "p90" || gun == "magnum", gun);
+			Assert.DoesNotContain(g.bottomrailmaterial.Skip(2).Concat(g.sightsmaterial), m => m.GetComponent<Renderer>().enabled);
+		}
+	}
+
+	// The l85a2's last bottom-rail option is parts 15 and 16 together (l85a2control); a slot saved with it shows both.
+	[Fact]
+	public void AnL85a2SavedWithItsLastBottomRailOptionShowsBothParts()
+	{
+		Host.Start();
+		Build("1", 14, 1, false, Color.white);
+		PlayerPrefs.SetString("1", "gun14");
+		PlayerPrefs.SetString("1bottomrailmaterialon", new string('0', 15) + "11" + new string('0', 35));
+		Engine.LoadScene(Host.savegunrack);
+		Engine.Step();
+		GameObject[] rail = UnityEngine.Object.FindObjectOfType<savegun>().guns[1].GetComponent<gunrackmain>().bottomrailmaterial;
+		Assert.True(rail[15].GetComponent<Renderer>().enabled);
+		Assert.True(rail[16].GetComponent<Renderer>().enabled);
+		NoException();
+	}
+
+	// The m14's handguard piece 1 comes with the grip, piece 2, and each takes its own camo (m14control):
+	// piece 1 shows the handguard's, not the grip's.
+	[Fact]
+	public void AnM14HandguardShowsItsOwnCamoBesideAGripOfAnother()
+	{
+		Host.Start();
+		Build("1", 21, 0, false, Color.white);
+		PlayerPrefs.SetString("1", "gun21");
+		PlayerPrefs.SetString("1handguardmaterialon", "01100" + new string('0', 13));
+		PlayerPrefs.SetInt("1handguardmaterial", 2);
+		PlayerPrefs.SetInt("1gripmaterial", 1);
+		Engine.LoadScene(Host.savegunrack);
+		Engine.Step();
+		GameObject[] handguard = UnityEngine.Object.FindObjectOfType<savegun>().guns[1].GetComponent<gunrackmain>().handguardmaterial;
+		Assert.Equal("m14_c", handguard[1].GetComponent<Renderer>().material.mainTexture.name);
+		Assert.Equal("m14_b", handguard[2].GetComponent<Renderer>().material.mainTexture.name);
+		NoException();
+	}
+
 	// Issue "Every gun's scenes open and do their main job", the rack: for every gun, a build saved in
 	// slots 1 and 2 comes back through its Startbuild (on/off flags, finishes, colours where its code
 	// keeps them); in its build scene a gun never built takes its defaults through Startbuild1.

@@ -289,6 +289,22 @@ public class RangeTests
 		NoException();
 	}
 
+	// Switched off and on again (a weapon swap), the gun still fires and the crosshair still hides on aim.
+	[Fact]
+	public void GunAndCrosshairAnswerAfterBeingSwitchedOffAndOn()
+	{
+		fpsrangemain main = Open("m4");
+		aim cross = Host.Find("crosshair").GetComponent<aim>();
+		main.enabled = cross.enabled = false;
+		Engine.Step();
+		main.enabled = cross.enabled = true;
+		Press("Shoot Button");
+		Assert.Equal("29", Ammo);
+		Press("Aim Button");
+		Assert.False(Img("crosshair").enabled);
+		NoException();
+	}
+
 	// A shot shows the m4's muzzle flash (barrel part 4, which the script sends Startbuild) for one step.
 	[Fact]
 	public void M4ShotFlashesTheMuzzleForAStep()

@@ -85,6 +85,18 @@ public class ZombieTests
 		NoException();
 	}
 
+	// One offer raises prestige once: a second tap at level 1 changes nothing.
+	[Fact]
+	public void PrestigeTappedTwiceRisesOnce()
+	{
+		Host.Start();
+		register.ins.level = 25;
+		Run("load 5", "frames 1", "tap Prestige Button", "tap Prestige Button");
+		Assert.Equal(1, register.ins.prestige);
+		Assert.Equal(1, PlayerPrefs.GetInt("prestige"));
+		NoException();
+	}
+
 	// Game Center opens from the menu; play leads through the zombie rack to a round with the picked gun.
 	[Fact]
 	public void PlayPicksASavedGunOnTheZombieRackForTheRound()
