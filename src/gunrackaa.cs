@@ -189,12 +189,11 @@ public class gunrackaa : gunrackmain
 			for (int i=0;i<36;i++)
 			{ 
 			 // Each "...materialon" string holds one character per renderer, and "1" means
-			 // visible. Each string must be at least as long as its array, because Substring(i,1)
-			 // is read for every index below the length. Null slots are skipped but still take a
-			 // position in the string.
+			 // visible. A string shorter than its array reads as "0" past its end, so those
+			 // renderers are hidden. Null slots are skipped but still take a position in the string.
 			 if ( i<buttstockmaterial.Length && null!=buttstockmaterial[i])
 			 { 
-				if ( PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -206,7 +205,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<handguardmaterial.Length && null!=handguardmaterial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					handguardmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -218,7 +217,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<magazinematerial.Length && null!=magazinematerial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					magazinematerial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -230,7 +229,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<bottomrailmaterial.Length && null!=bottomrailmaterial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -242,7 +241,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<sightsmaterial.Length && null!=sightsmaterial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					// The loop runs in ascending order, so sightsnumber ends as the highest
@@ -257,7 +256,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<siderailmaterial.Length && null!=siderailmaterial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -269,7 +268,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<barrelmaterial.Length && null!=barrelmaterial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{ 
 					barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -281,7 +280,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<bodymaterial.Length && null!=bodymaterial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					bodymaterial[i].GetComponent<Renderer>().enabled = true;
 				}
@@ -293,7 +292,7 @@ public class gunrackaa : gunrackmain
 		
 			if ( i<muzzlematerial.Length && null!=muzzlematerial[i])
 			{ 
-				if ( PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(i,1) == "1")
+				if ( PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					muzzlematerial[i].GetComponent<Renderer>().enabled =true;
 				}
@@ -614,7 +613,7 @@ public class gunrackaa : gunrackmain
 		Color savedcolor = Color.white;
 
 		//red green and blue
-		if(PlayerPrefs.HasKey(racknumber + "bodycolorr") && PlayerPrefs.GetFloat(racknumber + "bodycolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "bodycolorr") && colorsaved(racknumber + "body")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "bodycolorr") ,  
 			                         PlayerPrefs.GetFloat(racknumber + "bodycolorg"), 
@@ -623,10 +622,9 @@ public class gunrackaa : gunrackmain
 			changecolor(savedcolor,"body");
 		}
 
-		// A colour is applied only if its red key exists and is non-zero. A saved colour with red
-		// exactly 0 is treated as absent, whatever its green and blue. Alpha is always forced to
-		// 1.
-		if(PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && PlayerPrefs.GetFloat(racknumber + "muzzlecolorr")!=0) 
+		// A colour is applied only if its red key exists and it is not (0, 0, 0), which savegun
+		// copies for a colour never saved. Alpha is always forced to 1.
+		if(PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && colorsaved(racknumber + "muzzle")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "muzzlecolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "muzzlecolorg"),
@@ -635,7 +633,7 @@ public class gunrackaa : gunrackmain
 			changecolor(savedcolor,"muzzle");
 		}
 
-		if(PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && PlayerPrefs.GetFloat(racknumber + "buttstockcolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && colorsaved(racknumber + "buttstock")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "buttstockcolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "buttstockcolorg") , 
@@ -644,7 +642,7 @@ public class gunrackaa : gunrackmain
 			changecolor(savedcolor,"buttstock");
 		}
 
-		if(PlayerPrefs.HasKey(racknumber + "sightscolorr") && PlayerPrefs.GetFloat(racknumber + "sightscolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "sightscolorr") && colorsaved(racknumber + "sights")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "sightscolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "sightscolorg") , 
@@ -653,7 +651,7 @@ public class gunrackaa : gunrackmain
 			changecolor(savedcolor,"sights");
 		}
 
-		if(PlayerPrefs.HasKey(racknumber + "magazinecolorr") && PlayerPrefs.GetFloat(racknumber + "magazinecolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "magazinecolorr") && colorsaved(racknumber + "magazine")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "magazinecolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "magazinecolorg") , 
@@ -662,7 +660,7 @@ public class gunrackaa : gunrackmain
 			changecolor(savedcolor,"magazine");
 		}
 
-		if(PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && colorsaved(racknumber + "bottomrail")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "bottomrailcolorg") , 
@@ -671,7 +669,7 @@ public class gunrackaa : gunrackmain
 			changecolor(savedcolor,"bottomrail");
 		}
 
-		if(PlayerPrefs.HasKey(racknumber + "handguardcolorr") && PlayerPrefs.GetFloat(racknumber + "handguardcolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "handguardcolorr") && colorsaved(racknumber + "handguard")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "handguardcolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "handguardcolorg") , 
@@ -679,7 +677,7 @@ public class gunrackaa : gunrackmain
 			                         1);
 			changecolor(savedcolor,"handguard");
 		}
-		if(PlayerPrefs.HasKey(racknumber + "siderailcolorr") && PlayerPrefs.GetFloat(racknumber + "siderailcolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "siderailcolorr") && colorsaved(racknumber + "siderail")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "siderailcolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "siderailcolorg") , 
@@ -687,7 +685,7 @@ public class gunrackaa : gunrackmain
 			                         1);
 			changecolor(savedcolor,"siderail");
 		}
-		if(PlayerPrefs.HasKey(racknumber + "barrelcolorr") && PlayerPrefs.GetFloat(racknumber + "barrelcolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "barrelcolorr") && colorsaved(racknumber + "barrel")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "barrelcolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "barrelcolorg") , 
@@ -695,7 +693,7 @@ public class gunrackaa : gunrackmain
 			                         1);
 			changecolor(savedcolor,"barrel");
 		}
-		if(PlayerPrefs.HasKey(racknumber + "gripcolorr") && PlayerPrefs.GetFloat(racknumber + "gripcolorr")!=0) 
+		if(PlayerPrefs.HasKey(racknumber + "gripcolorr") && colorsaved(racknumber + "grip")) 
 		{
 			savedcolor = new Color( PlayerPrefs.GetFloat(racknumber + "gripcolorr") , 
 			                         PlayerPrefs.GetFloat(racknumber + "gripcolorg") , 

@@ -253,15 +253,15 @@ public class gunrackaac : gunrackmain
 	{
 		// Each "...materialon" string holds one character per part entry, and "1" means shown. Any
 		// other character hides the entry. The loop stops at 36, at the array length, or skips
-		// null entries, whichever applies first. The string must be at least as long as the
-		// highest index checked, or Substring throws.
+		// null entries, whichever applies first. A string shorter than the highest index checked
+		// reads as "0" past its end, which hides those entries.
 		for(int i=0;i<36;i++)
 		{
 			if(i<buttstockmaterial.Length && null != buttstockmaterial[i])
 			{
 			  // For example, a value of "1000" for a four-entry buttstock shows entry 0 and hides
 			  // entries 1 to 3.
-			  if(PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -275,7 +275,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<handguardmaterial.Length && null != handguardmaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				handguardmaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -289,7 +289,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<magazinematerial.Length && null != magazinematerial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				magazinematerial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -303,7 +303,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<bottomrailmaterial.Length && null != bottomrailmaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -317,7 +317,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<sightsmaterial.Length && null != sightsmaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 				// sightsnumber ends as the highest enabled sights index. With several "1" flags
@@ -334,7 +334,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<siderailmaterial.Length && null != siderailmaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -348,7 +348,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<toprailmaterial.Length && null != toprailmaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				toprailmaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -362,7 +362,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<barrelmaterial.Length && null != barrelmaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -378,7 +378,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<bodymaterial.Length && null != bodymaterial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				bodymaterial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -392,7 +392,7 @@ public class gunrackaac : gunrackmain
 		{
 			if(i<muzzlematerial.Length && null != muzzlematerial[i])
 			{
-			  if(PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(i,1) == "1")
+			  if(PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			  {
 				muzzlematerial[i].GetComponent<Renderer>().enabled = true;
 			  }
@@ -698,9 +698,8 @@ public class gunrackaac : gunrackmain
 				aac1textures[4] = (Texture2D)Resources.Load ("1aac_e");
 			}
 			
-			// This is an else-if chain, so only one bottom-rail family loads per build. Priority
-			// runs handgrip (entries 0, 14, 28), then plain rail, then aa2 (entries 12, 26, 40).
-			// If both a handgrip and an aa2 entry are shown, the aa2 slot is not loaded here.
+			// Each bottom-rail family loads when any of its entries is shown: handgrip (entries 0,
+			// 14, 28), plain rail, and aa2 (entries 12, 26, 40).
 			if(bottomrailmaterial[0].GetComponent<Renderer>().enabled || bottomrailmaterial[14].GetComponent<Renderer>().enabled || bottomrailmaterial[28].GetComponent<Renderer>().enabled)
 			{
 			if(bottomrailsave == 0)
@@ -724,7 +723,7 @@ public class gunrackaac : gunrackmain
 				handgriptextures[4] = (Texture2D)Resources.Load ("awp_handgrip_d");
 			}
 			}
-			else if(bottomrailmaterial[1].GetComponent<Renderer>().enabled || bottomrailmaterial[2].GetComponent<Renderer>().enabled || bottomrailmaterial[5].GetComponent<Renderer>().enabled || bottomrailmaterial[9].GetComponent<Renderer>().enabled || bottomrailmaterial[11].GetComponent<Renderer>().enabled || bottomrailmaterial[13].GetComponent<Renderer>().enabled || bottomrailmaterial[15].GetComponent<Renderer>().enabled || bottomrailmaterial[16].GetComponent<Renderer>().enabled || bottomrailmaterial[19].GetComponent<Renderer>().enabled || bottomrailmaterial[23].GetComponent<Renderer>().enabled || bottomrailmaterial[25].GetComponent<Renderer>().enabled || bottomrailmaterial[27].GetComponent<Renderer>().enabled || bottomrailmaterial[29].GetComponent<Renderer>().enabled || bottomrailmaterial[30].GetComponent<Renderer>().enabled || bottomrailmaterial[33].GetComponent<Renderer>().enabled || bottomrailmaterial[37].GetComponent<Renderer>().enabled || bottomrailmaterial[39].GetComponent<Renderer>().enabled || bottomrailmaterial[41].GetComponent<Renderer>().enabled)
+			if(bottomrailmaterial[1].GetComponent<Renderer>().enabled || bottomrailmaterial[2].GetComponent<Renderer>().enabled || bottomrailmaterial[5].GetComponent<Renderer>().enabled || bottomrailmaterial[9].GetComponent<Renderer>().enabled || bottomrailmaterial[11].GetComponent<Renderer>().enabled || bottomrailmaterial[13].GetComponent<Renderer>().enabled || bottomrailmaterial[15].GetComponent<Renderer>().enabled || bottomrailmaterial[16].GetComponent<Renderer>().enabled || bottomrailmaterial[19].GetComponent<Renderer>().enabled || bottomrailmaterial[23].GetComponent<Renderer>().enabled || bottomrailmaterial[25].GetComponent<Renderer>().enabled || bottomrailmaterial[27].GetComponent<Renderer>().enabled || bottomrailmaterial[29].GetComponent<Renderer>().enabled || bottomrailmaterial[30].GetComponent<Renderer>().enabled || bottomrailmaterial[33].GetComponent<Renderer>().enabled || bottomrailmaterial[37].GetComponent<Renderer>().enabled || bottomrailmaterial[39].GetComponent<Renderer>().enabled || bottomrailmaterial[41].GetComponent<Renderer>().enabled)
 			{
 			if(bottomrailsave == 0)
 			{
@@ -747,7 +746,7 @@ public class gunrackaac : gunrackmain
 				bottomrailtextures[4] = (Texture2D)Resources.Load ("awp_bottomrail_d");
 			}
 			}
-			else if(bottomrailmaterial[12].GetComponent<Renderer>().enabled || bottomrailmaterial[26].GetComponent<Renderer>().enabled || bottomrailmaterial[40].GetComponent<Renderer>().enabled)
+			if(bottomrailmaterial[12].GetComponent<Renderer>().enabled || bottomrailmaterial[26].GetComponent<Renderer>().enabled || bottomrailmaterial[40].GetComponent<Renderer>().enabled)
 			{
 			if(bottomrailsave == 0)
 			{
@@ -987,12 +986,12 @@ public class gunrackaac : gunrackmain
 		Color col;
 		col = Color.white;
 		
-		// A part is tinted only if its red key exists and is not exactly 0. A saved colour with
-		// red 0 is treated the same as no colour and leaves the part untinted. The green and blue
+		// A part is tinted only if its red key exists and the colour is not (0, 0, 0), which
+		// savegun copies for a colour never saved; that leaves the part untinted. The green and blue
 		// keys are read without a HasKey check, so a missing one reads as 0.
 		if(PlayerPrefs.HasKey(racknumber + "bodycolorr"))
 		{ 
-			if(PlayerPrefs.GetFloat(racknumber + "bodycolorr") == 0)
+			if(!colorsaved(racknumber + "body"))
 			{
 				 
 			}
@@ -1006,7 +1005,7 @@ public class gunrackaac : gunrackmain
 		}
 		if(PlayerPrefs.HasKey(racknumber + "muzzlecolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "muzzlecolorr") == 0)
+			if(!colorsaved(racknumber + "muzzle"))
 			{
 				                
 			}
@@ -1020,7 +1019,7 @@ public class gunrackaac : gunrackmain
 		}
 		if(PlayerPrefs.HasKey(racknumber + "buttstockcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "buttstockcolorr") == 0)
+			if(!colorsaved(racknumber + "buttstock"))
 			{
 				  
 			}
@@ -1034,7 +1033,7 @@ public class gunrackaac : gunrackmain
 		}
 		if(PlayerPrefs.HasKey(racknumber + "sightscolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "sightscolorr") == 0)
+			if(!colorsaved(racknumber + "sights"))
 			{
 				    
 			}
@@ -1047,7 +1046,7 @@ public class gunrackaac : gunrackmain
 			}
 		}
 		if(PlayerPrefs.HasKey(racknumber + "magazinecolorr"))
-		{ if(PlayerPrefs.GetFloat(racknumber + "magazinecolorr") == 0)
+		{ if(!colorsaved(racknumber + "magazine"))
 			{
 				 
 			}
@@ -1060,7 +1059,7 @@ public class gunrackaac : gunrackmain
 			}
 		}
 		if(PlayerPrefs.HasKey(racknumber + "bottomrailcolorr"))
-		{ if(PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr") == 0)
+		{ if(!colorsaved(racknumber + "bottomrail"))
 			{
 				 
 			}
@@ -1074,7 +1073,7 @@ public class gunrackaac : gunrackmain
 		}
 		if(PlayerPrefs.HasKey(racknumber + "handguardcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "handguardcolorr") == 0)
+			if(!colorsaved(racknumber + "handguard"))
 			{
 				
 			}
@@ -1088,7 +1087,7 @@ public class gunrackaac : gunrackmain
 		}
 		if(PlayerPrefs.HasKey(racknumber + "siderailcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "siderailcolorr") == 0)
+			if(!colorsaved(racknumber + "siderail"))
 			{
 				
 			}
@@ -1102,7 +1101,7 @@ public class gunrackaac : gunrackmain
 		}
 		if(PlayerPrefs.HasKey(racknumber + "toprailcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "toprailcolorr") == 0)
+			if(!colorsaved(racknumber + "toprail"))
 			{
 				
 			}
@@ -1116,7 +1115,7 @@ public class gunrackaac : gunrackmain
 		}   
 		    if(PlayerPrefs.HasKey(racknumber + "barrelcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "barrelcolorr") == 0)
+			if(!colorsaved(racknumber + "barrel"))
 			{
 				
 			}
@@ -1132,7 +1131,7 @@ public class gunrackaac : gunrackmain
 		// earlier never overrides it.
 		if(PlayerPrefs.HasKey(racknumber + "gripcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "gripcolorr") == 0)
+			if(!colorsaved(racknumber + "grip"))
 			{
 				
 			}

@@ -408,9 +408,8 @@ public class gunrackbarold : gunrackmain
 	public override void Startbuild (string racknumber)
 	{
 		// The loop bound of 36 only caps the index; each part array is guarded by its own Length
-		// and null check, so arrays shorter than 36 are fine, but the saved "…materialon" string
-		// for a part must hold at least as many characters as that array has non-null entries or
-		// Substring throws.
+		// and null check, so arrays shorter than 36 are fine. A saved "…materialon" string shorter
+		// than its array is padded with "0", so the entries past its end are hidden.
 		for (int i = 0; i < 36; i++) {
 				
 				
@@ -419,49 +418,49 @@ public class gunrackbarold : gunrackmain
 				// Each saved "on" string holds one character per sub-mesh, in array order; only
 				// "1" shows the mesh, and any other character hides it. For example, "0100" shows
 				// only entry 1 of a four-entry array.
-				if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").Substring (i, 1) == "1") {
+				if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 					buttstockmaterial [i].GetComponent<Renderer> ().enabled = true;
 				} else {
 					buttstockmaterial [i].GetComponent<Renderer> ().enabled = false;
 				}
 				}
 				if (i < frontmaterial.Length && null != frontmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "frontmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "frontmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								frontmaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								frontmaterial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < handlematerial.Length && null != handlematerial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "handlematerialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "handlematerialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								handlematerial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								handlematerial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < handguardmaterial.Length && null != handguardmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								handguardmaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								handguardmaterial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < magazinematerial.Length && null != magazinematerial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "magazinematerialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "magazinematerialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								magazinematerial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								magazinematerial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < bottomrailmaterial.Length && null != bottomrailmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								bottomrailmaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								bottomrailmaterial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < sightsmaterial.Length && null != sightsmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								sightsmaterial [i].GetComponent<Renderer> ().enabled = true;
 								// After the loop this holds the highest sights index whose flag
 								// was "1", because later matches overwrite earlier ones; if no
@@ -472,7 +471,7 @@ public class gunrackbarold : gunrackmain
 						}
 				}
 				if (i < siderailmaterial.Length && null != siderailmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 
 								siderailmaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
@@ -480,28 +479,28 @@ public class gunrackbarold : gunrackmain
 						}
 				}
 				if (i < gripmaterial.Length && null != gripmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "gripmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "gripmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								gripmaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								gripmaterial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < barrelmaterial.Length && null != barrelmaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								barrelmaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								barrelmaterial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < bodymaterial.Length && null != bodymaterial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "bodymaterialon").Substring (i, 1) == "1") {								
+						if (PlayerPrefs.GetString (racknumber + "bodymaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {								
 								bodymaterial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								bodymaterial [i].GetComponent<Renderer> ().enabled = false;
 						}
 				}
 				if (i < muzzlematerial.Length && null != muzzlematerial [i]) {
-						if (PlayerPrefs.GetString (racknumber + "muzzlematerialon").Substring (i, 1) == "1") {
+						if (PlayerPrefs.GetString (racknumber + "muzzlematerialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 								muzzlematerial [i].GetComponent<Renderer> ().enabled = true;
 						} else {
 								muzzlematerial [i].GetComponent<Renderer> ().enabled = false;
@@ -731,8 +730,8 @@ public class gunrackbarold : gunrackmain
 				
 				
 				// Bottom rail entries 0 and 11 use the handgrip textures and all other entries use
-				// the rail textures, matching the assignments further down. The else means only
-				// one family is loaded, even when meshes from both are shown.
+				// the rail textures, matching the assignments further down. Each family is loaded
+				// when any of its meshes is shown.
 				if (bottomrailmaterial [0].GetComponent<Renderer> ().enabled || bottomrailmaterial [11].GetComponent<Renderer> ().enabled) {
 					if (bottomrailsave == 0) {
 						handgriptextures [0] = (Texture2D)Resources.Load ("mm_handgrip_a");
@@ -745,7 +744,8 @@ public class gunrackbarold : gunrackmain
 					} else if (bottomrailsave == 4) {
 						handgriptextures [4] = (Texture2D)Resources.Load ("mm_handgrip_e");
 					}
-				} else if (bottomrailmaterial [1].GetComponent<Renderer> ().enabled || bottomrailmaterial [2].GetComponent<Renderer> ().enabled || bottomrailmaterial [3].GetComponent<Renderer> ().enabled || bottomrailmaterial [4].GetComponent<Renderer> ().enabled || bottomrailmaterial [5].GetComponent<Renderer> ().enabled || bottomrailmaterial [6].GetComponent<Renderer> ().enabled || bottomrailmaterial [7].GetComponent<Renderer> ().enabled || bottomrailmaterial [8].GetComponent<Renderer> ().enabled || bottomrailmaterial [9].GetComponent<Renderer> ().enabled || bottomrailmaterial [10].GetComponent<Renderer> ().enabled || bottomrailmaterial [12].GetComponent<Renderer> ().enabled || bottomrailmaterial [13].GetComponent<Renderer> ().enabled || bottomrailmaterial [14].GetComponent<Renderer> ().enabled || bottomrailmaterial [15].GetComponent<Renderer> ().enabled || bottomrailmaterial [16].GetComponent<Renderer> ().enabled || bottomrailmaterial [17].GetComponent<Renderer> ().enabled || bottomrailmaterial [18].GetComponent<Renderer> ().enabled || bottomrailmaterial [19].GetComponent<Renderer> ().enabled || bottomrailmaterial [20].GetComponent<Renderer> ().enabled || bottomrailmaterial [21].GetComponent<Renderer> ().enabled) {
+				}
+				if (bottomrailmaterial [1].GetComponent<Renderer> ().enabled || bottomrailmaterial [2].GetComponent<Renderer> ().enabled || bottomrailmaterial [3].GetComponent<Renderer> ().enabled || bottomrailmaterial [4].GetComponent<Renderer> ().enabled || bottomrailmaterial [5].GetComponent<Renderer> ().enabled || bottomrailmaterial [6].GetComponent<Renderer> ().enabled || bottomrailmaterial [7].GetComponent<Renderer> ().enabled || bottomrailmaterial [8].GetComponent<Renderer> ().enabled || bottomrailmaterial [9].GetComponent<Renderer> ().enabled || bottomrailmaterial [10].GetComponent<Renderer> ().enabled || bottomrailmaterial [12].GetComponent<Renderer> ().enabled || bottomrailmaterial [13].GetComponent<Renderer> ().enabled || bottomrailmaterial [14].GetComponent<Renderer> ().enabled || bottomrailmaterial [15].GetComponent<Renderer> ().enabled || bottomrailmaterial [16].GetComponent<Renderer> ().enabled || bottomrailmaterial [17].GetComponent<Renderer> ().enabled || bottomrailmaterial [18].GetComponent<Renderer> ().enabled || bottomrailmaterial [19].GetComponent<Renderer> ().enabled || bottomrailmaterial [20].GetComponent<Renderer> ().enabled || bottomrailmaterial [21].GetComponent<Renderer> ().enabled) {
 					if (bottomrailsave == 0) {
 						bottomrailtextures [0] = (Texture2D)Resources.Load ("mm_bottomrail_a");
 					} else if (bottomrailsave == 1) {
@@ -1024,17 +1024,17 @@ public class gunrackbarold : gunrackmain
 		
 		///these are the loads///
 		Color col = Color.white;
-		// A red channel of exactly 0 counts the same as no saved colour, so a saved colour with
-		// red at 0 is not applied and the part stays as it was. Green and blue are read without a
+		// A colour of (0, 0, 0), which savegun copies for a colour never saved, counts the same as
+		// no saved colour, and the part stays as it was. Green and blue are read without a
 		// key check and fall back to 0 when absent.
-		if (PlayerPrefs.HasKey (racknumber + "bodycolorr")&&PlayerPrefs.GetFloat(racknumber + "bodycolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "bodycolorr")&&colorsaved(racknumber + "body")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "bodycolorr"),
 							PlayerPrefs.GetFloat (racknumber + "bodycolorg"),
 							PlayerPrefs.GetFloat (racknumber + "bodycolorb"), 
 							1);
 			changecolor (col, "body");
 		}
-		if (PlayerPrefs.HasKey (racknumber + "muzzlecolorr")&& PlayerPrefs.GetFloat (racknumber + "muzzlecolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "muzzlecolorr")&& colorsaved(racknumber + "muzzle")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "muzzlecolorr"),
 							PlayerPrefs.GetFloat (racknumber + "muzzlecolorg"),
 							PlayerPrefs.GetFloat (racknumber + "muzzlecolorb"), 
@@ -1042,7 +1042,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "muzzle");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "buttstockcolorr")&& PlayerPrefs.GetFloat (racknumber + "buttstockcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "buttstockcolorr")&& colorsaved(racknumber + "buttstock")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "buttstockcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "buttstockcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "buttstockcolorb"), 
@@ -1050,7 +1050,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "buttstock");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "sightscolorr")&& PlayerPrefs.GetFloat (racknumber + "sightscolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "sightscolorr")&& colorsaved(racknumber + "sights")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "sightscolorr"),
 							PlayerPrefs.GetFloat (racknumber + "sightscolorg"),
 							PlayerPrefs.GetFloat (racknumber + "sightscolorb"), 
@@ -1058,7 +1058,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "sights");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "magazinecolorr")&& PlayerPrefs.GetFloat (racknumber + "magazinecolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "magazinecolorr")&& colorsaved(racknumber + "magazine")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "magazinecolorr"),
 							PlayerPrefs.GetFloat (racknumber + "magazinecolorg"),
 							PlayerPrefs.GetFloat (racknumber + "magazinecolorb"), 
@@ -1066,7 +1066,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "magazine");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "bottomrailcolorr")&& PlayerPrefs.GetFloat (racknumber + "bottomrailcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "bottomrailcolorr")&& colorsaved(racknumber + "bottomrail")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "bottomrailcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "bottomrailcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "bottomrailcolorb"), 
@@ -1074,7 +1074,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "bottomrail");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "handguardcolorr")&& PlayerPrefs.GetFloat (racknumber + "handguardcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "handguardcolorr")&& colorsaved(racknumber + "handguard")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "handguardcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "handguardcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "handguardcolorb"), 
@@ -1082,7 +1082,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "handguard");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "siderailcolorr")&& PlayerPrefs.GetFloat (racknumber + "siderailcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "siderailcolorr")&& colorsaved(racknumber + "siderail")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "siderailcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "siderailcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "siderailcolorb"), 
@@ -1091,7 +1091,7 @@ public class gunrackbarold : gunrackmain
 			
 		}
 		// The piece name passed here has to match a branch in changecolor to have any effect.
-		if (PlayerPrefs.HasKey (racknumber + "toprailcolorr")&& PlayerPrefs.GetFloat (racknumber + "toprailcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "toprailcolorr")&& colorsaved(racknumber + "toprail")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "toprailcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "toprailcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "toprailcolorb"), 
@@ -1099,7 +1099,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "toprail");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "barrelcolorr")&& PlayerPrefs.GetFloat (racknumber + "barrelcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "barrelcolorr")&& colorsaved(racknumber + "barrel")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "barrelcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "barrelcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "barrelcolorb"), 
@@ -1107,7 +1107,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "barrel");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "gripcolorr")&& PlayerPrefs.GetFloat (racknumber + "gripcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "gripcolorr")&& colorsaved(racknumber + "grip")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "gripcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "gripcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "gripcolorb"), 
@@ -1115,7 +1115,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "grip");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "handlecolorr")&& PlayerPrefs.GetFloat (racknumber + "handlecolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "handlecolorr")&& colorsaved(racknumber + "handle")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "handlecolorr"),
 							PlayerPrefs.GetFloat (racknumber + "handlecolorg"),
 							PlayerPrefs.GetFloat (racknumber + "handlecolorb"), 
@@ -1123,7 +1123,7 @@ public class gunrackbarold : gunrackmain
 			changecolor (col, "handle");
 			
 		}
-		if (PlayerPrefs.HasKey (racknumber + "frontcolorr")&& PlayerPrefs.GetFloat (racknumber + "frontcolorr")!=0) {
+		if (PlayerPrefs.HasKey (racknumber + "frontcolorr")&& colorsaved(racknumber + "front")) {
 			col = new Color (PlayerPrefs.GetFloat (racknumber + "frontcolorr"),
 							PlayerPrefs.GetFloat (racknumber + "frontcolorg"),
 							PlayerPrefs.GetFloat (racknumber + "frontcolorb"), 

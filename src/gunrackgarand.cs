@@ -239,10 +239,9 @@ public override void Startbuild(string racknumber)
       if (i < buttstockmaterial.Length  && null != buttstockmaterial[i])
 		{
 			
-			// The stored on/off string needs at least one character per array entry, '1' meaning
-			// shown. A shorter string makes Substring throw before the remaining parts are
-			// processed.
-			if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i,1) == "1")
+			// The stored on/off string holds one character per array entry, '1' meaning shown. A
+			// shorter string is padded with "0", so the entries past its end are hidden.
+			if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
@@ -263,7 +262,7 @@ public override void Startbuild(string racknumber)
       if (i < frontmaterial.Length  && null != frontmaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "frontmaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "frontmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				frontmaterial[i].GetComponent<Renderer>().enabled = true;
@@ -282,7 +281,7 @@ public override void Startbuild(string racknumber)
       if (i < magazinematerial.Length  && null != magazinematerial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				magazinematerial[i].GetComponent<Renderer>().enabled = true;
@@ -301,7 +300,7 @@ public override void Startbuild(string racknumber)
       if (i < bottomrailmaterial.Length  && null != bottomrailmaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
@@ -321,7 +320,7 @@ public override void Startbuild(string racknumber)
       if (i < sightsmaterial.Length  && null != sightsmaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 				sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 				
@@ -344,7 +343,7 @@ public override void Startbuild(string racknumber)
       if (i < siderailmaterial.Length  && null != siderailmaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				siderailmaterial[i].GetComponent<Renderer>().enabled = true;
@@ -363,7 +362,7 @@ public override void Startbuild(string racknumber)
       if (i < topmaterial.Length  && null != topmaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "topmaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "topmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				topmaterial[i].GetComponent<Renderer>().enabled = true;
@@ -383,7 +382,7 @@ public override void Startbuild(string racknumber)
   if (i < barrelmaterial.Length  && null != barrelmaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				barrelmaterial[i].GetComponent<Renderer>().enabled = true;
@@ -402,7 +401,7 @@ public override void Startbuild(string racknumber)
      if (i < bodymaterial.Length && null != bodymaterial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				bodymaterial[i].GetComponent<Renderer>().enabled = true;
@@ -421,7 +420,7 @@ public override void Startbuild(string racknumber)
 		  if (i < muzzlematerial.Length  && null != muzzlematerial[i])
 		{
 			
-			if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(i,1) == "1")
+			if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 			{
 		
 				muzzlematerial[i].GetComponent<Renderer>().enabled = true;
@@ -800,7 +799,7 @@ bottomrailtextures[4] = (Texture2D)Resources.Load("mm_bottomrail_e");
 
 }
 
-else if (bottomrailmaterial[1].GetComponent<Renderer>().enabled || bottomrailmaterial[0].GetComponent<Renderer>().enabled)
+if (bottomrailmaterial[1].GetComponent<Renderer>().enabled || bottomrailmaterial[0].GetComponent<Renderer>().enabled)
 {
 if (bottomrailsave == 0)
 {
@@ -990,9 +989,9 @@ barrelmaterial[2].GetComponent<Renderer>().material.mainTexture = g1textures[bar
 // than being replaced by it.
 Color bebe = Color.white;
 
-// A stored red of exactly 0 counts as no saved tint, so a color such as (0, 0.5, 1) is never
-// restored and the part stays at its current color.
-if (PlayerPrefs.HasKey(racknumber + "bodycolorr") && PlayerPrefs.GetFloat(racknumber + "bodycolorr") != 0)
+// A stored color of (0, 0, 0), which savegun copies for a color never saved, counts as no saved
+// tint, and the part stays at its current color.
+if (PlayerPrefs.HasKey(racknumber + "bodycolorr") && colorsaved(racknumber + "body"))
 		{
 		// Alpha is always 1 here. For example, stored values 0.8, 0.2, 0.2 give an opaque reddish
 		// tint.
@@ -1000,43 +999,43 @@ if (PlayerPrefs.HasKey(racknumber + "bodycolorr") && PlayerPrefs.GetFloat(racknu
 		changecolor(bebe,"body");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && PlayerPrefs.GetFloat(racknumber + "muzzlecolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && colorsaved(racknumber + "muzzle"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "muzzlecolorr"),PlayerPrefs.GetFloat(racknumber + "muzzlecolorg"),PlayerPrefs.GetFloat(racknumber + "muzzlecolorb"),1);
 		changecolor(bebe,"muzzle");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && PlayerPrefs.GetFloat(racknumber + "buttstockcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && colorsaved(racknumber + "buttstock"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "buttstockcolorr"),PlayerPrefs.GetFloat(racknumber + "buttstockcolorg"),PlayerPrefs.GetFloat(racknumber + "buttstockcolorb"),1);
 		changecolor(bebe,"buttstock");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "sightscolorr") && PlayerPrefs.GetFloat(racknumber + "sightscolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "sightscolorr") && colorsaved(racknumber + "sights"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "sightscolorr"),PlayerPrefs.GetFloat(racknumber + "sightscolorg"),PlayerPrefs.GetFloat(racknumber + "sightscolorb"),1);
 		changecolor(bebe,"sights");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "magazinecolorr") && PlayerPrefs.GetFloat(racknumber + "magazinecolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "magazinecolorr") && colorsaved(racknumber + "magazine"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "magazinecolorr"),PlayerPrefs.GetFloat(racknumber + "magazinecolorg"),PlayerPrefs.GetFloat(racknumber + "magazinecolorb"),1);
 		changecolor(bebe,"magazine");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && colorsaved(racknumber + "bottomrail"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr"),PlayerPrefs.GetFloat(racknumber + "bottomrailcolorg"),PlayerPrefs.GetFloat(racknumber + "bottomrailcolorb"),1);
 		changecolor(bebe,"bottomrail");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "frontcolorr") && PlayerPrefs.GetFloat(racknumber + "frontcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "frontcolorr") && colorsaved(racknumber + "front"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "frontcolorr"),PlayerPrefs.GetFloat(racknumber + "frontcolorg"),PlayerPrefs.GetFloat(racknumber + "frontcolorb"),1);
 		changecolor(bebe,"front");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "siderailcolorr") && PlayerPrefs.GetFloat(racknumber + "siderailcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "siderailcolorr") && colorsaved(racknumber + "siderail"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "siderailcolorr"),PlayerPrefs.GetFloat(racknumber + "siderailcolorg"),PlayerPrefs.GetFloat(racknumber + "siderailcolorb"),1);
 		changecolor(bebe,"siderail");
@@ -1044,19 +1043,19 @@ if (PlayerPrefs.HasKey(racknumber + "siderailcolorr") && PlayerPrefs.GetFloat(ra
 
 // The piece name passed here must match one of the names checked in changecolor, or the call
 // changes nothing.
-if (PlayerPrefs.HasKey(racknumber + "toprailcolorr") && PlayerPrefs.GetFloat(racknumber + "toprailcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "toprailcolorr") && colorsaved(racknumber + "toprail"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "toprailcolorr"),PlayerPrefs.GetFloat(racknumber + "toprailcolorg"),PlayerPrefs.GetFloat(racknumber + "toprailcolorb"),1);
 		changecolor(bebe,"toprail");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "barrelcolorr") && PlayerPrefs.GetFloat(racknumber + "barrelcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "barrelcolorr") && colorsaved(racknumber + "barrel"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "barrelcolorr"),PlayerPrefs.GetFloat(racknumber + "barrelcolorg"),PlayerPrefs.GetFloat(racknumber + "barrelcolorb"),1);
 		changecolor(bebe,"barrel");
 		}
 
-if (PlayerPrefs.HasKey(racknumber + "topcolorr") && PlayerPrefs.GetFloat(racknumber + "topcolorr") != 0)
+if (PlayerPrefs.HasKey(racknumber + "topcolorr") && colorsaved(racknumber + "top"))
 		{
 		bebe = new Color(PlayerPrefs.GetFloat(racknumber + "topcolorr"),PlayerPrefs.GetFloat(racknumber + "topcolorg"),PlayerPrefs.GetFloat(racknumber + "topcolorb"),1);
 		changecolor(bebe,"top");

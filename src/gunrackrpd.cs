@@ -244,10 +244,9 @@ public class gunrackrpd : gunrackmain {
 			{
 				// Each "...materialon" key holds one character per slot, and "1" means shown. A
 				// missing key reads as an empty string, and any string shorter than i + 1
-				// characters makes Substring throw. The method then stops with part of the rack
-				// built. Example: a four-slot buttstock needs at least four characters, such as
-				// "1010".
-				if(PlayerPrefs.GetString(racknumber + "buttstockmaterialon").Substring(i,1) == "1")
+				// characters is padded with "0", so the slot is hidden. Example: a four-slot
+				// buttstock saved as "1010".
+				if(PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					buttstockmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -259,7 +258,7 @@ public class gunrackrpd : gunrackmain {
 			//barrel
 			if(i < barrelmaterial.Length && null != barrelmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "barrelmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					barrelmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -271,7 +270,7 @@ public class gunrackrpd : gunrackmain {
 			//handguard
 			if(i < handguardmaterial.Length && null != handguardmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "handguardmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					handguardmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -283,7 +282,7 @@ public class gunrackrpd : gunrackmain {
 			//magazine
 			if(i < magazinematerial.Length && null != magazinematerial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "magazinematerialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					// Magazines switch every renderer under the slot, children included, because a
 					// magazine slot can hold more than one mesh. Other groups switch only the
@@ -308,7 +307,7 @@ public class gunrackrpd : gunrackmain {
 			//bottomrail
 			if(i < bottomrailmaterial.Length && null != bottomrailmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					bottomrailmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -320,7 +319,7 @@ public class gunrackrpd : gunrackmain {
 			//sights
 			if(i < sightsmaterial.Length && null != sightsmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "sightsmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					sightsmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 					// The loop runs upward, so when several sights flags are "1", sightsnumber
@@ -336,7 +335,7 @@ public class gunrackrpd : gunrackmain {
 			//siderail
 			if(i < siderailmaterial.Length && null != siderailmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "siderailmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					siderailmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -348,7 +347,7 @@ public class gunrackrpd : gunrackmain {
 			//toprail
 			if(i < toprailmaterial.Length && null != toprailmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "toprailmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					toprailmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -360,7 +359,7 @@ public class gunrackrpd : gunrackmain {
 			//receiver1
 			if(i < bodymaterial.Length && null != bodymaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "bodymaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					bodymaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -372,7 +371,7 @@ public class gunrackrpd : gunrackmain {
 			//muzzle
 			if(i < muzzlematerial.Length && null != muzzlematerial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "muzzlematerialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					muzzlematerial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -384,7 +383,7 @@ public class gunrackrpd : gunrackmain {
 			//front
 			if(i < frontmaterial.Length && null != frontmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber + "frontmaterialon").Substring(i,1) == "1")
+				if(PlayerPrefs.GetString(racknumber + "frontmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
 					frontmaterial[i].gameObject.GetComponent<Renderer>().enabled = true;
 				}
@@ -821,7 +820,7 @@ public class gunrackrpd : gunrackmain {
 					rpd2textures[4] = (Texture2D)Resources.Load("2rpd_e");   				
 				}
 			}
-			else if(bottomrailmaterial[0].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[3].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[4].gameObject.GetComponent<Renderer>().enabled == true  || bottomrailmaterial[5].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[6].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[7].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[8].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[9].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[10].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[11].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[12].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[13].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[14].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[15].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[16].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[17].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[18].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[19].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[20].gameObject.GetComponent<Renderer>().enabled == true)
+			if(bottomrailmaterial[0].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[3].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[4].gameObject.GetComponent<Renderer>().enabled == true  || bottomrailmaterial[5].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[6].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[7].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[8].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[9].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[10].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[11].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[12].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[13].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[14].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[15].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[16].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[17].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[18].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[19].gameObject.GetComponent<Renderer>().enabled == true || bottomrailmaterial[20].gameObject.GetComponent<Renderer>().enabled == true)
 			{
 				if(bottomrailsave == 0)
 				{
@@ -1086,12 +1085,12 @@ public class gunrackrpd : gunrackmain {
 		Color col = Color.white;
 		
 		
-		// A colour is applied only when its red key exists and is not 0. A saved colour with zero
-		// red, such as pure blue, is skipped, and the part keeps its existing tint. Missing green
+		// A colour is applied only when its red key exists and is not (0, 0, 0), which savegun
+		// copies for a colour never saved; then the part keeps its existing tint. Missing green
 		// or blue keys read as 0, and alpha is always 1.
 		if(PlayerPrefs.HasKey(racknumber + "bodycolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "bodycolorr") != 0)
+			if(colorsaved(racknumber + "body"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "bodycolorr"), PlayerPrefs.GetFloat(racknumber + "bodycolorg"), PlayerPrefs.GetFloat(racknumber + "bodycolorb"),1);
 				// This goes through the same changecolor used by the colour picker, so saved and
@@ -1102,7 +1101,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "barrelcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "barrelcolorr") != 0)
+			if(colorsaved(racknumber + "barrel"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "barrelcolorr"), PlayerPrefs.GetFloat(racknumber + "barrelcolorg"), PlayerPrefs.GetFloat(racknumber + "barrelcolorb"),1);
 				changecolor(col,"barrel");
@@ -1111,7 +1110,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "muzzlecolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "muzzlecolorr") != 0)
+			if(colorsaved(racknumber + "muzzle"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "muzzlecolorr"), PlayerPrefs.GetFloat(racknumber + "muzzlecolorg"), PlayerPrefs.GetFloat(racknumber + "muzzlecolorb"),1);
 				changecolor(col,"muzzle");
@@ -1120,7 +1119,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "buttstockcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "buttstockcolorr") != 0)
+			if(colorsaved(racknumber + "buttstock"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "buttstockcolorr"), PlayerPrefs.GetFloat(racknumber + "buttstockcolorg"), PlayerPrefs.GetFloat(racknumber + "buttstockcolorb"),1);
 				changecolor(col,"buttstock");
@@ -1129,7 +1128,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "sightscolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "sightscolorr") != 0)
+			if(colorsaved(racknumber + "sights"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "sightscolorr"), PlayerPrefs.GetFloat(racknumber + "sightscolorg"), PlayerPrefs.GetFloat(racknumber + "sightscolorb"),1);
 				// Applying the sights colour also updates sightscolor, because it goes through
@@ -1140,7 +1139,7 @@ public class gunrackrpd : gunrackmain {
 		
 		if(PlayerPrefs.HasKey(racknumber + "magazinecolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "magazinecolorr") != 0)
+			if(colorsaved(racknumber + "magazine"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "magazinecolorr"), PlayerPrefs.GetFloat(racknumber + "magazinecolorg"), PlayerPrefs.GetFloat(racknumber + "magazinecolorb"),1);
 				changecolor(col,"magazine");
@@ -1149,7 +1148,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "bottomrailcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr") != 0)
+			if(colorsaved(racknumber + "bottomrail"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr"), PlayerPrefs.GetFloat(racknumber + "bottomrailcolorg"), PlayerPrefs.GetFloat(racknumber + "bottomrailcolorb"),1);
 				changecolor(col,"bottomrail");
@@ -1158,7 +1157,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "handguardcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "handguardcolorr") != 0)
+			if(colorsaved(racknumber + "handguard"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "handguardcolorr"), PlayerPrefs.GetFloat(racknumber + "handguardcolorg"), PlayerPrefs.GetFloat(racknumber + "handguardcolorb"),1);
 				changecolor(col,"handguard");
@@ -1167,7 +1166,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "siderailcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "siderailcolorr") != 0)
+			if(colorsaved(racknumber + "siderail"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "siderailcolorr"), PlayerPrefs.GetFloat(racknumber + "siderailcolorg"), PlayerPrefs.GetFloat(racknumber + "siderailcolorb"),1);
 				changecolor(col,"siderail");
@@ -1176,7 +1175,7 @@ public class gunrackrpd : gunrackmain {
 
 		if(PlayerPrefs.HasKey(racknumber + "toprailcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "toprailcolorr") != 0)
+			if(colorsaved(racknumber + "toprail"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "toprailcolorr"), PlayerPrefs.GetFloat(racknumber + "toprailcolorg"), PlayerPrefs.GetFloat(racknumber + "toprailcolorb"),1);
 				changecolor(col,"toprail");
@@ -1187,7 +1186,7 @@ public class gunrackrpd : gunrackmain {
 		// blocks does not change the result.
 		if(PlayerPrefs.HasKey(racknumber + "frontcolorr"))
 		{
-			if(PlayerPrefs.GetFloat(racknumber + "frontcolorr") != 0)
+			if(colorsaved(racknumber + "front"))
 			{
 				col = new Color(PlayerPrefs.GetFloat(racknumber + "frontcolorr"), PlayerPrefs.GetFloat(racknumber + "frontcolorg"), PlayerPrefs.GetFloat(racknumber + "frontcolorb"),1);
 				changecolor(col,"front");
