@@ -26,15 +26,13 @@ public class aaccontrol : buildmain
 	/// </summary>
 	public override IEnumerator seperate()
 	{
-		bool flag = this.seperateprocess;
-		if (flag)
+		if (this.seperateprocess)
 		{
 			yield break;
 		}
 		else
 		{
-			bool flag2 = this.seperated;
-			if (flag2)
+			if (this.seperated)
 			{
 				yield break;
 			}
@@ -203,11 +201,9 @@ public class aaccontrol : buildmain
 	/// </summary>
 	public override void changecolors(Color col, string piece)
 	{
-		bool flag = piece == "body";
-		if (flag)
+		if (piece == "body")
 		{
-			bool flag2 = this.bodypart == 0;
-			if (flag2)
+			if (this.bodypart == 0)
 			{
 				// The colour is written to .material, which gives each renderer its own material
 				// instance. Other guns that share the asset keep their colour.
@@ -222,8 +218,7 @@ public class aaccontrol : buildmain
 		}
 		else
 		{
-			bool flag3 = piece == "handguard";
-			if (flag3)
+			if (piece == "handguard")
 			{
 				for (int i = 0; i < this.main.handguardmaterial.Length; i++)
 				{
@@ -232,8 +227,7 @@ public class aaccontrol : buildmain
 			}
 			else
 			{
-				bool flag4 = piece == "magazine";
-				if (flag4)
+				if (piece == "magazine")
 				{
 					for (int j = 0; j < this.main.magazinematerial.Length; j++)
 					{
@@ -242,8 +236,7 @@ public class aaccontrol : buildmain
 				}
 				else
 				{
-					bool flag5 = piece == "barrel";
-					if (flag5)
+					if (piece == "barrel")
 					{
 						for (int k = 0; k < this.main.barrelmaterial.Length; k++)
 						{
@@ -252,8 +245,7 @@ public class aaccontrol : buildmain
 					}
 					else
 					{
-						bool flag6 = piece == "muzzle";
-						if (flag6)
+						if (piece == "muzzle")
 						{
 							for (int l = 0; l < this.main.muzzlematerial.Length; l++)
 							{
@@ -262,8 +254,7 @@ public class aaccontrol : buildmain
 						}
 						else
 						{
-							bool flag7 = piece == "sights";
-							if (flag7)
+							if (piece == "sights")
 							{
 								for (int m = 0; m < this.main.sightsmaterial.Length; m++)
 								{
@@ -272,8 +263,7 @@ public class aaccontrol : buildmain
 							}
 							else
 							{
-								bool flag8 = piece == "bottomrail";
-								if (flag8)
+								if (piece == "bottomrail")
 								{
 									for (int n = 0; n < this.main.bottomrailmaterial.Length; n++)
 									{
@@ -282,32 +272,29 @@ public class aaccontrol : buildmain
 								}
 								else
 								{
-									bool flag9 = piece == "toprail";
-									if (flag9)
+									if (piece == "toprail")
 									{
-										for (int num = 0; num < this.main.toprailmaterial.Length; num++)
+										for (int i = 0; i < this.main.toprailmaterial.Length; i++)
 										{
-											this.main.toprailmaterial[num].GetComponent<Renderer>().material.color = col;
+											this.main.toprailmaterial[i].GetComponent<Renderer>().material.color = col;
 										}
 									}
 									else
 									{
-										bool flag10 = piece == "siderail";
-										if (flag10)
+										if (piece == "siderail")
 										{
-											for (int num2 = 0; num2 < this.main.siderailmaterial.Length; num2++)
+											for (int i = 0; i < this.main.siderailmaterial.Length; i++)
 											{
-												this.main.siderailmaterial[num2].GetComponent<Renderer>().material.color = col;
+												this.main.siderailmaterial[i].GetComponent<Renderer>().material.color = col;
 											}
 										}
 										else
 										{
-											bool flag11 = piece == "buttstock";
-											if (flag11)
+											if (piece == "buttstock")
 											{
-												for (int num3 = 0; num3 < this.main.buttstockmaterial.Length; num3++)
+												for (int i = 0; i < this.main.buttstockmaterial.Length; i++)
 												{
-													this.main.buttstockmaterial[num3].GetComponent<Renderer>().material.color = col;
+													this.main.buttstockmaterial[i].GetComponent<Renderer>().material.color = col;
 												}
 											}
 										}
@@ -327,11 +314,9 @@ public class aaccontrol : buildmain
 	/// </summary>
 	public override void changecolor(Color col)
 	{
-		bool flag = this.piece == this.body;
-		if (flag)
+		if (this.piece == this.body)
 		{
-			bool flag2 = this.bodypart == 0;
-			if (flag2)
+			if (this.bodypart == 0)
 			{
 				this.main.bodymaterial[0].GetComponent<Renderer>().material.color = col;
 				this.main.bodymaterial[1].GetComponent<Renderer>().material.color = col;
@@ -344,8 +329,7 @@ public class aaccontrol : buildmain
 		}
 		else
 		{
-			bool flag3 = this.piece == this.handguard;
-			if (flag3)
+			if (this.piece == this.handguard)
 			{
 				for (int i = 0; i < this.main.handguardmaterial.Length; i++)
 				{
@@ -354,8 +338,7 @@ public class aaccontrol : buildmain
 			}
 			else
 			{
-				bool flag4 = this.piece == this.magazine;
-				if (flag4)
+				if (this.piece == this.magazine)
 				{
 					for (int j = 0; j < this.main.magazinematerial.Length; j++)
 					{
@@ -364,8 +347,7 @@ public class aaccontrol : buildmain
 				}
 				else
 				{
-					bool flag5 = this.piece == this.barrel;
-					if (flag5)
+					if (this.piece == this.barrel)
 					{
 						for (int k = 0; k < this.main.barrelmaterial.Length; k++)
 						{
@@ -374,8 +356,7 @@ public class aaccontrol : buildmain
 					}
 					else
 					{
-						bool flag6 = this.piece == this.muzzle;
-						if (flag6)
+						if (this.piece == this.muzzle)
 						{
 							for (int l = 0; l < this.main.muzzlematerial.Length; l++)
 							{
@@ -384,8 +365,7 @@ public class aaccontrol : buildmain
 						}
 						else
 						{
-							bool flag7 = this.piece == this.sights;
-							if (flag7)
+							if (this.piece == this.sights)
 							{
 								for (int m = 0; m < this.main.sightsmaterial.Length; m++)
 								{
@@ -394,8 +374,7 @@ public class aaccontrol : buildmain
 							}
 							else
 							{
-								bool flag8 = this.piece == this.bottomrail;
-								if (flag8)
+								if (this.piece == this.bottomrail)
 								{
 									for (int n = 0; n < this.main.bottomrailmaterial.Length; n++)
 									{
@@ -404,32 +383,29 @@ public class aaccontrol : buildmain
 								}
 								else
 								{
-									bool flag9 = this.piece == this.toprail;
-									if (flag9)
+									if (this.piece == this.toprail)
 									{
-										for (int num = 0; num < this.main.toprailmaterial.Length; num++)
+										for (int i = 0; i < this.main.toprailmaterial.Length; i++)
 										{
-											this.main.toprailmaterial[num].GetComponent<Renderer>().material.color = col;
+											this.main.toprailmaterial[i].GetComponent<Renderer>().material.color = col;
 										}
 									}
 									else
 									{
-										bool flag10 = this.piece == this.siderail;
-										if (flag10)
+										if (this.piece == this.siderail)
 										{
-											for (int num2 = 0; num2 < this.main.siderailmaterial.Length; num2++)
+											for (int i = 0; i < this.main.siderailmaterial.Length; i++)
 											{
-												this.main.siderailmaterial[num2].GetComponent<Renderer>().material.color = col;
+												this.main.siderailmaterial[i].GetComponent<Renderer>().material.color = col;
 											}
 										}
 										else
 										{
-											bool flag11 = this.piece == this.buttstock;
-											if (flag11)
+											if (this.piece == this.buttstock)
 											{
-												for (int num3 = 0; num3 < this.main.buttstockmaterial.Length; num3++)
+												for (int i = 0; i < this.main.buttstockmaterial.Length; i++)
 												{
-													this.main.buttstockmaterial[num3].GetComponent<Renderer>().material.color = col;
+													this.main.buttstockmaterial[i].GetComponent<Renderer>().material.color = col;
 												}
 											}
 										}
@@ -449,15 +425,13 @@ public class aaccontrol : buildmain
 	/// </summary>
 	public override IEnumerator unseperate()
 	{
-		bool flag = this.seperateprocess;
-		if (flag)
+		if (this.seperateprocess)
 		{
 			yield break;
 		}
 		else
 		{
-			bool flag2 = !this.seperated;
-			if (flag2)
+			if (!this.seperated)
 			{
 				yield break;
 			}
@@ -623,8 +597,7 @@ public class aaccontrol : buildmain
 		// The crosshair is cleared for every piece. Only the sight branch can turn it back on, so
 		// changing any other part removes it.
 		this.crosshairobj.SetActive(false);
-		bool flag = this.piece == this.body;
-		if (flag)
+		if (this.piece == this.body)
 		{
 			base.GetComponent<AudioSource>().PlayOneShot(this.equip5);
 			// For the body, only the target area for later colour and texture edits changes. No
@@ -635,8 +608,7 @@ public class aaccontrol : buildmain
 		// attachment. For each option currently shown in another handguard's slot, it enables the
 		// same option for the new handguard and hides the other variants. Attachments that were
 		// absent stay absent.
-		bool flag2 = this.piece == this.handguard;
-		if (flag2)
+		if (this.piece == this.handguard)
 		{
 			base.GetComponent<AudioSource>().PlayOneShot(this.equip5);
 			// All handguards are hidden first, so at most one is visible afterwards. The later
@@ -646,15 +618,13 @@ public class aaccontrol : buildmain
 			{
 				this.main.handguardmaterial[i].GetComponent<Renderer>().enabled = false;
 			}
-			bool flag3 = val == 0;
-			if (flag3)
+			if (val == 0)
 			{
 				this.main.handguardmaterial[0].GetComponent<Renderer>().enabled = true;
 				// Sight slot 0 is handguard 0's variant of sight option 0. Only the other
 				// handguards' variants, slots 6, 7 and 8, are checked. Sight options 1–5 do not
 				// depend on the handguard and are left untouched.
-				bool flag4 = this.main.sightsmaterial[6].GetComponent<Renderer>().enabled || this.main.sightsmaterial[7].GetComponent<Renderer>().enabled || this.main.sightsmaterial[8].GetComponent<Renderer>().enabled;
-				if (flag4)
+				if (this.main.sightsmaterial[6].GetComponent<Renderer>().enabled || this.main.sightsmaterial[7].GetComponent<Renderer>().enabled || this.main.sightsmaterial[8].GetComponent<Renderer>().enabled)
 				{
 					this.main.sightsmaterial[0].GetComponent<Renderer>().enabled = true;
 					this.main.sightsmaterial[6].GetComponent<Renderer>().enabled = false;
@@ -663,44 +633,38 @@ public class aaccontrol : buildmain
 				}
 				// Side rails for handguard 0 stay in bank 0–2. The check looks only for the
 				// handguard 2 or 3 variants of each option.
-				bool flag5 = this.main.siderailmaterial[3].GetComponent<Renderer>().enabled || this.main.siderailmaterial[6].GetComponent<Renderer>().enabled;
-				if (flag5)
+				if (this.main.siderailmaterial[3].GetComponent<Renderer>().enabled || this.main.siderailmaterial[6].GetComponent<Renderer>().enabled)
 				{
 					this.main.siderailmaterial[0].GetComponent<Renderer>().enabled = true;
 					this.main.siderailmaterial[3].GetComponent<Renderer>().enabled = false;
 					this.main.siderailmaterial[6].GetComponent<Renderer>().enabled = false;
 				}
-				bool flag6 = this.main.siderailmaterial[4].GetComponent<Renderer>().enabled || this.main.siderailmaterial[7].GetComponent<Renderer>().enabled;
-				if (flag6)
+				if (this.main.siderailmaterial[4].GetComponent<Renderer>().enabled || this.main.siderailmaterial[7].GetComponent<Renderer>().enabled)
 				{
 					this.main.siderailmaterial[1].GetComponent<Renderer>().enabled = true;
 					this.main.siderailmaterial[4].GetComponent<Renderer>().enabled = false;
 					this.main.siderailmaterial[7].GetComponent<Renderer>().enabled = false;
 				}
-				bool flag7 = this.main.siderailmaterial[5].GetComponent<Renderer>().enabled || this.main.siderailmaterial[8].GetComponent<Renderer>().enabled;
-				if (flag7)
+				if (this.main.siderailmaterial[5].GetComponent<Renderer>().enabled || this.main.siderailmaterial[8].GetComponent<Renderer>().enabled)
 				{
 					this.main.siderailmaterial[2].GetComponent<Renderer>().enabled = true;
 					this.main.siderailmaterial[5].GetComponent<Renderer>().enabled = false;
 					this.main.siderailmaterial[8].GetComponent<Renderer>().enabled = false;
 				}
 				// For handguard 0, top rail options come back to slots 0–2 from 3–5 or 6–8.
-				bool flag8 = this.main.toprailmaterial[3].GetComponent<Renderer>().enabled || this.main.toprailmaterial[6].GetComponent<Renderer>().enabled;
-				if (flag8)
+				if (this.main.toprailmaterial[3].GetComponent<Renderer>().enabled || this.main.toprailmaterial[6].GetComponent<Renderer>().enabled)
 				{
 					this.main.toprailmaterial[0].GetComponent<Renderer>().enabled = true;
 					this.main.toprailmaterial[3].GetComponent<Renderer>().enabled = false;
 					this.main.toprailmaterial[6].GetComponent<Renderer>().enabled = false;
 				}
-				bool flag9 = this.main.toprailmaterial[4].GetComponent<Renderer>().enabled || this.main.toprailmaterial[7].GetComponent<Renderer>().enabled;
-				if (flag9)
+				if (this.main.toprailmaterial[4].GetComponent<Renderer>().enabled || this.main.toprailmaterial[7].GetComponent<Renderer>().enabled)
 				{
 					this.main.toprailmaterial[1].GetComponent<Renderer>().enabled = true;
 					this.main.toprailmaterial[4].GetComponent<Renderer>().enabled = false;
 					this.main.toprailmaterial[7].GetComponent<Renderer>().enabled = false;
 				}
-				bool flag10 = this.main.toprailmaterial[5].GetComponent<Renderer>().enabled || this.main.toprailmaterial[8].GetComponent<Renderer>().enabled;
-				if (flag10)
+				if (this.main.toprailmaterial[5].GetComponent<Renderer>().enabled || this.main.toprailmaterial[8].GetComponent<Renderer>().enabled)
 				{
 					this.main.toprailmaterial[2].GetComponent<Renderer>().enabled = true;
 					this.main.toprailmaterial[5].GetComponent<Renderer>().enabled = false;
@@ -709,24 +673,21 @@ public class aaccontrol : buildmain
 				// Each block checks the first slot of an option in the other two bottom-rail
 				// banks. For handguard 0 these are +14 and +28. If either is shown, the whole
 				// multi-slot option moves back into bank 0–13.
-				bool flag11 = this.main.bottomrailmaterial[14].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[28].GetComponent<Renderer>().enabled;
-				if (flag11)
+				if (this.main.bottomrailmaterial[14].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[28].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[0].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[14].GetComponent<Renderer>().enabled = false;
 					this.main.bottomrailmaterial[28].GetComponent<Renderer>().enabled = false;
 				}
-				bool flag12 = this.main.bottomrailmaterial[15].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[29].GetComponent<Renderer>().enabled;
-				if (flag12)
+				if (this.main.bottomrailmaterial[15].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[29].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[1].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[15].GetComponent<Renderer>().enabled = false;
 					this.main.bottomrailmaterial[29].GetComponent<Renderer>().enabled = false;
 				}
-				bool flag13 = this.main.bottomrailmaterial[16].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[30].GetComponent<Renderer>().enabled;
 				// Option 5 is three renderers, so all three slots of each bank are switched
 				// together. Switching only the first would leave parts of the rail floating.
-				if (flag13)
+				if (this.main.bottomrailmaterial[16].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[30].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[2].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[3].GetComponent<Renderer>().enabled = true;
@@ -738,8 +699,7 @@ public class aaccontrol : buildmain
 					this.main.bottomrailmaterial[31].GetComponent<Renderer>().enabled = false;
 					this.main.bottomrailmaterial[32].GetComponent<Renderer>().enabled = false;
 				}
-				bool flag14 = this.main.bottomrailmaterial[19].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[33].GetComponent<Renderer>().enabled;
-				if (flag14)
+				if (this.main.bottomrailmaterial[19].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[33].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[5].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[6].GetComponent<Renderer>().enabled = true;
@@ -754,8 +714,7 @@ public class aaccontrol : buildmain
 					this.main.bottomrailmaterial[35].GetComponent<Renderer>().enabled = false;
 					this.main.bottomrailmaterial[36].GetComponent<Renderer>().enabled = false;
 				}
-				bool flag15 = this.main.bottomrailmaterial[23].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[37].GetComponent<Renderer>().enabled;
-				if (flag15)
+				if (this.main.bottomrailmaterial[23].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[37].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[9].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[10].GetComponent<Renderer>().enabled = true;
@@ -764,22 +723,19 @@ public class aaccontrol : buildmain
 					this.main.bottomrailmaterial[37].GetComponent<Renderer>().enabled = false;
 					this.main.bottomrailmaterial[38].GetComponent<Renderer>().enabled = false;
 				}
-				bool flag16 = this.main.bottomrailmaterial[25].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[39].GetComponent<Renderer>().enabled;
-				if (flag16)
+				if (this.main.bottomrailmaterial[25].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[39].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[11].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[25].GetComponent<Renderer>().enabled = false;
 					this.main.bottomrailmaterial[39].GetComponent<Renderer>().enabled = false;
 				}
-				bool flag17 = this.main.bottomrailmaterial[26].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[40].GetComponent<Renderer>().enabled;
-				if (flag17)
+				if (this.main.bottomrailmaterial[26].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[40].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[12].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[26].GetComponent<Renderer>().enabled = false;
 					this.main.bottomrailmaterial[40].GetComponent<Renderer>().enabled = false;
 				}
-				bool flag18 = this.main.bottomrailmaterial[27].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[41].GetComponent<Renderer>().enabled;
-				if (flag18)
+				if (this.main.bottomrailmaterial[27].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[41].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[13].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[27].GetComponent<Renderer>().enabled = false;
@@ -788,12 +744,10 @@ public class aaccontrol : buildmain
 			}
 			else
 			{
-				bool flag19 = val == 1;
-				if (flag19)
+				if (val == 1)
 				{
 					this.main.handguardmaterial[1].GetComponent<Renderer>().enabled = true;
-					bool flag20 = this.main.sightsmaterial[0].GetComponent<Renderer>().enabled || this.main.sightsmaterial[7].GetComponent<Renderer>().enabled || this.main.sightsmaterial[8].GetComponent<Renderer>().enabled;
-					if (flag20)
+					if (this.main.sightsmaterial[0].GetComponent<Renderer>().enabled || this.main.sightsmaterial[7].GetComponent<Renderer>().enabled || this.main.sightsmaterial[8].GetComponent<Renderer>().enabled)
 					{
 						this.main.sightsmaterial[6].GetComponent<Renderer>().enabled = true;
 						this.main.sightsmaterial[0].GetComponent<Renderer>().enabled = false;
@@ -803,22 +757,19 @@ public class aaccontrol : buildmain
 					// Handguard 1 shares the side-rail and bottom-rail banks with handguard 0, so
 					// those moves match the val 0 branch. Only the sights and the top rail use
 					// handguard-1-specific slots.
-					bool flag21 = this.main.siderailmaterial[3].GetComponent<Renderer>().enabled || this.main.siderailmaterial[6].GetComponent<Renderer>().enabled;
-					if (flag21)
+					if (this.main.siderailmaterial[3].GetComponent<Renderer>().enabled || this.main.siderailmaterial[6].GetComponent<Renderer>().enabled)
 					{
 						this.main.siderailmaterial[0].GetComponent<Renderer>().enabled = true;
 						this.main.siderailmaterial[3].GetComponent<Renderer>().enabled = false;
 						this.main.siderailmaterial[6].GetComponent<Renderer>().enabled = false;
 					}
-					bool flag22 = this.main.siderailmaterial[4].GetComponent<Renderer>().enabled || this.main.siderailmaterial[7].GetComponent<Renderer>().enabled;
-					if (flag22)
+					if (this.main.siderailmaterial[4].GetComponent<Renderer>().enabled || this.main.siderailmaterial[7].GetComponent<Renderer>().enabled)
 					{
 						this.main.siderailmaterial[1].GetComponent<Renderer>().enabled = true;
 						this.main.siderailmaterial[4].GetComponent<Renderer>().enabled = false;
 						this.main.siderailmaterial[7].GetComponent<Renderer>().enabled = false;
 					}
-					bool flag23 = this.main.siderailmaterial[5].GetComponent<Renderer>().enabled || this.main.siderailmaterial[8].GetComponent<Renderer>().enabled;
-					if (flag23)
+					if (this.main.siderailmaterial[5].GetComponent<Renderer>().enabled || this.main.siderailmaterial[8].GetComponent<Renderer>().enabled)
 					{
 						this.main.siderailmaterial[2].GetComponent<Renderer>().enabled = true;
 						this.main.siderailmaterial[5].GetComponent<Renderer>().enabled = false;
@@ -826,43 +777,37 @@ public class aaccontrol : buildmain
 					}
 					// Handguard 1 takes top rail bank 3–5, so options are moved there from banks
 					// 0–2 and 6–8.
-					bool flag24 = this.main.toprailmaterial[0].GetComponent<Renderer>().enabled || this.main.toprailmaterial[6].GetComponent<Renderer>().enabled;
-					if (flag24)
+					if (this.main.toprailmaterial[0].GetComponent<Renderer>().enabled || this.main.toprailmaterial[6].GetComponent<Renderer>().enabled)
 					{
 						this.main.toprailmaterial[3].GetComponent<Renderer>().enabled = true;
 						this.main.toprailmaterial[0].GetComponent<Renderer>().enabled = false;
 						this.main.toprailmaterial[6].GetComponent<Renderer>().enabled = false;
 					}
-					bool flag25 = this.main.toprailmaterial[1].GetComponent<Renderer>().enabled || this.main.toprailmaterial[7].GetComponent<Renderer>().enabled;
-					if (flag25)
+					if (this.main.toprailmaterial[1].GetComponent<Renderer>().enabled || this.main.toprailmaterial[7].GetComponent<Renderer>().enabled)
 					{
 						this.main.toprailmaterial[4].GetComponent<Renderer>().enabled = true;
 						this.main.toprailmaterial[1].GetComponent<Renderer>().enabled = false;
 						this.main.toprailmaterial[7].GetComponent<Renderer>().enabled = false;
 					}
-					bool flag26 = this.main.toprailmaterial[2].GetComponent<Renderer>().enabled || this.main.toprailmaterial[8].GetComponent<Renderer>().enabled;
-					if (flag26)
+					if (this.main.toprailmaterial[2].GetComponent<Renderer>().enabled || this.main.toprailmaterial[8].GetComponent<Renderer>().enabled)
 					{
 						this.main.toprailmaterial[5].GetComponent<Renderer>().enabled = true;
 						this.main.toprailmaterial[2].GetComponent<Renderer>().enabled = false;
 						this.main.toprailmaterial[8].GetComponent<Renderer>().enabled = false;
 					}
-					bool flag27 = this.main.bottomrailmaterial[14].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[28].GetComponent<Renderer>().enabled;
-					if (flag27)
+					if (this.main.bottomrailmaterial[14].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[28].GetComponent<Renderer>().enabled)
 					{
 						this.main.bottomrailmaterial[0].GetComponent<Renderer>().enabled = true;
 						this.main.bottomrailmaterial[14].GetComponent<Renderer>().enabled = false;
 						this.main.bottomrailmaterial[28].GetComponent<Renderer>().enabled = false;
 					}
-					bool flag28 = this.main.bottomrailmaterial[15].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[29].GetComponent<Renderer>().enabled;
-					if (flag28)
+					if (this.main.bottomrailmaterial[15].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[29].GetComponent<Renderer>().enabled)
 					{
 						this.main.bottomrailmaterial[1].GetComponent<Renderer>().enabled = true;
 						this.main.bottomrailmaterial[15].GetComponent<Renderer>().enabled = false;
 						this.main.bottomrailmaterial[29].GetComponent<Renderer>().enabled = false;
 					}
-					bool flag29 = this.main.bottomrailmaterial[16].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[30].GetComponent<Renderer>().enabled;
-					if (flag29)
+					if (this.main.bottomrailmaterial[16].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[30].GetComponent<Renderer>().enabled)
 					{
 						this.main.bottomrailmaterial[2].GetComponent<Renderer>().enabled = true;
 						this.main.bottomrailmaterial[3].GetComponent<Renderer>().enabled = true;
@@ -874,8 +819,7 @@ public class aaccontrol : buildmain
 						this.main.bottomrailmaterial[31].GetComponent<Renderer>().enabled = false;
 						this.main.bottomrailmaterial[32].GetComponent<Renderer>().enabled = false;
 					}
-					bool flag30 = this.main.bottomrailmaterial[19].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[33].GetComponent<Renderer>().enabled;
-					if (flag30)
+					if (this.main.bottomrailmaterial[19].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[33].GetComponent<Renderer>().enabled)
 					{
 						this.main.bottomrailmaterial[5].GetComponent<Renderer>().enabled = true;
 						this.main.bottomrailmaterial[6].GetComponent<Renderer>().enabled = true;
@@ -890,8 +834,7 @@ public class aaccontrol : buildmain
 						this.main.bottomrailmaterial[35].GetComponent<Renderer>().enabled = false;
 						this.main.bottomrailmaterial[36].GetComponent<Renderer>().enabled = false;
 					}
-					bool flag31 = this.main.bottomrailmaterial[23].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[37].GetComponent<Renderer>().enabled;
-					if (flag31)
+					if (this.main.bottomrailmaterial[23].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[37].GetComponent<Renderer>().enabled)
 					{
 						this.main.bottomrailmaterial[9].GetComponent<Renderer>().enabled = true;
 						this.main.bottomrailmaterial[10].GetComponent<Renderer>().enabled = true;
@@ -900,22 +843,19 @@ public class aaccontrol : buildmain
 						this.main.bottomrailmaterial[37].GetComponent<Renderer>().enabled = false;
 						this.main.bottomrailmaterial[38].GetComponent<Renderer>().enabled = false;
 					}
-					bool flag32 = this.main.bottomrailmaterial[25].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[39].GetComponent<Renderer>().enabled;
-					if (flag32)
+					if (this.main.bottomrailmaterial[25].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[39].GetComponent<Renderer>().enabled)
 					{
 						this.main.bottomrailmaterial[11].GetComponent<Renderer>().enabled = true;
 						this.main.bottomrailmaterial[25].GetComponent<Renderer>().enabled = false;
 						this.main.bottomrailmaterial[39].GetComponent<Renderer>().enabled = false;
 					}
-					bool flag33 = this.main.bottomrailmaterial[26].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[40].GetComponent<Renderer>().enabled;
-					if (flag33)
+					if (this.main.bottomrailmaterial[26].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[40].GetComponent<Renderer>().enabled)
 					{
 						this.main.bottomrailmaterial[12].GetComponent<Renderer>().enabled = true;
 						this.main.bottomrailmaterial[26].GetComponent<Renderer>().enabled = false;
 						this.main.bottomrailmaterial[40].GetComponent<Renderer>().enabled = false;
 					}
-					bool flag34 = this.main.bottomrailmaterial[27].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[41].GetComponent<Renderer>().enabled;
-					if (flag34)
+					if (this.main.bottomrailmaterial[27].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[41].GetComponent<Renderer>().enabled)
 					{
 						this.main.bottomrailmaterial[13].GetComponent<Renderer>().enabled = true;
 						this.main.bottomrailmaterial[27].GetComponent<Renderer>().enabled = false;
@@ -924,12 +864,10 @@ public class aaccontrol : buildmain
 				}
 				else
 				{
-					bool flag35 = val == 2;
-					if (flag35)
+					if (val == 2)
 					{
 						this.main.handguardmaterial[2].GetComponent<Renderer>().enabled = true;
-						bool flag36 = this.main.sightsmaterial[0].GetComponent<Renderer>().enabled || this.main.sightsmaterial[6].GetComponent<Renderer>().enabled || this.main.sightsmaterial[8].GetComponent<Renderer>().enabled;
-						if (flag36)
+						if (this.main.sightsmaterial[0].GetComponent<Renderer>().enabled || this.main.sightsmaterial[6].GetComponent<Renderer>().enabled || this.main.sightsmaterial[8].GetComponent<Renderer>().enabled)
 						{
 							this.main.sightsmaterial[7].GetComponent<Renderer>().enabled = true;
 							this.main.sightsmaterial[6].GetComponent<Renderer>().enabled = false;
@@ -938,64 +876,55 @@ public class aaccontrol : buildmain
 						}
 						// Handguard 2 takes side bank 3–5 and bottom bank 14–27. For the top rail
 						// it falls back to bank 0–2, like handguard 0.
-						bool flag37 = this.main.siderailmaterial[0].GetComponent<Renderer>().enabled || this.main.siderailmaterial[6].GetComponent<Renderer>().enabled;
-						if (flag37)
+						if (this.main.siderailmaterial[0].GetComponent<Renderer>().enabled || this.main.siderailmaterial[6].GetComponent<Renderer>().enabled)
 						{
 							this.main.siderailmaterial[3].GetComponent<Renderer>().enabled = true;
 							this.main.siderailmaterial[0].GetComponent<Renderer>().enabled = false;
 							this.main.siderailmaterial[6].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag38 = this.main.siderailmaterial[1].GetComponent<Renderer>().enabled || this.main.siderailmaterial[7].GetComponent<Renderer>().enabled;
-						if (flag38)
+						if (this.main.siderailmaterial[1].GetComponent<Renderer>().enabled || this.main.siderailmaterial[7].GetComponent<Renderer>().enabled)
 						{
 							this.main.siderailmaterial[4].GetComponent<Renderer>().enabled = true;
 							this.main.siderailmaterial[1].GetComponent<Renderer>().enabled = false;
 							this.main.siderailmaterial[7].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag39 = this.main.siderailmaterial[2].GetComponent<Renderer>().enabled || this.main.siderailmaterial[8].GetComponent<Renderer>().enabled;
-						if (flag39)
+						if (this.main.siderailmaterial[2].GetComponent<Renderer>().enabled || this.main.siderailmaterial[8].GetComponent<Renderer>().enabled)
 						{
 							this.main.siderailmaterial[5].GetComponent<Renderer>().enabled = true;
 							this.main.siderailmaterial[2].GetComponent<Renderer>().enabled = false;
 							this.main.siderailmaterial[8].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag40 = this.main.toprailmaterial[3].GetComponent<Renderer>().enabled || this.main.toprailmaterial[6].GetComponent<Renderer>().enabled;
-						if (flag40)
+						if (this.main.toprailmaterial[3].GetComponent<Renderer>().enabled || this.main.toprailmaterial[6].GetComponent<Renderer>().enabled)
 						{
 							this.main.toprailmaterial[0].GetComponent<Renderer>().enabled = true;
 							this.main.toprailmaterial[3].GetComponent<Renderer>().enabled = false;
 							this.main.toprailmaterial[6].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag41 = this.main.toprailmaterial[4].GetComponent<Renderer>().enabled || this.main.toprailmaterial[7].GetComponent<Renderer>().enabled;
-						if (flag41)
+						if (this.main.toprailmaterial[4].GetComponent<Renderer>().enabled || this.main.toprailmaterial[7].GetComponent<Renderer>().enabled)
 						{
 							this.main.toprailmaterial[1].GetComponent<Renderer>().enabled = true;
 							this.main.toprailmaterial[4].GetComponent<Renderer>().enabled = false;
 							this.main.toprailmaterial[7].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag42 = this.main.toprailmaterial[5].GetComponent<Renderer>().enabled || this.main.toprailmaterial[8].GetComponent<Renderer>().enabled;
-						if (flag42)
+						if (this.main.toprailmaterial[5].GetComponent<Renderer>().enabled || this.main.toprailmaterial[8].GetComponent<Renderer>().enabled)
 						{
 							this.main.toprailmaterial[2].GetComponent<Renderer>().enabled = true;
 							this.main.toprailmaterial[5].GetComponent<Renderer>().enabled = false;
 							this.main.toprailmaterial[8].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag43 = this.main.bottomrailmaterial[0].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[28].GetComponent<Renderer>().enabled;
-						if (flag43)
+						if (this.main.bottomrailmaterial[0].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[28].GetComponent<Renderer>().enabled)
 						{
 							this.main.bottomrailmaterial[14].GetComponent<Renderer>().enabled = true;
 							this.main.bottomrailmaterial[0].GetComponent<Renderer>().enabled = false;
 							this.main.bottomrailmaterial[28].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag44 = this.main.bottomrailmaterial[1].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[29].GetComponent<Renderer>().enabled;
-						if (flag44)
+						if (this.main.bottomrailmaterial[1].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[29].GetComponent<Renderer>().enabled)
 						{
 							this.main.bottomrailmaterial[15].GetComponent<Renderer>().enabled = true;
 							this.main.bottomrailmaterial[1].GetComponent<Renderer>().enabled = false;
 							this.main.bottomrailmaterial[29].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag45 = this.main.bottomrailmaterial[2].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[30].GetComponent<Renderer>().enabled;
-						if (flag45)
+						if (this.main.bottomrailmaterial[2].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[30].GetComponent<Renderer>().enabled)
 						{
 							this.main.bottomrailmaterial[16].GetComponent<Renderer>().enabled = true;
 							this.main.bottomrailmaterial[17].GetComponent<Renderer>().enabled = true;
@@ -1007,8 +936,7 @@ public class aaccontrol : buildmain
 							this.main.bottomrailmaterial[31].GetComponent<Renderer>().enabled = false;
 							this.main.bottomrailmaterial[32].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag46 = this.main.bottomrailmaterial[5].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[33].GetComponent<Renderer>().enabled;
-						if (flag46)
+						if (this.main.bottomrailmaterial[5].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[33].GetComponent<Renderer>().enabled)
 						{
 							this.main.bottomrailmaterial[19].GetComponent<Renderer>().enabled = true;
 							this.main.bottomrailmaterial[20].GetComponent<Renderer>().enabled = true;
@@ -1023,8 +951,7 @@ public class aaccontrol : buildmain
 							this.main.bottomrailmaterial[35].GetComponent<Renderer>().enabled = false;
 							this.main.bottomrailmaterial[36].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag47 = this.main.bottomrailmaterial[9].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[37].GetComponent<Renderer>().enabled;
-						if (flag47)
+						if (this.main.bottomrailmaterial[9].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[37].GetComponent<Renderer>().enabled)
 						{
 							this.main.bottomrailmaterial[23].GetComponent<Renderer>().enabled = true;
 							this.main.bottomrailmaterial[24].GetComponent<Renderer>().enabled = true;
@@ -1033,22 +960,19 @@ public class aaccontrol : buildmain
 							this.main.bottomrailmaterial[37].GetComponent<Renderer>().enabled = false;
 							this.main.bottomrailmaterial[38].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag48 = this.main.bottomrailmaterial[11].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[39].GetComponent<Renderer>().enabled;
-						if (flag48)
+						if (this.main.bottomrailmaterial[11].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[39].GetComponent<Renderer>().enabled)
 						{
 							this.main.bottomrailmaterial[25].GetComponent<Renderer>().enabled = true;
 							this.main.bottomrailmaterial[11].GetComponent<Renderer>().enabled = false;
 							this.main.bottomrailmaterial[39].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag49 = this.main.bottomrailmaterial[12].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[40].GetComponent<Renderer>().enabled;
-						if (flag49)
+						if (this.main.bottomrailmaterial[12].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[40].GetComponent<Renderer>().enabled)
 						{
 							this.main.bottomrailmaterial[26].GetComponent<Renderer>().enabled = true;
 							this.main.bottomrailmaterial[12].GetComponent<Renderer>().enabled = false;
 							this.main.bottomrailmaterial[40].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag50 = this.main.bottomrailmaterial[13].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[41].GetComponent<Renderer>().enabled;
-						if (flag50)
+						if (this.main.bottomrailmaterial[13].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[41].GetComponent<Renderer>().enabled)
 						{
 							this.main.bottomrailmaterial[27].GetComponent<Renderer>().enabled = true;
 							this.main.bottomrailmaterial[13].GetComponent<Renderer>().enabled = false;
@@ -1057,12 +981,10 @@ public class aaccontrol : buildmain
 					}
 					else
 					{
-						bool flag51 = val == 3;
-						if (flag51)
+						if (val == 3)
 						{
 							this.main.handguardmaterial[3].GetComponent<Renderer>().enabled = true;
-							bool flag52 = this.main.sightsmaterial[0].GetComponent<Renderer>().enabled || this.main.sightsmaterial[6].GetComponent<Renderer>().enabled || this.main.sightsmaterial[7].GetComponent<Renderer>().enabled;
-							if (flag52)
+							if (this.main.sightsmaterial[0].GetComponent<Renderer>().enabled || this.main.sightsmaterial[6].GetComponent<Renderer>().enabled || this.main.sightsmaterial[7].GetComponent<Renderer>().enabled)
 							{
 								this.main.sightsmaterial[8].GetComponent<Renderer>().enabled = true;
 								this.main.sightsmaterial[6].GetComponent<Renderer>().enabled = false;
@@ -1071,64 +993,55 @@ public class aaccontrol : buildmain
 							}
 							// Handguard 3 has its own bank on every rail: side 6–8, top 6–8 and
 							// bottom 28–41.
-							bool flag53 = this.main.siderailmaterial[3].GetComponent<Renderer>().enabled || this.main.siderailmaterial[0].GetComponent<Renderer>().enabled;
-							if (flag53)
+							if (this.main.siderailmaterial[3].GetComponent<Renderer>().enabled || this.main.siderailmaterial[0].GetComponent<Renderer>().enabled)
 							{
 								this.main.siderailmaterial[6].GetComponent<Renderer>().enabled = true;
 								this.main.siderailmaterial[3].GetComponent<Renderer>().enabled = false;
 								this.main.siderailmaterial[0].GetComponent<Renderer>().enabled = false;
 							}
-							bool flag54 = this.main.siderailmaterial[4].GetComponent<Renderer>().enabled || this.main.siderailmaterial[1].GetComponent<Renderer>().enabled;
-							if (flag54)
+							if (this.main.siderailmaterial[4].GetComponent<Renderer>().enabled || this.main.siderailmaterial[1].GetComponent<Renderer>().enabled)
 							{
 								this.main.siderailmaterial[7].GetComponent<Renderer>().enabled = true;
 								this.main.siderailmaterial[4].GetComponent<Renderer>().enabled = false;
 								this.main.siderailmaterial[1].GetComponent<Renderer>().enabled = false;
 							}
-							bool flag55 = this.main.siderailmaterial[5].GetComponent<Renderer>().enabled || this.main.siderailmaterial[2].GetComponent<Renderer>().enabled;
-							if (flag55)
+							if (this.main.siderailmaterial[5].GetComponent<Renderer>().enabled || this.main.siderailmaterial[2].GetComponent<Renderer>().enabled)
 							{
 								this.main.siderailmaterial[8].GetComponent<Renderer>().enabled = true;
 								this.main.siderailmaterial[5].GetComponent<Renderer>().enabled = false;
 								this.main.siderailmaterial[2].GetComponent<Renderer>().enabled = false;
 							}
-							bool flag56 = this.main.toprailmaterial[3].GetComponent<Renderer>().enabled || this.main.toprailmaterial[0].GetComponent<Renderer>().enabled;
-							if (flag56)
+							if (this.main.toprailmaterial[3].GetComponent<Renderer>().enabled || this.main.toprailmaterial[0].GetComponent<Renderer>().enabled)
 							{
 								this.main.toprailmaterial[6].GetComponent<Renderer>().enabled = true;
 								this.main.toprailmaterial[3].GetComponent<Renderer>().enabled = false;
 								this.main.toprailmaterial[0].GetComponent<Renderer>().enabled = false;
 							}
-							bool flag57 = this.main.toprailmaterial[4].GetComponent<Renderer>().enabled || this.main.toprailmaterial[1].GetComponent<Renderer>().enabled;
-							if (flag57)
+							if (this.main.toprailmaterial[4].GetComponent<Renderer>().enabled || this.main.toprailmaterial[1].GetComponent<Renderer>().enabled)
 							{
 								this.main.toprailmaterial[7].GetComponent<Renderer>().enabled = true;
 								this.main.toprailmaterial[4].GetComponent<Renderer>().enabled = false;
 								this.main.toprailmaterial[1].GetComponent<Renderer>().enabled = false;
 							}
-							bool flag58 = this.main.toprailmaterial[5].GetComponent<Renderer>().enabled || this.main.toprailmaterial[2].GetComponent<Renderer>().enabled;
-							if (flag58)
+							if (this.main.toprailmaterial[5].GetComponent<Renderer>().enabled || this.main.toprailmaterial[2].GetComponent<Renderer>().enabled)
 							{
 								this.main.toprailmaterial[8].GetComponent<Renderer>().enabled = true;
 								this.main.toprailmaterial[5].GetComponent<Renderer>().enabled = false;
 								this.main.toprailmaterial[2].GetComponent<Renderer>().enabled = false;
 							}
-							bool flag59 = this.main.bottomrailmaterial[14].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[0].GetComponent<Renderer>().enabled;
-							if (flag59)
+							if (this.main.bottomrailmaterial[14].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[0].GetComponent<Renderer>().enabled)
 							{
 								this.main.bottomrailmaterial[28].GetComponent<Renderer>().enabled = true;
 								this.main.bottomrailmaterial[14].GetComponent<Renderer>().enabled = false;
 								this.main.bottomrailmaterial[0].GetComponent<Renderer>().enabled = false;
 							}
-							bool flag60 = this.main.bottomrailmaterial[15].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[1].GetComponent<Renderer>().enabled;
-							if (flag60)
+							if (this.main.bottomrailmaterial[15].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[1].GetComponent<Renderer>().enabled)
 							{
 								this.main.bottomrailmaterial[29].GetComponent<Renderer>().enabled = true;
 								this.main.bottomrailmaterial[15].GetComponent<Renderer>().enabled = false;
 								this.main.bottomrailmaterial[1].GetComponent<Renderer>().enabled = false;
 							}
-							bool flag61 = this.main.bottomrailmaterial[16].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[2].GetComponent<Renderer>().enabled;
-							if (flag61)
+							if (this.main.bottomrailmaterial[16].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[2].GetComponent<Renderer>().enabled)
 							{
 								this.main.bottomrailmaterial[30].GetComponent<Renderer>().enabled = true;
 								this.main.bottomrailmaterial[31].GetComponent<Renderer>().enabled = true;
@@ -1140,8 +1053,7 @@ public class aaccontrol : buildmain
 								this.main.bottomrailmaterial[3].GetComponent<Renderer>().enabled = false;
 								this.main.bottomrailmaterial[4].GetComponent<Renderer>().enabled = false;
 							}
-							bool flag62 = this.main.bottomrailmaterial[19].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[5].GetComponent<Renderer>().enabled;
-							if (flag62)
+							if (this.main.bottomrailmaterial[19].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[5].GetComponent<Renderer>().enabled)
 							{
 								this.main.bottomrailmaterial[33].GetComponent<Renderer>().enabled = true;
 								this.main.bottomrailmaterial[34].GetComponent<Renderer>().enabled = true;
@@ -1156,8 +1068,7 @@ public class aaccontrol : buildmain
 								this.main.bottomrailmaterial[7].GetComponent<Renderer>().enabled = false;
 								this.main.bottomrailmaterial[8].GetComponent<Renderer>().enabled = false;
 							}
-							bool flag63 = this.main.bottomrailmaterial[23].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[9].GetComponent<Renderer>().enabled;
-							if (flag63)
+							if (this.main.bottomrailmaterial[23].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[9].GetComponent<Renderer>().enabled)
 							{
 								this.main.bottomrailmaterial[37].GetComponent<Renderer>().enabled = true;
 								this.main.bottomrailmaterial[38].GetComponent<Renderer>().enabled = true;
@@ -1166,22 +1077,19 @@ public class aaccontrol : buildmain
 								this.main.bottomrailmaterial[9].GetComponent<Renderer>().enabled = false;
 								this.main.bottomrailmaterial[10].GetComponent<Renderer>().enabled = false;
 							}
-							bool flag64 = this.main.bottomrailmaterial[25].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[11].GetComponent<Renderer>().enabled;
-							if (flag64)
+							if (this.main.bottomrailmaterial[25].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[11].GetComponent<Renderer>().enabled)
 							{
 								this.main.bottomrailmaterial[39].GetComponent<Renderer>().enabled = true;
 								this.main.bottomrailmaterial[25].GetComponent<Renderer>().enabled = false;
 								this.main.bottomrailmaterial[11].GetComponent<Renderer>().enabled = false;
 							}
-							bool flag65 = this.main.bottomrailmaterial[26].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[12].GetComponent<Renderer>().enabled;
-							if (flag65)
+							if (this.main.bottomrailmaterial[26].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[12].GetComponent<Renderer>().enabled)
 							{
 								this.main.bottomrailmaterial[40].GetComponent<Renderer>().enabled = true;
 								this.main.bottomrailmaterial[26].GetComponent<Renderer>().enabled = false;
 								this.main.bottomrailmaterial[12].GetComponent<Renderer>().enabled = false;
 							}
-							bool flag66 = this.main.bottomrailmaterial[27].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[13].GetComponent<Renderer>().enabled;
-							if (flag66)
+							if (this.main.bottomrailmaterial[27].GetComponent<Renderer>().enabled || this.main.bottomrailmaterial[13].GetComponent<Renderer>().enabled)
 							{
 								this.main.bottomrailmaterial[41].GetComponent<Renderer>().enabled = true;
 								this.main.bottomrailmaterial[27].GetComponent<Renderer>().enabled = false;
@@ -1192,8 +1100,7 @@ public class aaccontrol : buildmain
 				}
 			}
 		}
-		bool flag67 = this.piece == this.magazine;
-		if (flag67)
+		if (this.piece == this.magazine)
 		{
 			base.GetComponent<AudioSource>().PlayOneShot(this.equip1);
 			// Magazines, like barrels and buttstocks, do not depend on other parts. The chosen
@@ -1202,29 +1109,25 @@ public class aaccontrol : buildmain
 			{
 				this.main.magazinematerial[j].GetComponent<Renderer>().enabled = false;
 			}
-			bool flag68 = val == 0;
-			if (flag68)
+			if (val == 0)
 			{
 				this.main.magazinematerial[0].GetComponent<Renderer>().enabled = true;
 			}
 			else
 			{
-				bool flag69 = val == 1;
-				if (flag69)
+				if (val == 1)
 				{
 					this.main.magazinematerial[1].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					bool flag70 = val == 2;
-					if (flag70)
+					if (val == 2)
 					{
 						this.main.magazinematerial[2].GetComponent<Renderer>().enabled = true;
 					}
 					else
 					{
-						bool flag71 = val == 3;
-						if (flag71)
+						if (val == 3)
 						{
 							this.main.magazinematerial[3].GetComponent<Renderer>().enabled = true;
 						}
@@ -1233,30 +1136,26 @@ public class aaccontrol : buildmain
 			}
 		}
 		// A barrel value outside 0–2 hides every barrel and leaves the muzzle where it was.
-		bool flag72 = this.piece == this.barrel;
-		if (flag72)
+		if (this.piece == this.barrel)
 		{
 			base.GetComponent<AudioSource>().PlayOneShot(this.equip4);
 			for (int k = 0; k < this.main.barrelmaterial.Length; k++)
 			{
 				this.main.barrelmaterial[k].GetComponent<Renderer>().enabled = false;
 			}
-			bool flag73 = val == 0;
-			if (flag73)
+			if (val == 0)
 			{
 				this.main.barrelmaterial[0].GetComponent<Renderer>().enabled = true;
 				// A new barrel keeps the muzzle option the player had but moves it to the matching
 				// slot. Option 0 moves within slots 0–2 and option 1 within 3–5. If no muzzle is
 				// shown, none is added.
-				bool flag74 = this.main.muzzlematerial[1].GetComponent<Renderer>().enabled || this.main.muzzlematerial[2].GetComponent<Renderer>().enabled;
-				if (flag74)
+				if (this.main.muzzlematerial[1].GetComponent<Renderer>().enabled || this.main.muzzlematerial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.muzzlematerial[0].GetComponent<Renderer>().enabled = true;
 					this.main.muzzlematerial[1].GetComponent<Renderer>().enabled = false;
 					this.main.muzzlematerial[2].GetComponent<Renderer>().enabled = false;
 				}
-				bool flag75 = this.main.muzzlematerial[4].GetComponent<Renderer>().enabled || this.main.muzzlematerial[5].GetComponent<Renderer>().enabled;
-				if (flag75)
+				if (this.main.muzzlematerial[4].GetComponent<Renderer>().enabled || this.main.muzzlematerial[5].GetComponent<Renderer>().enabled)
 				{
 					this.main.muzzlematerial[3].GetComponent<Renderer>().enabled = true;
 					this.main.muzzlematerial[4].GetComponent<Renderer>().enabled = false;
@@ -1265,19 +1164,16 @@ public class aaccontrol : buildmain
 			}
 			else
 			{
-				bool flag76 = val == 1;
-				if (flag76)
+				if (val == 1)
 				{
 					this.main.barrelmaterial[1].GetComponent<Renderer>().enabled = true;
-					bool flag77 = this.main.muzzlematerial[0].GetComponent<Renderer>().enabled || this.main.muzzlematerial[2].GetComponent<Renderer>().enabled;
-					if (flag77)
+					if (this.main.muzzlematerial[0].GetComponent<Renderer>().enabled || this.main.muzzlematerial[2].GetComponent<Renderer>().enabled)
 					{
 						this.main.muzzlematerial[1].GetComponent<Renderer>().enabled = true;
 						this.main.muzzlematerial[0].GetComponent<Renderer>().enabled = false;
 						this.main.muzzlematerial[2].GetComponent<Renderer>().enabled = false;
 					}
-					bool flag78 = this.main.muzzlematerial[3].GetComponent<Renderer>().enabled || this.main.muzzlematerial[5].GetComponent<Renderer>().enabled;
-					if (flag78)
+					if (this.main.muzzlematerial[3].GetComponent<Renderer>().enabled || this.main.muzzlematerial[5].GetComponent<Renderer>().enabled)
 					{
 						this.main.muzzlematerial[4].GetComponent<Renderer>().enabled = true;
 						this.main.muzzlematerial[3].GetComponent<Renderer>().enabled = false;
@@ -1286,19 +1182,16 @@ public class aaccontrol : buildmain
 				}
 				else
 				{
-					bool flag79 = val == 2;
-					if (flag79)
+					if (val == 2)
 					{
 						this.main.barrelmaterial[2].GetComponent<Renderer>().enabled = true;
-						bool flag80 = this.main.muzzlematerial[1].GetComponent<Renderer>().enabled || this.main.muzzlematerial[0].GetComponent<Renderer>().enabled;
-						if (flag80)
+						if (this.main.muzzlematerial[1].GetComponent<Renderer>().enabled || this.main.muzzlematerial[0].GetComponent<Renderer>().enabled)
 						{
 							this.main.muzzlematerial[2].GetComponent<Renderer>().enabled = true;
 							this.main.muzzlematerial[1].GetComponent<Renderer>().enabled = false;
 							this.main.muzzlematerial[0].GetComponent<Renderer>().enabled = false;
 						}
-						bool flag81 = this.main.muzzlematerial[4].GetComponent<Renderer>().enabled || this.main.muzzlematerial[3].GetComponent<Renderer>().enabled;
-						if (flag81)
+						if (this.main.muzzlematerial[4].GetComponent<Renderer>().enabled || this.main.muzzlematerial[3].GetComponent<Renderer>().enabled)
 						{
 							this.main.muzzlematerial[5].GetComponent<Renderer>().enabled = true;
 							this.main.muzzlematerial[4].GetComponent<Renderer>().enabled = false;
@@ -1308,8 +1201,7 @@ public class aaccontrol : buildmain
 				}
 			}
 		}
-		bool flag82 = this.piece == this.muzzle;
-		if (flag82)
+		if (this.piece == this.muzzle)
 		{
 			base.GetComponent<AudioSource>().PlayOneShot(this.equip3);
 			for (int l = 0; l < this.main.muzzlematerial.Length; l++)
@@ -1319,49 +1211,40 @@ public class aaccontrol : buildmain
 			// There are six muzzle renderers: two options times three barrels. Option 0 uses slot
 			// equal to the barrel index. Option 1 uses slot 3 plus the barrel index, so barrel 2
 			// with option 1 shows slot 5.
-			bool flag83 = val == 0;
-			if (flag83)
+			if (val == 0)
 			{
 				// Every barrel is read rather than using else-if. The result still relies on
 				// exactly one barrel being enabled. If none is, the muzzle stays hidden.
-				bool enabled = this.main.barrelmaterial[0].GetComponent<Renderer>().enabled;
-				if (enabled)
+				if (this.main.barrelmaterial[0].GetComponent<Renderer>().enabled)
 				{
 					this.main.muzzlematerial[0].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled2 = this.main.barrelmaterial[1].GetComponent<Renderer>().enabled;
-				if (enabled2)
+				if (this.main.barrelmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.muzzlematerial[1].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled3 = this.main.barrelmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled3)
+				if (this.main.barrelmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.muzzlematerial[2].GetComponent<Renderer>().enabled = true;
 				}
 			}
-			bool flag84 = val == 1;
-			if (flag84)
+			if (val == 1)
 			{
-				bool enabled4 = this.main.barrelmaterial[0].GetComponent<Renderer>().enabled;
-				if (enabled4)
+				if (this.main.barrelmaterial[0].GetComponent<Renderer>().enabled)
 				{
 					this.main.muzzlematerial[3].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled5 = this.main.barrelmaterial[1].GetComponent<Renderer>().enabled;
-				if (enabled5)
+				if (this.main.barrelmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.muzzlematerial[4].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled6 = this.main.barrelmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled6)
+				if (this.main.barrelmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.muzzlematerial[5].GetComponent<Renderer>().enabled = true;
 				}
 			}
 		}
-		bool flag85 = this.piece == this.sights;
-		if (flag85)
+		if (this.piece == this.sights)
 		{
 			base.GetComponent<AudioSource>().PlayOneShot(this.equip1);
 			for (int m = 0; m < this.main.sightsmaterial.Length; m++)
@@ -1370,28 +1253,23 @@ public class aaccontrol : buildmain
 			}
 			// Sight option 0 has four renderers, one per handguard. Handguards 0, 1, 2 and 3 use
 			// slots 0, 6, 7 and 8. Options 1 to 5 use slots 1 to 5 on any handguard.
-			bool flag86 = val == 0;
-			if (flag86)
+			if (val == 0)
 			{
 				// These reads assume exactly one handguard renderer is enabled. If none is
 				// enabled, option 0 leaves the sights hidden.
-				bool enabled7 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled;
-				if (enabled7)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled)
 				{
 					this.main.sightsmaterial[0].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled8 = this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (enabled8)
+				if (this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.sightsmaterial[6].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled9 = this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled9)
+				if (this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.sightsmaterial[7].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled10 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled10)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.sightsmaterial[8].GetComponent<Renderer>().enabled = true;
 				}
@@ -1399,8 +1277,7 @@ public class aaccontrol : buildmain
 			}
 			else
 			{
-				bool flag87 = val == 1;
-				if (flag87)
+				if (val == 1)
 				{
 					this.main.sightsmaterial[1].GetComponent<Renderer>().enabled = true;
 					// Only sight options 1 to 3 turn the crosshair on. Option 0 and options 4 and
@@ -1410,32 +1287,28 @@ public class aaccontrol : buildmain
 				}
 				else
 				{
-					bool flag88 = val == 2;
-					if (flag88)
+					if (val == 2)
 					{
 						this.main.sightsmaterial[2].GetComponent<Renderer>().enabled = true;
 						this.crosshairobj.SetActive(true);
 					}
 					else
 					{
-						bool flag89 = val == 3;
-						if (flag89)
+						if (val == 3)
 						{
 							this.main.sightsmaterial[3].GetComponent<Renderer>().enabled = true;
 							this.crosshairobj.SetActive(true);
 						}
 						else
 						{
-							bool flag90 = val == 4;
-							if (flag90)
+							if (val == 4)
 							{
 								this.main.sightsmaterial[4].GetComponent<Renderer>().enabled = true;
 								this.crosshairobj.SetActive(false);
 							}
 							else
 							{
-								bool flag91 = val == 5;
-								if (flag91)
+								if (val == 5)
 								{
 									this.main.sightsmaterial[5].GetComponent<Renderer>().enabled = true;
 									this.crosshairobj.SetActive(false);
@@ -1446,8 +1319,7 @@ public class aaccontrol : buildmain
 				}
 			}
 		}
-		bool flag92 = this.piece == this.bottomrail;
-		if (flag92)
+		if (this.piece == this.bottomrail)
 		{
 			base.GetComponent<AudioSource>().PlayOneShot(this.equip2);
 			for (int n = 0; n < this.main.bottomrailmaterial.Length; n++)
@@ -1456,154 +1328,126 @@ public class aaccontrol : buildmain
 			}
 			// These value checks are separate ifs, not an else chain. Each can match only one val,
 			// so exactly one option is shown. Values above 7 leave the bottom rail hidden.
-			bool flag93 = val == 0;
-			if (flag93)
+			if (val == 0)
 			{
-				bool flag94 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
 				// The bottom rail has 42 renderers in three banks of 14, one bank per handguard
 				// shape. Handguards 0 and 1 share bank 0–13, handguard 2 uses 14–27 and handguard
 				// 3 uses 28–41. The same option in the next bank is always 14 slots higher. For
 				// example, option 5 is 2–4, 16–18 or 30–32.
-				if (flag94)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[0].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled11 = this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled11)
+				if (this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[14].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled12 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled12)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[28].GetComponent<Renderer>().enabled = true;
 				}
 			}
-			bool flag95 = val == 1;
-			if (flag95)
+			if (val == 1)
 			{
-				bool flag96 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (flag96)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[1].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled13 = this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled13)
+				if (this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[15].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled14 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled14)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[29].GetComponent<Renderer>().enabled = true;
 				}
 			}
-			bool flag97 = val == 2;
-			if (flag97)
+			if (val == 2)
 			{
-				bool flag98 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (flag98)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					// Option 2 maps to slot 13 of the bank and option 3 to slot 11. Option numbers
 					// and slot numbers are not in the same order, so the handguard remap blocks
 					// above must use these same slot pairs.
 					this.main.bottomrailmaterial[13].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled15 = this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled15)
+				if (this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[27].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled16 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled16)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[41].GetComponent<Renderer>().enabled = true;
 				}
 			}
-			bool flag99 = val == 3;
-			if (flag99)
+			if (val == 3)
 			{
-				bool flag100 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (flag100)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[11].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled17 = this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled17)
+				if (this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[25].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled18 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled18)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[39].GetComponent<Renderer>().enabled = true;
 				}
 			}
-			bool flag101 = val == 4;
-			if (flag101)
+			if (val == 4)
 			{
-				bool flag102 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (flag102)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[12].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled19 = this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled19)
+				if (this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[26].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled20 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled20)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[40].GetComponent<Renderer>().enabled = true;
 				}
 			}
-			bool flag103 = val == 5;
-			if (flag103)
+			if (val == 5)
 			{
-				bool flag104 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (flag104)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[2].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[3].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[4].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled21 = this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled21)
+				if (this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[16].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[17].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[18].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled22 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled22)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[30].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[31].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[32].GetComponent<Renderer>().enabled = true;
 				}
 			}
-			bool flag105 = val == 6;
-			if (flag105)
+			if (val == 6)
 			{
-				bool flag106 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (flag106)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[5].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[6].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[7].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[8].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled23 = this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled23)
+				if (this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[19].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[20].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[21].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[22].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled24 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled24)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[33].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[34].GetComponent<Renderer>().enabled = true;
@@ -1611,197 +1455,162 @@ public class aaccontrol : buildmain
 					this.main.bottomrailmaterial[36].GetComponent<Renderer>().enabled = true;
 				}
 			}
-			bool flag107 = val == 7;
-			if (flag107)
+			if (val == 7)
 			{
-				bool flag108 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (flag108)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[9].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[10].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled25 = this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled25)
+				if (this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[23].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[24].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled26 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled26)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.bottomrailmaterial[37].GetComponent<Renderer>().enabled = true;
 					this.main.bottomrailmaterial[38].GetComponent<Renderer>().enabled = true;
 				}
 			}
 		}
-		bool flag109 = this.piece == this.siderail;
-		if (flag109)
+		if (this.piece == this.siderail)
 		{
 			base.GetComponent<AudioSource>().PlayOneShot(this.equip1);
-			for (int num = 0; num < this.main.siderailmaterial.Length; num++)
+			for (int i = 0; i < this.main.siderailmaterial.Length; i++)
 			{
-				this.main.siderailmaterial[num].GetComponent<Renderer>().enabled = false;
+				this.main.siderailmaterial[i].GetComponent<Renderer>().enabled = false;
 			}
-			bool flag110 = val == 0;
-			if (flag110)
+			if (val == 0)
 			{
 				// Side rails have 9 renderers in banks of 3. Handguards 0 and 1 share slots 0–2,
 				// handguard 2 uses 3–5 and handguard 3 uses 6–8. Option n sits at n, n+3 or n+6.
-				bool flag111 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (flag111)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.siderailmaterial[0].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled27 = this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled27)
+				if (this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.siderailmaterial[3].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled28 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled28)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.siderailmaterial[6].GetComponent<Renderer>().enabled = true;
 				}
 			}
-			bool flag112 = val == 1;
-			if (flag112)
+			if (val == 1)
 			{
-				bool flag113 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (flag113)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.siderailmaterial[1].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled29 = this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled29)
+				if (this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.siderailmaterial[4].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled30 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled30)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.siderailmaterial[7].GetComponent<Renderer>().enabled = true;
 				}
 			}
-			bool flag114 = val == 2;
-			if (flag114)
+			if (val == 2)
 			{
-				bool flag115 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (flag115)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.siderailmaterial[2].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled31 = this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (enabled31)
+				if (this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.siderailmaterial[5].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled32 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled32)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.siderailmaterial[8].GetComponent<Renderer>().enabled = true;
 				}
 			}
 		}
-		bool flag116 = this.piece == this.toprail;
-		if (flag116)
+		if (this.piece == this.toprail)
 		{
 			base.GetComponent<AudioSource>().PlayOneShot(this.equip1);
-			for (int num2 = 0; num2 < this.main.toprailmaterial.Length; num2++)
+			for (int i = 0; i < this.main.toprailmaterial.Length; i++)
 			{
-				this.main.toprailmaterial[num2].GetComponent<Renderer>().enabled = false;
+				this.main.toprailmaterial[i].GetComponent<Renderer>().enabled = false;
 			}
-			bool flag117 = val == 0;
-			if (flag117)
+			if (val == 0)
 			{
 				// The top rail groups its handguards differently from the side and bottom rails.
 				// Handguards 0 and 2 share slots 0–2, handguard 1 uses 3–5 and handguard 3 uses
 				// 6–8. The handguard remap blocks above follow this same grouping.
-				bool flag118 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (flag118)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.toprailmaterial[0].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled33 = this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (enabled33)
+				if (this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.toprailmaterial[3].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled34 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled34)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.toprailmaterial[6].GetComponent<Renderer>().enabled = true;
 				}
 			}
-			bool flag119 = val == 1;
-			if (flag119)
+			if (val == 1)
 			{
-				bool flag120 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (flag120)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.toprailmaterial[1].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled35 = this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (enabled35)
+				if (this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.toprailmaterial[4].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled36 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled36)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.toprailmaterial[7].GetComponent<Renderer>().enabled = true;
 				}
 			}
-			bool flag121 = val == 2;
-			if (flag121)
+			if (val == 2)
 			{
-				bool flag122 = this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[2].GetComponent<Renderer>().enabled;
-				if (flag122)
+				if (this.main.handguardmaterial[0].GetComponent<Renderer>().enabled || this.main.handguardmaterial[2].GetComponent<Renderer>().enabled)
 				{
 					this.main.toprailmaterial[2].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled37 = this.main.handguardmaterial[1].GetComponent<Renderer>().enabled;
-				if (enabled37)
+				if (this.main.handguardmaterial[1].GetComponent<Renderer>().enabled)
 				{
 					this.main.toprailmaterial[5].GetComponent<Renderer>().enabled = true;
 				}
-				bool enabled38 = this.main.handguardmaterial[3].GetComponent<Renderer>().enabled;
-				if (enabled38)
+				if (this.main.handguardmaterial[3].GetComponent<Renderer>().enabled)
 				{
 					this.main.toprailmaterial[8].GetComponent<Renderer>().enabled = true;
 				}
 			}
 		}
-		bool flag123 = this.piece == this.buttstock;
-		if (flag123)
+		if (this.piece == this.buttstock)
 		{
 			base.GetComponent<AudioSource>().PlayOneShot(this.equip3);
-			for (int num3 = 0; num3 < this.main.buttstockmaterial.Length; num3++)
+			for (int i = 0; i < this.main.buttstockmaterial.Length; i++)
 			{
-				this.main.buttstockmaterial[num3].GetComponent<Renderer>().enabled = false;
+				this.main.buttstockmaterial[i].GetComponent<Renderer>().enabled = false;
 			}
-			bool flag124 = val == 0;
-			if (flag124)
+			if (val == 0)
 			{
 				this.main.buttstockmaterial[0].GetComponent<Renderer>().enabled = true;
 			}
 			else
 			{
-				bool flag125 = val == 1;
-				if (flag125)
+				if (val == 1)
 				{
 					this.main.buttstockmaterial[1].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					bool flag126 = val == 2;
-					if (flag126)
+					if (val == 2)
 					{
 						this.main.buttstockmaterial[2].GetComponent<Renderer>().enabled = true;
 					}
 					else
 					{
-						bool flag127 = val == 3;
-						if (flag127)
+						if (val == 3)
 						{
 							this.main.buttstockmaterial[3].GetComponent<Renderer>().enabled = true;
 						}
@@ -1818,8 +1627,7 @@ public class aaccontrol : buildmain
 	public override void removingpart()
 	{
 		base.GetComponent<AudioSource>().PlayOneShot(this.remove);
-		bool flag = this.piece == this.bottomrail;
-		if (flag)
+		if (this.piece == this.bottomrail)
 		{
 			for (int i = 0; i < this.main.bottomrailmaterial.Length; i++)
 			{
@@ -1828,8 +1636,7 @@ public class aaccontrol : buildmain
 		}
 		else
 		{
-			bool flag2 = this.piece == this.siderail;
-			if (flag2)
+			if (this.piece == this.siderail)
 			{
 				for (int j = 0; j < this.main.siderailmaterial.Length; j++)
 				{
@@ -1838,8 +1645,7 @@ public class aaccontrol : buildmain
 			}
 			else
 			{
-				bool flag3 = this.piece == this.toprail;
-				if (flag3)
+				if (this.piece == this.toprail)
 				{
 					for (int k = 0; k < this.main.toprailmaterial.Length; k++)
 					{
@@ -1848,8 +1654,7 @@ public class aaccontrol : buildmain
 				}
 				else
 				{
-					bool flag4 = this.piece == this.buttstock;
-					if (flag4)
+					if (this.piece == this.buttstock)
 					{
 						for (int l = 0; l < this.main.buttstockmaterial.Length; l++)
 						{
@@ -1858,8 +1663,7 @@ public class aaccontrol : buildmain
 					}
 					else
 					{
-						bool flag5 = this.piece == this.muzzle;
-						if (flag5)
+						if (this.piece == this.muzzle)
 						{
 							for (int m = 0; m < this.main.muzzlematerial.Length; m++)
 							{
@@ -1879,11 +1683,9 @@ public class aaccontrol : buildmain
 	/// </summary>
 	public override void guntexture(int i)
 	{
-		bool flag = this.piece == this.body;
-		if (flag)
+		if (this.piece == this.body)
 		{
-			bool flag2 = this.bodypart == 0;
-			if (flag2)
+			if (this.bodypart == 0)
 			{
 				// Body area 0 and the grip share aac1textures but are saved under separate
 				// indices, so each can be restored on its own.
@@ -1900,8 +1702,7 @@ public class aaccontrol : buildmain
 		}
 		else
 		{
-			bool flag3 = this.piece == this.handguard;
-			if (flag3)
+			if (this.piece == this.handguard)
 			{
 				// Handguard 0 takes its texture from aac1textures, while handguards 1–3 use
 				// aac2textures. Both arrays must hold at least i+1 entries.
@@ -1913,8 +1714,7 @@ public class aaccontrol : buildmain
 			}
 			else
 			{
-				bool flag4 = this.piece == this.magazine;
-				if (flag4)
+				if (this.piece == this.magazine)
 				{
 					this.main.magazinematerial[0].GetComponent<Renderer>().material.mainTexture = this.main.aac1textures[i];
 					this.main.magazinematerial[1].GetComponent<Renderer>().material.mainTexture = this.main.magazinetextures[i];
@@ -1924,8 +1724,7 @@ public class aaccontrol : buildmain
 				}
 				else
 				{
-					bool flag5 = this.piece == this.barrel;
-					if (flag5)
+					if (this.piece == this.barrel)
 					{
 						this.main.barrelmaterial[0].GetComponent<Renderer>().material.mainTexture = this.main.aac1textures[i];
 						this.main.barrelmaterial[1].GetComponent<Renderer>().material.mainTexture = this.main.aac1textures[i];
@@ -1934,8 +1733,7 @@ public class aaccontrol : buildmain
 					}
 					else
 					{
-						bool flag6 = this.piece == this.muzzle;
-						if (flag6)
+						if (this.piece == this.muzzle)
 						{
 							this.main.muzzlematerial[0].GetComponent<Renderer>().material.mainTexture = this.main.aac2textures[i];
 							this.main.muzzlematerial[1].GetComponent<Renderer>().material.mainTexture = this.main.aac2textures[i];
@@ -1947,8 +1745,7 @@ public class aaccontrol : buildmain
 						}
 						else
 						{
-							bool flag7 = this.piece == this.sights;
-							if (flag7)
+							if (this.piece == this.sights)
 							{
 								this.main.sightsmaterial[0].GetComponent<Renderer>().material.mainTexture = this.main.aac1textures[i];
 								this.main.sightsmaterial[1].GetComponent<Renderer>().material.mainTexture = this.main.sightstextures[i];
@@ -1965,8 +1762,7 @@ public class aaccontrol : buildmain
 							}
 							else
 							{
-								bool flag8 = this.piece == this.bottomrail;
-								if (flag8)
+								if (this.piece == this.bottomrail)
 								{
 									// Bottom-rail slots follow the three 14-slot banks. Slots 0,
 									// 14 and 28 use handgriptextures, and slots 12, 26 and 40 use
@@ -2018,8 +1814,7 @@ public class aaccontrol : buildmain
 								}
 								else
 								{
-									bool flag9 = this.piece == this.siderail;
-									if (flag9)
+									if (this.piece == this.siderail)
 									{
 										// Side and top rails share topsiderailtextures, but each
 										// records its own save index.
@@ -2036,8 +1831,7 @@ public class aaccontrol : buildmain
 									}
 									else
 									{
-										bool flag10 = this.piece == this.toprail;
-										if (flag10)
+										if (this.piece == this.toprail)
 										{
 											this.main.toprailmaterial[0].GetComponent<Renderer>().material.mainTexture = this.main.topsiderailtextures[i];
 											this.main.toprailmaterial[1].GetComponent<Renderer>().material.mainTexture = this.main.topsiderailtextures[i];
@@ -2052,8 +1846,7 @@ public class aaccontrol : buildmain
 										}
 										else
 										{
-											bool flag11 = this.piece == this.buttstock;
-											if (flag11)
+											if (this.piece == this.buttstock)
 											{
 												// Buttstock 0 uses aac1textures, while buttstocks
 												// 1–3 use aac2textures.
@@ -2099,8 +1892,7 @@ public class aaccontrol : buildmain
 		{
 			// These ints do not depend on i. They are written on each of the first five passes and
 			// end with the same values.
-			bool flag = i < 5;
-			if (flag)
+			if (i < 5)
 			{
 				PlayerPrefs.SetInt("muzzlematerial", this.main.muzzlesave);
 				PlayerPrefs.SetInt("bodymaterial", this.main.bodysave);
@@ -2119,11 +1911,9 @@ public class aaccontrol : buildmain
 			// Index i in the string matches index i in bodymaterial. Whatever reads
 			// "bodymaterialon" back must keep the same array order, or the wrong renderers will be
 			// switched on.
-			bool flag2 = i < this.main.bodymaterial.Length;
-			if (flag2)
+			if (i < this.main.bodymaterial.Length)
 			{
-				bool enabled = this.main.bodymaterial[i].GetComponent<Renderer>().enabled;
-				if (enabled)
+				if (this.main.bodymaterial[i].GetComponent<Renderer>().enabled)
 				{
 					this.main.savenumber = 1;
 					// Prefixing string.Empty forces string concatenation, so the int savenumber is
@@ -2136,11 +1926,9 @@ public class aaccontrol : buildmain
 					this.main.savingbody = string.Empty + this.main.savingbody + this.main.savenumber;
 				}
 			}
-			bool flag3 = i < this.main.muzzlematerial.Length;
-			if (flag3)
+			if (i < this.main.muzzlematerial.Length)
 			{
-				bool enabled2 = this.main.muzzlematerial[i].GetComponent<Renderer>().enabled;
-				if (enabled2)
+				if (this.main.muzzlematerial[i].GetComponent<Renderer>().enabled)
 				{
 					this.main.savenumber = 1;
 					this.main.savingmuzzle = string.Empty + this.main.savingmuzzle + this.main.savenumber;
@@ -2151,13 +1939,11 @@ public class aaccontrol : buildmain
 					this.main.savingmuzzle = string.Empty + this.main.savingmuzzle + this.main.savenumber;
 				}
 			}
-			bool flag4 = i < this.main.buttstockmaterial.Length;
-			if (flag4)
+			if (i < this.main.buttstockmaterial.Length)
 			{
 				// A null slot is saved as '0' rather than throwing. This keeps the string's length
 				// equal to the array's length even if a slot is unassigned.
-				bool flag5 = this.main.buttstockmaterial[i] != null && this.main.buttstockmaterial[i].GetComponent<Renderer>().enabled;
-				if (flag5)
+				if (this.main.buttstockmaterial[i] != null && this.main.buttstockmaterial[i].GetComponent<Renderer>().enabled)
 				{
 					this.main.savenumber = 1;
 					this.main.savingbuttstock = string.Empty + this.main.savingbuttstock + this.main.savenumber;
@@ -2168,11 +1954,9 @@ public class aaccontrol : buildmain
 					this.main.savingbuttstock = string.Empty + this.main.savingbuttstock + this.main.savenumber;
 				}
 			}
-			bool flag6 = i < this.main.handguardmaterial.Length;
-			if (flag6)
+			if (i < this.main.handguardmaterial.Length)
 			{
-				bool flag7 = this.main.handguardmaterial[i] != null && this.main.handguardmaterial[i].GetComponent<Renderer>().enabled;
-				if (flag7)
+				if (this.main.handguardmaterial[i] != null && this.main.handguardmaterial[i].GetComponent<Renderer>().enabled)
 				{
 					this.main.savenumber = 1;
 					this.main.savinghandguard = string.Empty + this.main.savinghandguard + this.main.savenumber;
@@ -2183,11 +1967,9 @@ public class aaccontrol : buildmain
 					this.main.savinghandguard = string.Empty + this.main.savinghandguard + this.main.savenumber;
 				}
 			}
-			bool flag8 = i < this.main.magazinematerial.Length;
-			if (flag8)
+			if (i < this.main.magazinematerial.Length)
 			{
-				bool flag9 = this.main.magazinematerial[i] != null && this.main.magazinematerial[i].GetComponent<Renderer>().enabled;
-				if (flag9)
+				if (this.main.magazinematerial[i] != null && this.main.magazinematerial[i].GetComponent<Renderer>().enabled)
 				{
 					this.main.savenumber = 1;
 					this.main.savingmagazine = string.Empty + this.main.savingmagazine + this.main.savenumber;
@@ -2198,11 +1980,9 @@ public class aaccontrol : buildmain
 					this.main.savingmagazine = string.Empty + this.main.savingmagazine + this.main.savenumber;
 				}
 			}
-			bool flag10 = i < this.main.bottomrailmaterial.Length;
-			if (flag10)
+			if (i < this.main.bottomrailmaterial.Length)
 			{
-				bool flag11 = this.main.bottomrailmaterial[i] != null && this.main.bottomrailmaterial[i].GetComponent<Renderer>().enabled;
-				if (flag11)
+				if (this.main.bottomrailmaterial[i] != null && this.main.bottomrailmaterial[i].GetComponent<Renderer>().enabled)
 				{
 					this.main.savenumber = 1;
 					this.main.savingbottomrail = string.Empty + this.main.savingbottomrail + this.main.savenumber;
@@ -2213,11 +1993,9 @@ public class aaccontrol : buildmain
 					this.main.savingbottomrail = string.Empty + this.main.savingbottomrail + this.main.savenumber;
 				}
 			}
-			bool flag12 = i < this.main.sightsmaterial.Length;
-			if (flag12)
+			if (i < this.main.sightsmaterial.Length)
 			{
-				bool flag13 = this.main.sightsmaterial[i] != null && this.main.sightsmaterial[i].GetComponent<Renderer>().enabled;
-				if (flag13)
+				if (this.main.sightsmaterial[i] != null && this.main.sightsmaterial[i].GetComponent<Renderer>().enabled)
 				{
 					this.main.savenumber = 1;
 					this.main.savingsights = string.Empty + this.main.savingsights + this.main.savenumber;
@@ -2228,11 +2006,9 @@ public class aaccontrol : buildmain
 					this.main.savingsights = string.Empty + this.main.savingsights + this.main.savenumber;
 				}
 			}
-			bool flag14 = i < this.main.siderailmaterial.Length;
-			if (flag14)
+			if (i < this.main.siderailmaterial.Length)
 			{
-				bool flag15 = this.main.siderailmaterial[i] != null && this.main.siderailmaterial[i].GetComponent<Renderer>().enabled;
-				if (flag15)
+				if (this.main.siderailmaterial[i] != null && this.main.siderailmaterial[i].GetComponent<Renderer>().enabled)
 				{
 					this.main.savenumber = 1;
 					this.main.savingsiderail = string.Empty + this.main.savingsiderail + this.main.savenumber;
@@ -2243,11 +2019,9 @@ public class aaccontrol : buildmain
 					this.main.savingsiderail = string.Empty + this.main.savingsiderail + this.main.savenumber;
 				}
 			}
-			bool flag16 = i < this.main.toprailmaterial.Length;
-			if (flag16)
+			if (i < this.main.toprailmaterial.Length)
 			{
-				bool flag17 = this.main.toprailmaterial[i] != null && this.main.toprailmaterial[i].GetComponent<Renderer>().enabled;
-				if (flag17)
+				if (this.main.toprailmaterial[i] != null && this.main.toprailmaterial[i].GetComponent<Renderer>().enabled)
 				{
 					this.main.savenumber = 1;
 					this.main.savingtoprail = string.Empty + this.main.savingtoprail + this.main.savenumber;
@@ -2258,11 +2032,9 @@ public class aaccontrol : buildmain
 					this.main.savingtoprail = string.Empty + this.main.savingtoprail + this.main.savenumber;
 				}
 			}
-			bool flag18 = i < this.main.barrelmaterial.Length;
-			if (flag18)
+			if (i < this.main.barrelmaterial.Length)
 			{
-				bool flag19 = this.main.barrelmaterial[i] != null && this.main.barrelmaterial[i].GetComponent<Renderer>().enabled;
-				if (flag19)
+				if (this.main.barrelmaterial[i] != null && this.main.barrelmaterial[i].GetComponent<Renderer>().enabled)
 				{
 					this.main.savenumber = 1;
 					this.main.savingbarrel = string.Empty + this.main.savingbarrel + this.main.savenumber;
