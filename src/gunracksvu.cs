@@ -683,56 +683,56 @@ public class gunracksvu : gunrackmain
         // A red channel of exactly 0 counts as "no saved colour", so a saved colour such as pure
         // green or pure blue is not restored. The green and blue keys are not checked and read as
         // 0 if missing.
-        if (PlayerPrefs.HasKey(racknumber + "bodycolorr") && (double) PlayerPrefs.GetFloat(racknumber + "bodycolorr") != 0.0) {
+        if (PlayerPrefs.HasKey(racknumber + "bodycolorr") && PlayerPrefs.GetFloat(racknumber + "bodycolorr") != 0f) {
             // Alpha is always forced to 1, so a saved transparency is never restored.
             color = new Color(PlayerPrefs.GetFloat(racknumber + "bodycolorr"), PlayerPrefs.GetFloat(racknumber + "bodycolorg"), PlayerPrefs.GetFloat(racknumber + "bodycolorb"), 1f);
             // The part name must match a branch of changecolor exactly. Any other string is
             // silently ignored.
             this.changecolor(color, "body");
         }
-        if (PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && (double) PlayerPrefs.GetFloat(racknumber + "muzzlecolorr") != 0.0) {
+        if (PlayerPrefs.HasKey(racknumber + "muzzlecolorr") && PlayerPrefs.GetFloat(racknumber + "muzzlecolorr") != 0f) {
             color = new Color(PlayerPrefs.GetFloat(racknumber + "muzzlecolorr"), PlayerPrefs.GetFloat(racknumber + "muzzlecolorg"), PlayerPrefs.GetFloat(racknumber + "muzzlecolorb"), 1f);
             this.changecolor(color, "muzzle");
         }
-        if (PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && (double) PlayerPrefs.GetFloat(racknumber + "buttstockcolorr") != 0.0) {
+        if (PlayerPrefs.HasKey(racknumber + "buttstockcolorr") && PlayerPrefs.GetFloat(racknumber + "buttstockcolorr") != 0f) {
             color = new Color(PlayerPrefs.GetFloat(racknumber + "buttstockcolorr"), PlayerPrefs.GetFloat(racknumber + "buttstockcolorg"), PlayerPrefs.GetFloat(racknumber + "buttstockcolorb"), 1f);
             this.changecolor(color, "buttstock");
         }
-        if (PlayerPrefs.HasKey(racknumber + "sightscolorr") && (double) PlayerPrefs.GetFloat(racknumber + "sightscolorr") != 0.0) {
+        if (PlayerPrefs.HasKey(racknumber + "sightscolorr") && PlayerPrefs.GetFloat(racknumber + "sightscolorr") != 0f) {
             color = new Color(PlayerPrefs.GetFloat(racknumber + "sightscolorr"), PlayerPrefs.GetFloat(racknumber + "sightscolorg"), PlayerPrefs.GetFloat(racknumber + "sightscolorb"), 1f);
             this.changecolor(color, "sights");
         }
-        if (PlayerPrefs.HasKey(racknumber + "magazinecolorr") && (double) PlayerPrefs.GetFloat(racknumber + "magazinecolorr") != 0.0) {
+        if (PlayerPrefs.HasKey(racknumber + "magazinecolorr") && PlayerPrefs.GetFloat(racknumber + "magazinecolorr") != 0f) {
             color = new Color(PlayerPrefs.GetFloat(racknumber + "magazinecolorr"), PlayerPrefs.GetFloat(racknumber + "magazinecolorg"), PlayerPrefs.GetFloat(racknumber + "magazinecolorb"), 1f);
             this.changecolor(color, "magazine");
         }
-        if (PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && (double) PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr") != 0.0) {
+        if (PlayerPrefs.HasKey(racknumber + "bottomrailcolorr") && PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr") != 0f) {
             color = new Color(PlayerPrefs.GetFloat(racknumber + "bottomrailcolorr"), PlayerPrefs.GetFloat(racknumber + "bottomrailcolorg"), PlayerPrefs.GetFloat(racknumber + "bottomrailcolorb"), 1f);
             this.changecolor(color, "bottomrail");
         }
-        if (PlayerPrefs.HasKey(racknumber + "handguardcolorr") && (double) PlayerPrefs.GetFloat(racknumber + "handguardcolorr") != 0.0) {
+        if (PlayerPrefs.HasKey(racknumber + "handguardcolorr") && PlayerPrefs.GetFloat(racknumber + "handguardcolorr") != 0f) {
             color = new Color(PlayerPrefs.GetFloat(racknumber + "handguardcolorr"), PlayerPrefs.GetFloat(racknumber + "handguardcolorg"), PlayerPrefs.GetFloat(racknumber + "handguardcolorb"), 1f);
             this.changecolor(color, "handguard");
         }
-        if (PlayerPrefs.HasKey(racknumber + "siderailcolorr") && (double) PlayerPrefs.GetFloat(racknumber + "siderailcolorr") != 0.0) {
+        if (PlayerPrefs.HasKey(racknumber + "siderailcolorr") && PlayerPrefs.GetFloat(racknumber + "siderailcolorr") != 0f) {
             color = new Color(PlayerPrefs.GetFloat(racknumber + "siderailcolorr"), PlayerPrefs.GetFloat(racknumber + "siderailcolorg"), PlayerPrefs.GetFloat(racknumber + "siderailcolorb"), 1f);
             this.changecolor(color, "siderail");
         }
-        if (PlayerPrefs.HasKey(racknumber + "toprailcolorr") && (double) PlayerPrefs.GetFloat(racknumber + "toprailcolorr") != 0.0) {
+        if (PlayerPrefs.HasKey(racknumber + "toprailcolorr") && PlayerPrefs.GetFloat(racknumber + "toprailcolorr") != 0f) {
             color = new Color(PlayerPrefs.GetFloat(racknumber + "toprailcolorr"), PlayerPrefs.GetFloat(racknumber + "toprailcolorg"), PlayerPrefs.GetFloat(racknumber + "toprailcolorb"), 1f);
             this.changecolor(color, "toprail");
         }
-        if (PlayerPrefs.HasKey(racknumber + "barrelcolorr") && (double) PlayerPrefs.GetFloat(racknumber + "barrelcolorr") != 0.0) {
+        if (PlayerPrefs.HasKey(racknumber + "barrelcolorr") && PlayerPrefs.GetFloat(racknumber + "barrelcolorr") != 0f) {
             color = new Color(PlayerPrefs.GetFloat(racknumber + "barrelcolorr"), PlayerPrefs.GetFloat(racknumber + "barrelcolorg"), PlayerPrefs.GetFloat(racknumber + "barrelcolorb"), 1f);
             this.changecolor(color, "barrel");
         }
-        if (PlayerPrefs.HasKey(racknumber + "gripcolorr") && (double) PlayerPrefs.GetFloat(racknumber + "gripcolorr") != 0.0) {
+        if (PlayerPrefs.HasKey(racknumber + "gripcolorr") && PlayerPrefs.GetFloat(racknumber + "gripcolorr") != 0f) {
             color = new Color(PlayerPrefs.GetFloat(racknumber + "gripcolorr"), PlayerPrefs.GetFloat(racknumber + "gripcolorg"), PlayerPrefs.GetFloat(racknumber + "gripcolorb"), 1f);
             this.changecolor(color, "grip");
         }
         // Front is restored last. It writes only bodymaterial[2], so it overrides the body colour
         // on that renderer regardless of order.
-        if (PlayerPrefs.HasKey(racknumber + "frontcolorr") && (double) PlayerPrefs.GetFloat(racknumber + "frontcolorr") != 0.0) {
+        if (PlayerPrefs.HasKey(racknumber + "frontcolorr") && PlayerPrefs.GetFloat(racknumber + "frontcolorr") != 0f) {
             color = new Color(PlayerPrefs.GetFloat(racknumber + "frontcolorr"), PlayerPrefs.GetFloat(racknumber + "frontcolorg"), PlayerPrefs.GetFloat(racknumber + "frontcolorb"), 1f);
             this.changecolor(color, "front");
         }

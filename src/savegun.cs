@@ -66,7 +66,7 @@ public delegate void disableit();
 public static event disableit onchangedisable;
 
 public void refreshitems(){
-	onchangepos ((int)(racknumber));
+	onchangepos (racknumber);
 }
 
 void Awake(){
@@ -74,7 +74,7 @@ void Awake(){
 	guns=new GameObject[gunnames.Length];
 	// Creates the registration object from Resources only when the scene has none. This keeps a
 	// single instance across scene loads.
-	if(!(bool)GameObject.Find("Registration System")){
+	if(!GameObject.Find("Registration System")){
 
 	Instantiate((GameObject)Resources.Load("Registration System"),Vector3.zero,Quaternion.identity);
 

@@ -192,9 +192,9 @@ public class scarcontrol : buildmain
 			// "001000".
 			if (i < main.buttstockmaterial.Length)
 			{
-				// The bool cast is Unity's null test, and && skips GetComponent when it fails. A
-				// missing or destroyed entry therefore writes 0 instead of throwing.
-				if ((bool)main.buttstockmaterial[i] && main.buttstockmaterial[i].GetComponent<Renderer>().enabled)
+				// Used as a bool, the entry gives Unity's null test, and && skips GetComponent when
+				// it fails. A missing or destroyed entry therefore writes 0 instead of throwing.
+				if (main.buttstockmaterial[i] && main.buttstockmaterial[i].GetComponent<Renderer>().enabled)
 				{
 					// savenumber only holds the digit being appended.
 					main.savenumber = 1;
@@ -208,7 +208,7 @@ public class scarcontrol : buildmain
 			}
 			if (i < main.handguardmaterial.Length)
 			{
-				if ((bool)main.handguardmaterial[i] && main.handguardmaterial[i].GetComponent<Renderer>().enabled)
+				if (main.handguardmaterial[i] && main.handguardmaterial[i].GetComponent<Renderer>().enabled)
 				{
 					main.savenumber = 1;
 					main.savinghandguard = string.Concat(string.Empty + main.savinghandguard, main.savenumber);
@@ -221,7 +221,7 @@ public class scarcontrol : buildmain
 			}
 			if (i < main.magazinematerial.Length)
 			{
-				if ((bool)main.magazinematerial[i] && main.magazinematerial[i].GetComponent<Renderer>().enabled)
+				if (main.magazinematerial[i] && main.magazinematerial[i].GetComponent<Renderer>().enabled)
 				{
 					main.savenumber = 1;
 					main.savingmagazine = string.Concat(string.Empty + main.savingmagazine, main.savenumber);
@@ -234,7 +234,7 @@ public class scarcontrol : buildmain
 			}
 			if (i < main.bottomrailmaterial.Length)
 			{
-				if ((bool)main.bottomrailmaterial[i] && main.bottomrailmaterial[i].GetComponent<Renderer>().enabled)
+				if (main.bottomrailmaterial[i] && main.bottomrailmaterial[i].GetComponent<Renderer>().enabled)
 				{
 					main.savenumber = 1;
 					main.savingbottomrail = string.Concat(string.Empty + main.savingbottomrail, main.savenumber);
@@ -247,7 +247,7 @@ public class scarcontrol : buildmain
 			}
 			if (i < main.sightsmaterial.Length)
 			{
-				if ((bool)main.sightsmaterial[i] && main.sightsmaterial[i].GetComponent<Renderer>().enabled)
+				if (main.sightsmaterial[i] && main.sightsmaterial[i].GetComponent<Renderer>().enabled)
 				{
 					main.savenumber = 1;
 					main.savingsights = string.Concat(string.Empty + main.savingsights, main.savenumber);
@@ -260,7 +260,7 @@ public class scarcontrol : buildmain
 			}
 			if (i < main.siderailmaterial.Length)
 			{
-				if ((bool)main.siderailmaterial[i] && main.siderailmaterial[i].GetComponent<Renderer>().enabled)
+				if (main.siderailmaterial[i] && main.siderailmaterial[i].GetComponent<Renderer>().enabled)
 				{
 					main.savenumber = 1;
 					main.savingsiderail = string.Concat(string.Empty + main.savingsiderail, main.savenumber);
@@ -273,7 +273,7 @@ public class scarcontrol : buildmain
 			}
 			if (i < main.toprailmaterial.Length)
 			{
-				if ((bool)main.toprailmaterial[i] && main.toprailmaterial[i].GetComponent<Renderer>().enabled)
+				if (main.toprailmaterial[i] && main.toprailmaterial[i].GetComponent<Renderer>().enabled)
 				{
 					main.savenumber = 1;
 					main.savingtoprail = string.Concat(string.Empty + main.savingtoprail, main.savenumber);
@@ -290,7 +290,7 @@ public class scarcontrol : buildmain
 			{
 				continue;
 			}
-			if ((bool)main.barrelmaterial[i] && main.barrelmaterial[i].GetComponent<Renderer>().enabled)
+			if (main.barrelmaterial[i] && main.barrelmaterial[i].GetComponent<Renderer>().enabled)
 			{
 				main.savenumber = 1;
 				main.savingbarrel = string.Concat(string.Empty + main.savingbarrel, main.savenumber);

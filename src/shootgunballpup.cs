@@ -161,9 +161,9 @@ public class shootgunballpup : shootgunmain
 			yield break;
 		}
 		waited = false;
-		Vector3 localEulerAngles = ((Component)trigger).transform.localEulerAngles;
+		Vector3 localEulerAngles = trigger.transform.localEulerAngles;
 		localEulerAngles.x = 20f;
-		((Component)trigger).transform.localEulerAngles = localEulerAngles;
+		trigger.transform.localEulerAngles = localEulerAngles;
 		// Barrels 4, 9 and 14 use the shootgunsl clip, all others the normal shot clip.
 		if ((guncode.barrelmaterial[4].GetComponent<Renderer>().enabled || guncode.barrelmaterial[9].GetComponent<Renderer>().enabled) || guncode.barrelmaterial[14].GetComponent<Renderer>().enabled)
 		{
@@ -196,9 +196,9 @@ public class shootgunballpup : shootgunmain
 		position.x += 0.2f;
 		gunnow.transform.position = position;
 		waited = true;
-		localEulerAngles = ((Component)trigger).transform.localEulerAngles;
+		localEulerAngles = trigger.transform.localEulerAngles;
 		localEulerAngles.x = 0f;
-		((Component)trigger).transform.localEulerAngles = localEulerAngles;
+		trigger.transform.localEulerAngles = localEulerAngles;
 		// Stops emission on the whole gun after each shot, since startemit is sent again on the
 		// next.
 		stopit();
@@ -515,6 +515,6 @@ public class shootgunballpup : shootgunmain
 
 	public void stopit()
 	{
-		((Component)guncode).BroadcastMessage("stopemit", 1);
+		guncode.BroadcastMessage("stopemit", 1);
 	}
 }
