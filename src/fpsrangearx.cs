@@ -156,8 +156,7 @@ public class fpsrangearx : fpsrangemain
         yield return magazinepiece.transform.DOLocalMoveY(0f, 0.45f).WaitForCompletion();
         // The count is incremented only after the animation finishes, so each completed reload
         // flips the parity used above.
-        int num = this.magazinecount + 1;
-        magazinecount = num;
+        magazinecount = magazinecount + 1;
         reloadbullet();
     }
 

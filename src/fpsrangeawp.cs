@@ -129,8 +129,7 @@ public class fpsrangeawp : fpsrangemain
         // Every magazine uses the same straight drop to Y -8 and back to Y 0.
         yield return magazinepiece.transform.DOLocalMoveY(-8f, 0.45f).WaitForCompletion();
         yield return magazinepiece.transform.DOLocalMoveY(0f, 0.45f).WaitForCompletion();
-        int num = this.magazinecount + 1;
-        magazinecount = num;
+        magazinecount = magazinecount + 1;
         reloadbullet();
     }
 

@@ -24,11 +24,11 @@ public class gunrackl85a2 : gunrackmain
 		// the enlarged pose.
 		if (Application.loadedLevelName == "loadgun" || Application.loadedLevelName == "savegun")
 		{
-			Vector3 a = base.transform.localPosition;
+			Vector3 localPosition = base.transform.localPosition;
 			// Raises the gun by one local unit before scaling, so the 1.85× model stays framed on
 			// these screens.
-			a.y++;
-			base.transform.localPosition = a;
+			localPosition.y++;
+			base.transform.localPosition = localPosition;
 			base.transform.localScale = new Vector3(1.85f, 1.85f, 1.85f);
 			base.transform.localEulerAngles = new Vector3(0f, 315f, 0f);
 		}

@@ -214,125 +214,125 @@ public class gunrackm14 : gunrackmain {
 	/// </summary>
 	public override void Startbuild (string racknumber)
 	{
-		int num;
+		int i;
 		// The loop runs 36 times, so only the first 36 entries of any part array take a saved
 		// visibility. The length and null checks let arrays of any size, including ones with empty
 		// entries, share this single loop.
-		for (num = 0; num < 36; num++)
+		for (i = 0; i < 36; i++)
 		{
-			if (num < this.buttstockmaterial.Length && null != this.buttstockmaterial[num])
+			if (i < this.buttstockmaterial.Length && null != this.buttstockmaterial[i])
 			{
 				// A stored flag string shorter than the array is padded with "0". The character "1"
 				// shows the renderer; any other character hides it.
-				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "buttstockmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
-					this.buttstockmaterial[num].GetComponent<Renderer>().enabled = true;
+					this.buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					this.buttstockmaterial[num].GetComponent<Renderer>().enabled = false;
+					this.buttstockmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if (num < this.handguardmaterial.Length && null != this.handguardmaterial[num])
+			if (i < this.handguardmaterial.Length && null != this.handguardmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "handguardmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
-					this.handguardmaterial[num].GetComponent<Renderer>().enabled = true;
+					this.handguardmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					this.handguardmaterial[num].GetComponent<Renderer>().enabled = false;
+					this.handguardmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if (num < this.magazinematerial.Length && null != this.magazinematerial[num])
+			if (i < this.magazinematerial.Length && null != this.magazinematerial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "magazinematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
-					this.magazinematerial[num].GetComponent<Renderer>().enabled = true;
+					this.magazinematerial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					this.magazinematerial[num].GetComponent<Renderer>().enabled = false;
+					this.magazinematerial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if (num < this.bottomrailmaterial.Length && null != this.bottomrailmaterial[num])
+			if (i < this.bottomrailmaterial.Length && null != this.bottomrailmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "bottomrailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
-					this.bottomrailmaterial[num].GetComponent<Renderer>().enabled = true;
+					this.bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					this.bottomrailmaterial[num].GetComponent<Renderer>().enabled = false;
+					this.bottomrailmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if (num < this.sightsmaterial.Length && null != this.sightsmaterial[num])
+			if (i < this.sightsmaterial.Length && null != this.sightsmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "sightsmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
-					this.sightsmaterial[num].GetComponent<Renderer>().enabled = true;
+					this.sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					// The loop runs upward, so sightsnumber ends as the highest sight index whose
 					// flag is "1". It is left unchanged when no sight is shown.
-					this.sightsnumber = num;
+					this.sightsnumber = i;
 				}
 				else
 				{
-					this.sightsmaterial[num].GetComponent<Renderer>().enabled = false;
+					this.sightsmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if (num < this.siderailmaterial.Length && null != this.siderailmaterial[num])
+			if (i < this.siderailmaterial.Length && null != this.siderailmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "siderailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
-					this.siderailmaterial[num].GetComponent<Renderer>().enabled = true;
+					this.siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					this.siderailmaterial[num].GetComponent<Renderer>().enabled = false;
+					this.siderailmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if (num < this.toprailmaterial.Length && null != this.toprailmaterial[num])
+			if (i < this.toprailmaterial.Length && null != this.toprailmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "toprailmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
-					this.toprailmaterial[num].GetComponent<Renderer>().enabled = true;
+					this.toprailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					this.toprailmaterial[num].GetComponent<Renderer>().enabled = false;
+					this.toprailmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if (num < this.barrelmaterial.Length && null != this.barrelmaterial[num])
+			if (i < this.barrelmaterial.Length && null != this.barrelmaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "barrelmaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
-					this.barrelmaterial[num].GetComponent<Renderer>().enabled = true;
+					this.barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					this.barrelmaterial[num].GetComponent<Renderer>().enabled = false;
+					this.barrelmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if (num < this.bodymaterial.Length && null != this.bodymaterial[num])
+			if (i < this.bodymaterial.Length && null != this.bodymaterial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "bodymaterialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
-					this.bodymaterial[num].GetComponent<Renderer>().enabled = true;
+					this.bodymaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					this.bodymaterial[num].GetComponent<Renderer>().enabled = false;
+					this.bodymaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if (num < this.muzzlematerial.Length && null != this.muzzlematerial[num])
+			if (i < this.muzzlematerial.Length && null != this.muzzlematerial[i])
 			{
-				if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(num + 1, '0').Substring(num, 1) == "1")
+				if (PlayerPrefs.GetString(racknumber + "muzzlematerialon").PadRight(i + 1, '0').Substring(i, 1) == "1")
 				{
-					this.muzzlematerial[num].GetComponent<Renderer>().enabled = true;
+					this.muzzlematerial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					this.muzzlematerial[num].GetComponent<Renderer>().enabled = false;
+					this.muzzlematerial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 		}

@@ -207,112 +207,112 @@ public override void Startbuild(string racknumber)
 			PlayerPrefs.SetString(racknumber+"sightsmaterialon",""+PlayerPrefs.GetString(racknumber+"sightsmaterialon")+"0");
 		}
 		// Walks indices 0 to 42 across every part array at once. Each array is guarded by its own
-		// Length, so an array shorter than 43 simply stops taking part once num passes its end,
+		// Length, so an array shorter than 43 simply stops taking part once i passes its end,
 		// and a null slot is skipped rather than dereferenced.
-		for(int num = 0; num < 43; num++)
+		for(int i = 0; i < 43; i++)
 		{
-			if(num<bodymaterial.Length && null != bodymaterial[num])
+			if(i<bodymaterial.Length && null != bodymaterial[i])
 			{
-				// A stored string shorter than num+1 characters is padded with "0", so a slot past
+				// A stored string shorter than i+1 characters is padded with "0", so a slot past
 				// its end reads as hidden.
-				if(PlayerPrefs.GetString(racknumber+"bodymaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"bodymaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
-					bodymaterial[num].GetComponent<Renderer>().enabled = true;
+					bodymaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					bodymaterial[num].GetComponent<Renderer>().enabled = false;
+					bodymaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if(num<buttstockmaterial.Length && null != buttstockmaterial[num])
+			if(i<buttstockmaterial.Length && null != buttstockmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber+"buttstockmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"buttstockmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
-					buttstockmaterial[num].GetComponent<Renderer>().enabled = true;
+					buttstockmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					buttstockmaterial[num].GetComponent<Renderer>().enabled = false;
+					buttstockmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if(num<handguardmaterial.Length && null != handguardmaterial[num])
+			if(i<handguardmaterial.Length && null != handguardmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber+"handguardmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"handguardmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
-					handguardmaterial[num].GetComponent<Renderer>().enabled = true;
+					handguardmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					handguardmaterial[num].GetComponent<Renderer>().enabled = false;
+					handguardmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if(num<magazinematerial.Length && null != magazinematerial[num])
+			if(i<magazinematerial.Length && null != magazinematerial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber+"magazinematerialon").PadRight(num + 1, '0').Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"magazinematerialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
-					magazinematerial[num].GetComponent<Renderer>().enabled = true;
+					magazinematerial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					magazinematerial[num].GetComponent<Renderer>().enabled = false;
+					magazinematerial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if(num<bottomrailmaterial.Length && null != bottomrailmaterial[num])
+			if(i<bottomrailmaterial.Length && null != bottomrailmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber+"bottomrailmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"bottomrailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
-					bottomrailmaterial[num].GetComponent<Renderer>().enabled = true;
+					bottomrailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					bottomrailmaterial[num].GetComponent<Renderer>().enabled = false;
+					bottomrailmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if(num<sightsmaterial.Length && null != sightsmaterial[num])
+			if(i<sightsmaterial.Length && null != sightsmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber+"sightsmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"sightsmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
-					sightsmaterial[num].GetComponent<Renderer>().enabled = true;
+					sightsmaterial[i].GetComponent<Renderer>().enabled = true;
 					// When several sight flags are "1", sightsnumber ends up holding the highest
 					// enabled index, because the loop runs upward and each match overwrites it.
-					sightsnumber = num;
+					sightsnumber = i;
 				}
 				else
 				{
-					sightsmaterial[num].GetComponent<Renderer>().enabled = false;
+					sightsmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if(num<siderailmaterial.Length && null != siderailmaterial[num])
+			if(i<siderailmaterial.Length && null != siderailmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber+"siderailmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"siderailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
-					siderailmaterial[num].GetComponent<Renderer>().enabled = true;
+					siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					siderailmaterial[num].GetComponent<Renderer>().enabled = false;
+					siderailmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if(num<toprailmaterial.Length && null != toprailmaterial[num])
+			if(i<toprailmaterial.Length && null != toprailmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber+"toprailmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"toprailmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
-					toprailmaterial[num].GetComponent<Renderer>().enabled = true;
+					toprailmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					toprailmaterial[num].GetComponent<Renderer>().enabled = false;
+					toprailmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
-			if(num<barrelmaterial.Length && null != barrelmaterial[num])
+			if(i<barrelmaterial.Length && null != barrelmaterial[i])
 			{
-				if(PlayerPrefs.GetString(racknumber+"barrelmaterialon").PadRight(num + 1, '0').Substring(num,1) == "1")
+				if(PlayerPrefs.GetString(racknumber+"barrelmaterialon").PadRight(i + 1, '0').Substring(i,1) == "1")
 				{
-					barrelmaterial[num].GetComponent<Renderer>().enabled = true;
+					barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 				}
 				else
 				{
-					barrelmaterial[num].GetComponent<Renderer>().enabled = false;
+					barrelmaterial[i].GetComponent<Renderer>().enabled = false;
 				}
 			}
 		}

@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 /// </summary>
 public class kniferotator : MonoBehaviour, IDragHandler, IEventSystemHandler, IPointerUpHandler, IPointerDownHandler {
 	private int touchid;
-	public delegate void kniferotate(Vector2 val,int val2);
+	public delegate void kniferotate(Vector2 val,int phase);
 	public static event kniferotate onkniferotate;
 	private bool moving;
 	public void OnPointerUp(PointerEventData data){

@@ -80,12 +80,12 @@ public class shootgunrpd : shootgunmain {
 	else if(guncode.magazinematerial[5].GetComponent<Renderer>().enabled){bulletfull=100;}
 	else {bulletfull=30;animstart=30;magazinenow=guncode.magazinematerial[1];}
 	
-	if(magazinenow!=null){foreach(AnimationState xxx in magazinenow.GetComponent<Animation>())
+	if(magazinenow!=null){foreach(AnimationState state in magazinenow.GetComponent<Animation>())
 		{
 		// Scales every clip so it takes 2 * accuracy seconds. Example: a 1 s clip with accuracy
 		// 0.1 gets speed 1 / 0.1 * 0.5 = 5, so it lasts 0.2 s. accuracy of zero gives an infinite
 		// speed.
-		xxx.speed=xxx.length/accuracy*0.5f;
+		state.speed=state.length/accuracy*0.5f;
 		}
 		}
 		
