@@ -85,7 +85,7 @@ public static partial class Host
 		UnityEngine.Random.InitState(1);
 		Engine.Build(Prefabs);
 		Scenes();
-		Engine.LoadScene(0);
+		Engine.LoadScene(menu);
 	}
 
 	// Each scene kind registers its scenes and prefabs in its own file.

@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 2, building a gun: the builder (<gun>control) works its rack through the build scene's wheel,
+// Building a gun: the builder (<gun>control) works its rack through the build scene's wheel,
 // buttons and drags, and its save opens the rack scene with the build in PlayerPrefs.
 [Collection("engine")]
 public class BuildTests

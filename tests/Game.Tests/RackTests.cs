@@ -257,9 +257,9 @@ public class RackTests
 		NoException();
 	}
 
-	// Issue "Every gun's scenes open and do their main job", the rack: for every gun, a build saved in
-	// slots 1 and 2 comes back through its Startbuild (on/off flags, finishes, colours where its code
-	// keeps them); in its build scene a gun never built takes its defaults through Startbuild1.
+	// The rack: for every gun, a build saved in slots 1 and 2 comes back through its Startbuild
+	// (on/off flags, finishes, colours where its code keeps them); in its build scene a gun never
+	// built takes its defaults through Startbuild1.
 	[Fact]
 	public void EveryGunsRackRestoresItsSavedBuildsAndANewBuildItsDefaults()
 	{
