@@ -167,7 +167,7 @@ public static partial class Host
 		}
 		else
 		{
-			rack = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("gunrack" + gun), holder);
+			rack = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("gunrack" + gun), holder);
 			rack.name = "gunrack" + gun;
 			FitRack(rack, true);
 		}

@@ -46,7 +46,7 @@ public static partial class Host
 		GameObject stand = Obj("Gun", null);
 		stand.transform.localPosition = new Vector3(0, 0, -20);
 		GameObject cube = Obj("Cube", stand.transform);
-		GameObject rack = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("gunrack" + gun), cube.transform);
+		GameObject rack = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("gunrack" + gun), cube.transform);
 		rack.name = "gunrack" + gun;
 		FitRack(rack, false);
 		// Here the buttons switch the rail beams on (endis): they flicker as lasers do.
