@@ -37,11 +37,6 @@ public class gunrackak47 : gunrackmain
 				}
 		}
 
-		private static bool Flagon (string flags, int i)
-		{
-				return i < flags.Length && flags [i] == '1';
-		}
-
 		/// <summary>
 		/// Sets every part to scheme 0 of its texture family and leaves renderer visibility
 		/// untouched. The index-to-family mapping here must match the one at the end of Startbuild,
@@ -324,7 +319,7 @@ public class gunrackak47 : gunrackmain
 								// Character i of the saved string is '1' to show entry i, and any
 								// other character hides it. A missing key or a string shorter than
 								// the array hides the entries past its end.
-								if (Flagon (PlayerPrefs.GetString (racknumber + "frontmaterialon"), i)) {
+								if (PlayerPrefs.GetString (racknumber + "frontmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 										handlematerial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										handlematerial [i].GetComponent<Renderer> ().enabled = false;
@@ -332,35 +327,35 @@ public class gunrackak47 : gunrackmain
 						}
 						
 						if (i < buttstockmaterial.Length && buttstockmaterial [i] != null) {
-								if (Flagon (PlayerPrefs.GetString (racknumber + "buttstockmaterialon"), i)) {
+								if (PlayerPrefs.GetString (racknumber + "buttstockmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 										buttstockmaterial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										buttstockmaterial [i].GetComponent<Renderer> ().enabled = false;
 								}
 						}
 						if (i < handguardmaterial.Length && handguardmaterial [i] != null) {
-								if (Flagon (PlayerPrefs.GetString (racknumber + "handguardmaterialon"), i)) {
+								if (PlayerPrefs.GetString (racknumber + "handguardmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 										handguardmaterial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										handguardmaterial [i].GetComponent<Renderer> ().enabled = false;
 								}
 						}
 						if (i < magazinematerial.Length && magazinematerial [i] != null) {
-								if (Flagon (PlayerPrefs.GetString (racknumber + "magazinematerialon"), i)) {
+								if (PlayerPrefs.GetString (racknumber + "magazinematerialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 										magazinematerial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										magazinematerial [i].GetComponent<Renderer> ().enabled = false;
 								}
 						}
 						if (i < bottomrailmaterial.Length && bottomrailmaterial [i] != null) {
-								if (Flagon (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon"), i)) {
+								if (PlayerPrefs.GetString (racknumber + "bottomrailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 										bottomrailmaterial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										bottomrailmaterial [i].GetComponent<Renderer> ().enabled = false;
 								}
 						}
 						if (i < sightsmaterial.Length && sightsmaterial [i] != null) {
-								if (Flagon (PlayerPrefs.GetString (racknumber + "sightsmaterialon"), i)) {
+								if (PlayerPrefs.GetString (racknumber + "sightsmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 										sightsmaterial [i].GetComponent<Renderer> ().enabled = true;
 										// sightsnumber is overwritten on each visible sight, so it
 										// ends as the highest visible index. If none is visible,
@@ -371,21 +366,21 @@ public class gunrackak47 : gunrackmain
 								}
 						}
 						if (i < siderailmaterial.Length && siderailmaterial [i] != null) {
-								if (Flagon (PlayerPrefs.GetString (racknumber + "siderailmaterialon"), i)) {
+								if (PlayerPrefs.GetString (racknumber + "siderailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 										siderailmaterial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										siderailmaterial [i].GetComponent<Renderer> ().enabled = false;
 								}
 						}
 						if (i < toprailmaterial.Length && toprailmaterial [i] != null) {
-								if (Flagon (PlayerPrefs.GetString (racknumber + "toprailmaterialon"), i)) {
+								if (PlayerPrefs.GetString (racknumber + "toprailmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 										toprailmaterial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										toprailmaterial [i].GetComponent<Renderer> ().enabled = false;
 								}
 						}
 						if (i < barrelmaterial.Length && barrelmaterial [i] != null) {
-								if (Flagon (PlayerPrefs.GetString (racknumber + "barrelmaterialon"), i)) {
+								if (PlayerPrefs.GetString (racknumber + "barrelmaterialon").PadRight (i + 1, '0').Substring (i, 1) == "1") {
 										barrelmaterial [i].GetComponent<Renderer> ().enabled = true;
 								} else {
 										barrelmaterial [i].GetComponent<Renderer> ().enabled = false;

@@ -101,7 +101,7 @@ public class gunrackp90 : gunrackmain
             {
                 // Character i of the "...on" string decides whether part i is shown. Only "1"
                 // shows it; any other character hides it.
-                if (i < PlayerPrefs.GetString(racknumber + "magazinematerialon").Length && (PlayerPrefs.GetString(racknumber + "magazinematerialon")).Substring(i, 1) == "1")
+                if ((PlayerPrefs.GetString(racknumber + "magazinematerialon")).PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     magazinematerial[i].GetComponent<Renderer>().enabled = true;
 
@@ -129,7 +129,7 @@ public class gunrackp90 : gunrackmain
             }
             if (i < siderailmaterial.Length && null != siderailmaterial[i])
             {
-                if (i < PlayerPrefs.GetString(racknumber + "siderailmaterialon").Length && (PlayerPrefs.GetString(racknumber + "siderailmaterialon")).Substring(i, 1) == "1")
+                if ((PlayerPrefs.GetString(racknumber + "siderailmaterialon")).PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     siderailmaterial[i].GetComponent<Renderer>().enabled = true;
 
@@ -141,7 +141,7 @@ public class gunrackp90 : gunrackmain
             }
             if (i < toprailmaterial.Length && null != toprailmaterial[i])
             {
-                if (i < PlayerPrefs.GetString(racknumber + "toprailmaterialon").Length && (PlayerPrefs.GetString(racknumber + "toprailmaterialon")).Substring(i, 1) == "1")
+                if ((PlayerPrefs.GetString(racknumber + "toprailmaterialon")).PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     toprailmaterial[i].GetComponent<Renderer>().enabled = true;
 
@@ -153,7 +153,7 @@ public class gunrackp90 : gunrackmain
             }
             if (i < barrelmaterial.Length && null != barrelmaterial[i])
             {
-                if (i < PlayerPrefs.GetString(racknumber + "barrelmaterialon").Length && (PlayerPrefs.GetString(racknumber + "barrelmaterialon")).Substring(i, 1) == "1")
+                if ((PlayerPrefs.GetString(racknumber + "barrelmaterialon")).PadRight(i + 1, '0').Substring(i, 1) == "1")
                 {
                     barrelmaterial[i].GetComponent<Renderer>().enabled = true;
 
