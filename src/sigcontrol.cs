@@ -723,17 +723,17 @@ public class sigcontrol : buildmain
 				main.bodymaterial[3].GetComponent<Renderer>().enabled=false;
 				// Moves the visible magazine to the same option in the other body's set, for
 				// example 3 to 0. The if/else chain assumes at most one magazine is visible.
-				if(main.magazinematerial[0].GetComponent<Renderer>().enabled==true)
+				if(main.magazinematerial[3].GetComponent<Renderer>().enabled==true)
 				{
 					main.magazinematerial[0].GetComponent<Renderer>().enabled=true;
 					main.magazinematerial[3].GetComponent<Renderer>().enabled=false;
 				}
-                else if (main.magazinematerial[1].GetComponent<Renderer>().enabled == true)
+                else if (main.magazinematerial[4].GetComponent<Renderer>().enabled == true)
                 {
                     main.magazinematerial[1].GetComponent<Renderer>().enabled = true;
                     main.magazinematerial[4].GetComponent<Renderer>().enabled = false;
                 }
-                else if (main.magazinematerial[2].GetComponent<Renderer>().enabled == true)
+                else if (main.magazinematerial[5].GetComponent<Renderer>().enabled == true)
                 {
                     main.magazinematerial[2].GetComponent<Renderer>().enabled = true;
                     main.magazinematerial[5].GetComponent<Renderer>().enabled = false;
@@ -747,17 +747,17 @@ public class sigcontrol : buildmain
 				main.bodymaterial[2].GetComponent<Renderer>().enabled=true;
 				main.bodymaterial[3].GetComponent<Renderer>().enabled=true;
 				// The mirror of the body 0 case: magazine 0, 1 or 2 moves to 3, 4 or 5.
-				if(main.magazinematerial[3].GetComponent<Renderer>().enabled==true)
+				if(main.magazinematerial[0].GetComponent<Renderer>().enabled==true)
 				{
 					main.magazinematerial[3].GetComponent<Renderer>().enabled=true;
 					main.magazinematerial[0].GetComponent<Renderer>().enabled=false;
 				}
-                else if (main.magazinematerial[4].GetComponent<Renderer>().enabled == true)
+                else if (main.magazinematerial[1].GetComponent<Renderer>().enabled == true)
                 {
                     main.magazinematerial[4].GetComponent<Renderer>().enabled = true;
                     main.magazinematerial[1].GetComponent<Renderer>().enabled = false;
                 }
-                else if (main.magazinematerial[5].GetComponent<Renderer>().enabled == true)
+                else if (main.magazinematerial[2].GetComponent<Renderer>().enabled == true)
                 {
                     main.magazinematerial[5].GetComponent<Renderer>().enabled = true;
                     main.magazinematerial[2].GetComponent<Renderer>().enabled = false;

@@ -300,4 +300,18 @@ public class BuildTests
 		Assert.Equal("sightstextures[2]", T(5));
 		Assert.Equal("thermaltextures[2]", T(6));
 	}
+
+	// A sig body swap moves the magazine to the same option of the new body's set (0-2 body 0, 3-5 body 1).
+	[Fact]
+	public void SigBodySwapMovesTheMagazineToTheNewBodysSet()
+	{
+		buildmain b = Open(22);
+		Pick(b, 22, "magazine");
+		Tap("magazine1");
+		Pick(b, 22, "body");
+		Tap("body1");
+		Assert.Equal("000010", On("magazine")[..6]);
+		Tap("body0");
+		Assert.Equal("010000", On("magazine")[..6]);
+	}
 }
