@@ -487,9 +487,6 @@ public class shootgunbar : shootgunmain {
 	/// </summary>
 	public IEnumerator boltgo() {
 		GetComponent<AudioSource>().PlayOneShot(shootgunbolt);
-		// Any previous emission is stopped before the new cycle so that effects from back-to-back
-		// shots do not overlap.
-		stopit();
 		while(bolt.transform.localPosition.z < .1f) {
 			bolt.transform.localPosition = new Vector3(bolt.transform.localPosition.x, 
 			                                           bolt.transform.localPosition.y, bolt.transform.localPosition.z + .03f);
@@ -506,6 +503,8 @@ public class shootgunbar : shootgunmain {
 		}
 		bolt.transform.localPosition = new Vector3(bolt.transform.localPosition.x, 
 		                                                   bolt.transform.localPosition.y, 0f);
+		// The shot's emission stops once the bolt is home, before the next shot starts its own.
+		stopit();
 	}
 
 	public override IEnumerator reload () {

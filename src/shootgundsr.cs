@@ -381,8 +381,6 @@ public class shootgundsr : shootgunmain
     public IEnumerator boltgo()
     {
         gameObject.GetComponent<AudioSource>().PlayOneShot(shootgunbolt);
-        // Muzzle effects stop as soon as the bolt starts moving.
-        stopit();
         bolt.transform.localEulerAngles = new Vector3(bolt.transform.localEulerAngles.x, bolt.transform.localEulerAngles.y, bolt.transform.localEulerAngles.z - 40);
         while (bolt.transform.localPosition.z < .1f)
         {
@@ -401,6 +399,8 @@ public class shootgundsr : shootgunmain
         // the steps does not build up between shots.
         bolt.transform.localEulerAngles = new Vector3(bolt.transform.localEulerAngles.x, bolt.transform.localEulerAngles.y, bolt.transform.localEulerAngles.z + 40);
         bolt.transform.localPosition = new Vector3(bolt.transform.localPosition.x, bolt.transform.localPosition.y, 0);
+        // Muzzle effects stop once the bolt is home.
+        stopit();
     }
 
     public override IEnumerator reload()

@@ -281,4 +281,20 @@ public class ShowcaseTests
 		}
 		Assert.Empty(faults);
 	}
+
+	// The bar's and the dsr's bolt stopped the shot's smoke in the frame the shot started it; it now
+	// stops once the bolt is home.
+	[Theory]
+	[InlineData("bar")]
+	[InlineData("dsr")]
+	public void ABoltActionShotSmokesUntilTheBoltIsHome(string gun)
+	{
+		shootgunmain main = Open(G(gun));
+		ParticleEmitter smoke = main.guncode.barrelmaterial[0].GetComponent<ParticleEmitter>();
+		Press("Shoot Button");
+		Assert.True(smoke.emit);
+		Engine.RunSeconds(0.3f);
+		Assert.False(smoke.emit);
+		NoException();
+	}
 }
