@@ -405,12 +405,15 @@ public IEnumerator gotoposition(int newindex){
 
 public void gunsloading(){
 
-	// Loads prefabs only for the three slots of the current rack. An empty saved id in these slots
-	// would make Parse throw.
+	// Loads prefabs only for the three slots of the current rack. A cleared slot (an empty saved id)
+	// is skipped, as in Start, before Parse would throw on it.
 	for(int i=3*racknumber-2;i<3*racknumber+1;i++){
 
 		if(PlayerPrefs.HasKey(string.Empty+i)){
 			gunnumber=PlayerPrefs.GetString(string.Empty+i);
+			if(gunnumber==string.Empty){
+				continue;
+			}
 			int number=int.Parse(gunnumber.Substring(3,gunnumber.Length-3));
 			if(gunload[number]==null){
 			gunload[number]=Resources.Load (string.Empty+gunnames[number])as GameObject;
@@ -429,6 +432,9 @@ public void gunscreating(){
 		if(racknumber==Mathf.CeilToInt(i/3f) && PlayerPrefs.HasKey(string.Empty+i)){
 
 			gunnumber=PlayerPrefs.GetString(string.Empty+i);
+			if(gunnumber==string.Empty){
+				continue;
+			}
 			gunnow=Instantiate(gunload[int.Parse(gunnumber.Substring(3,gunnumber.Length-3))],placing[i],Quaternion.identity)as GameObject;
 			guns[i]=gunnow;
 			gunnow.SendMessage("Startbuild",string.Empty+i);

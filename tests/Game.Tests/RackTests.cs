@@ -79,12 +79,15 @@ public class RackTests
 		NoException();
 	}
 
+	// A cleared slot (an empty saved id) is passed over, at start and on a move.
 	[Fact]
 	public void OpeningRestoresTheFirstRackAndMovingRestoresTheNext()
 	{
 		Host.Start();
 		Build("1", 0, 1, true, Color.white);
 		PlayerPrefs.SetString("1", "gun0");
+		PlayerPrefs.SetString("2", "");
+		PlayerPrefs.SetString("4", "");
 		Build("5", 7, 2, false, Color.white);
 		PlayerPrefs.SetString("5", "gun7");
 		Engine.LoadScene(Host.savegunrack);
@@ -308,4 +311,5 @@ public class RackTests
 			NoException();
 		}
 	}
+
 }
