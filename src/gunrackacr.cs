@@ -580,7 +580,7 @@ public class gunrackacr : gunrackmain
 			{
 				if (this.muzzlesave == 0)
 				{
-					this.muzzletextures[0] = (Texture2D)Resources.Load("arx1_a");
+					this.muzzletextures[0] = (Texture2D)Resources.Load("muzzle_a");
 				}
 				else if (this.muzzlesave == 1)
 				{

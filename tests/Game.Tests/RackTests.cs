@@ -312,4 +312,16 @@ public class RackTests
 		}
 	}
 
+	// An acr slot with the first muzzle finish gives its muzzles the muzzle texture, not the body's.
+	[Fact]
+	public void AnAcrMuzzleOfTheFirstFinishGetsTheMuzzleTexture()
+	{
+		Host.Start();
+		Build("1", 30, 0, true, Color.white);
+		PlayerPrefs.SetString("1", "gun30");
+		Engine.LoadScene(Host.savegunrack);
+		Engine.Step();
+		Renderer r = UnityEngine.Object.FindObjectOfType<savegun>().guns[1].GetComponent<gunrackmain>().muzzlematerial[1].GetComponent<Renderer>();
+		Assert.Equal("muzzle_a", r.material.mainTexture.name);
+	}
 }
