@@ -65,6 +65,7 @@ public class gunrackrpd : gunrackmain {
 			buttstockmaterial[0].gameObject.GetComponent<Renderer>().material.color = col;
 			buttstockmaterial[1].gameObject.GetComponent<Renderer>().material.color = col;
 			buttstockmaterial[2].gameObject.GetComponent<Renderer>().material.color = col;
+			buttstockmaterial[3].gameObject.GetComponent<Renderer>().material.color = col;
 		}
 		else if(piece == "sights"){
 			// Only the sights colour is also kept in a field; the other parts keep their colour
@@ -78,6 +79,8 @@ public class gunrackrpd : gunrackmain {
 			sightsmaterial[5].gameObject.GetComponent<Renderer>().material.color = col;
 			sightsmaterial[6].gameObject.GetComponent<Renderer>().material.color = col;
 			sightsmaterial[7].gameObject.GetComponent<Renderer>().material.color = col;
+			sightsmaterial[8].gameObject.GetComponent<Renderer>().material.color = col;
+			sightsmaterial[9].gameObject.GetComponent<Renderer>().material.color = col;
 		}
 		else if(piece == "magazine"){
 			// Magazine slot 1 is never tinted here or given a texture anywhere in this class. Only
@@ -105,11 +108,20 @@ public class gunrackrpd : gunrackmain {
 			bottomrailmaterial[10].gameObject.GetComponent<Renderer>().material.color = col;
 			bottomrailmaterial[11].gameObject.GetComponent<Renderer>().material.color = col;
 			bottomrailmaterial[12].gameObject.GetComponent<Renderer>().material.color = col;
+			bottomrailmaterial[13].gameObject.GetComponent<Renderer>().material.color = col;
+			bottomrailmaterial[14].gameObject.GetComponent<Renderer>().material.color = col;
+			bottomrailmaterial[15].gameObject.GetComponent<Renderer>().material.color = col;
+			bottomrailmaterial[16].gameObject.GetComponent<Renderer>().material.color = col;
+			bottomrailmaterial[17].gameObject.GetComponent<Renderer>().material.color = col;
+			bottomrailmaterial[18].gameObject.GetComponent<Renderer>().material.color = col;
+			bottomrailmaterial[19].gameObject.GetComponent<Renderer>().material.color = col;
+			bottomrailmaterial[20].gameObject.GetComponent<Renderer>().material.color = col;
 		}
 		else if(piece == "handguard"){
 			handguardmaterial[0].gameObject.GetComponent<Renderer>().material.color = col;
 			handguardmaterial[1].gameObject.GetComponent<Renderer>().material.color = col;
 			handguardmaterial[2].gameObject.GetComponent<Renderer>().material.color = col;
+			handguardmaterial[3].gameObject.GetComponent<Renderer>().material.color = col;
 		}
 		else if(piece == "siderail"){
 			siderailmaterial[0].gameObject.GetComponent<Renderer>().material.color = col;
@@ -124,6 +136,11 @@ public class gunrackrpd : gunrackmain {
 		}
 		else if(piece == "toprail"){
 			toprailmaterial[0].gameObject.GetComponent<Renderer>().material.color = col;
+			toprailmaterial[1].gameObject.GetComponent<Renderer>().material.color = col;
+			toprailmaterial[2].gameObject.GetComponent<Renderer>().material.color = col;
+			toprailmaterial[3].gameObject.GetComponent<Renderer>().material.color = col;
+			toprailmaterial[4].gameObject.GetComponent<Renderer>().material.color = col;
+			toprailmaterial[5].gameObject.GetComponent<Renderer>().material.color = col;
 		}
 	}
 	

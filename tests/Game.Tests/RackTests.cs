@@ -324,4 +324,23 @@ public class RackTests
 		Renderer r = UnityEngine.Object.FindObjectOfType<savegun>().guns[1].GetComponent<gunrackmain>().muzzlematerial[1].GetComponent<Renderer>();
 		Assert.Equal("muzzle_a", r.material.mainTexture.name);
 	}
+
+	// A saved rpd colour tints every shown piece of its part: top rail 1-5, bottom rail 13-20, sight 9,
+	// buttstock and handguard 3 kept their old colour.
+	[Fact]
+	public void AnRpdSavedColourTintsEveryShownPieceOfItsPart()
+	{
+		Host.Start();
+		Color c = new Color(0.5f, 0.25f, 1f);
+		Build("1", 25, 1, true, c);
+		PlayerPrefs.SetString("1", "gun25");
+		Engine.LoadScene(Host.savegunrack);
+		Engine.Step();
+		gunrackmain g = UnityEngine.Object.FindObjectOfType<savegun>().guns[1].GetComponent<gunrackmain>();
+		foreach (GameObject piece in new[] { g.toprailmaterial[5], g.bottomrailmaterial[19], g.sightsmaterial[9], g.buttstockmaterial[3], g.handguardmaterial[3] })
+		{
+			Assert.True(piece.GetComponent<Renderer>().enabled);
+			Assert.Equal(c, piece.GetComponent<Renderer>().material.color);
+		}
+	}
 }
